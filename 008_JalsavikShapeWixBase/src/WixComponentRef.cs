@@ -1,0 +1,35 @@
+using Jalsavik.Base;
+using Jalsavik.Shape.WixBase;
+
+namespace Jalsavik.Shape.WixBase
+{
+    /// <summary>
+    /// Reference to a Component by Id; it takes no child elements.
+    /// </summary>
+    public class WixComponentRef
+        : WixElementWithIdBase<WixAString>
+    {
+        protected override string[] _ElementOrderList { get { return new string[] { }; } }
+
+        /// <summary>
+        /// Primary is optional, so it may be left unset.
+        /// </summary>
+        protected WixAttribute<WixAYesNo> _wixaPrimary = new WixAttribute<WixAYesNo>("Primary", WixAttributeNecessity.Optional);
+
+        public WixComponentRef(WixElementBase wixParent)
+            : base(wixParent, "ComponentRef")
+        { }
+
+        public WixAString AId
+        {
+            get { return base.AId; }
+            set { base.AId = value; }
+        }
+
+        public WixAYesNo APrimary
+        {
+            get { return _wixaPrimary.Value; }
+            set { _wixaPrimary.Value = value; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace Jalsavik.Shape.WixBase
+{
+	//===========================================================================
+	// Class WixServiceArgument
+	//===========================================================================
+	public class WixServiceArgument : WixElementBase
+	{
+		#region Members
+
+		/// <summary>
+		/// Defines no attributes and no child elements.
+		/// </summary>
+		public WixServiceArgument (WixElementBase wixParent) : base (wixParent, "ServiceArgument")
+		{
+		}
+		protected override string[] _ElementOrderList
+		{
+			get {return new string[]{
+				};}
+		}
+		#endregion Members
+
+		#region Constructor
+		//---------------------------------------------------------------------------
+		// WixServiceArgument
+		//---------------------------------------------------------------------------
+		#endregion Constructor
+	}
+}
