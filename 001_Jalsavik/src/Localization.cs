@@ -611,7 +611,8 @@ namespace Jalsavik
 							{
 								throw new LocalizationException("Found existing localization entry inner text in \"{0}\"", node.Name);
 							}
-							locData.InnerText = node.InnerText;
+							// The text node's own value: an element may hold sub-keys besides its text.
+							locData.InnerText = childNode.Value;
 							break;
 					}
 				}

@@ -58,7 +58,10 @@ namespace Jalsavik
 				_inConsole = WinAPI.GetConsoleWindow() != IntPtr.Zero;
 			}
 			catch
-			{ }
+			{
+				// No kernel32 (Mono on Linux/macOS): there a program given arguments was started from a terminal.
+				_inConsole = Environment.OSVersion.Platform == PlatformID.Unix;
+			}
 
 			// Message and Error print or show OutMessage without running the program. They set the
 			// exit code to -2 and -1 respectively.

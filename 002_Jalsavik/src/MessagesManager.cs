@@ -63,8 +63,8 @@ namespace Jalsavik
     /// This tells apart exceptions raised on a UI thread from those that reach the application
     /// domain unhandled.
     /// </summary>
-    public enum ProgramManagerErrorDialogType { ThreadException, DomainException };
-    public enum SerializationContextMode { Empty, Root, Load, Save }
+    public enum ProgramManagerErrorDialogType { ThreadException, DomainException, ApplicationThreadException = ThreadException, CurrentDomainUnhandledException = DomainException };
+    public enum SerializationContextMode { Empty, Root, Load, Save, Init }
     /// <summary>
     /// Implementers write their own state into the context handed to Save.
     /// </summary>
@@ -96,6 +96,7 @@ namespace Jalsavik.Misc
         WinNT4OrOlder = 20,
         Win2000 = 30,
         WinXP = 40, /* Win XP / 2003 */
-        WinVistaOrLater = 50 /* Win Vista / 7 / 2008 */
+        WinVistaOrLater = 50, /* Win Vista / 7 / 2008 */
+        WindowsXP = WinXP
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Jalsavik.GUI.WinForms;
 using Jalsavik.Misc;
 using Jalsavik.Security;
 

@@ -36,7 +36,7 @@ namespace Jalsavik.Controls
 		/// <summary>
 		/// Sets and gets the UserControl, to associate the button with.
 		/// </summary>
-		public UserControl AssociatedTextControl
+		public Control AssociatedTextControl
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace Jalsavik.Controls
 
 		}
 
-		private UserControl _associatedTextControl;
+		private Control _associatedTextControl;
 		
 		#endregion Properties
 		
@@ -63,8 +63,8 @@ namespace Jalsavik.Controls
 			    // Format "B" gives the 38-character braced form, for example
 			    // {xxxxxxxx-xxxx-xxxx-xxxx-xxxxxxxxxxxx}.
 			    _associatedTextControl.Text = Guid.NewGuid().ToString("B");
-			    // Validation runs so the linked control's validators check the new value.
-			    _associatedTextControl.ValidateChildren(ValidationConstraints.Selectable);
+			    // Focus goes to the linked control and back, so its validators check the new value.
+			    if (_associatedTextControl.Focus()) Focus();
             }
 			
 			// Base is called last, so Click handlers already see the new text.

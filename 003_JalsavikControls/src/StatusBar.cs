@@ -8,7 +8,8 @@ namespace Jalsavik.Controls {
 			LeftOuter,
 			LeftInner,
 			RightInner,
-			RightOuter
+			RightOuter,
+			Beginning = LeftOuter
 		}
 
 		private ToolStripStatusLabel _springItem;

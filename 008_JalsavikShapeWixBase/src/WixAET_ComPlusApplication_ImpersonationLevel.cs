@@ -1,6 +1,5 @@
 using System;
 
-using Jalsavik.Base;
 
 namespace Jalsavik.Shape.WixBase
 {

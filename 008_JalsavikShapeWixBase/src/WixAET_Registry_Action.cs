@@ -1,7 +1,5 @@
 using System;
 
-using Jalsavik.Base;
-using Jalsavik.Base.IO;
 
 using Jalsavik.Shape.WixBase;
 

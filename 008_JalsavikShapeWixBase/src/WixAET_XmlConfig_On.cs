@@ -1,6 +1,4 @@
 using System;
-using Jalsavik.Common;
-using Jalsavik.Shape.Action;
 using Jalsavik.Shape.WixBase;
 
 namespace Jalsavik.Shape.WixBase

@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Base;
 using System.Text.RegularExpressions;
 
 namespace Jalsavik.Shape.WixBase {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Reflection;
-using Jalsavik.Base;
 namespace Jalsavik.Shape.WixBase
 {
 	/// <summary>

@@ -1,7 +1,4 @@
 using System;
-using Jalsavik.Shape.ProductBuild;
-using Jalsavik.Core;
-using Jalsavik.Core.Extensions;
 
 namespace Jalsavik.Shape.WixBase
 {

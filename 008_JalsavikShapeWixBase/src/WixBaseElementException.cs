@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Base;
 namespace Jalsavik.Shape.WixBase
 {
 	/// <summary>
@@ -9,6 +8,8 @@ namespace Jalsavik.Shape.WixBase
 	internal class WixBaseElementException : JalsavikException
 	{
 		private WixElementBase _concerningElement;
+
+		public WixBaseElementException(string message) : base(message) { }
 
 		/// <summary>
 		/// Constructor. 

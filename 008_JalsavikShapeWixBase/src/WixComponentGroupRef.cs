@@ -1,4 +1,3 @@
-using Jalsavik.Base;
 using Jalsavik.Shape.WixBase;
 
 namespace Jalsavik.Shape.WixBase

@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Base;
 
 namespace Jalsavik.Shape.WixBase
 {

@@ -1,4 +1,3 @@
-using Jalsavik.Base;
 
 namespace Jalsavik.Shape.WixBase
 {

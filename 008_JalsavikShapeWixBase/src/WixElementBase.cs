@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
-using Jalsavik.Common;
-using Jalsavik.Shape.Action;
 
 namespace Jalsavik.Shape.WixBase
 {

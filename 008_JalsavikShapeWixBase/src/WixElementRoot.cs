@@ -1,5 +1,4 @@
 using System.Xml;
-using Jalsavik.Shape.Action;
 
 namespace Jalsavik.Shape.WixBase
 {

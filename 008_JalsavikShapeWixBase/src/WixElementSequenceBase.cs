@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Shape.Action;
 using Jalsavik.Shape.WixBase;
 
 namespace Jalsavik.Shape.WixBase

@@ -1,6 +1,4 @@
 using System.Text;
-using Jalsavik.Common;
-using Jalsavik.Shape.Action;
 
 namespace Jalsavik.Shape.WixBase
 {

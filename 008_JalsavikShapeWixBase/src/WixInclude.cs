@@ -1,5 +1,4 @@
 using System.Xml.XPath;
-using Jalsavik.Base;
 
 namespace Jalsavik.Shape.WixBase
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.XPath;
-using Jalsavik.Base;
 
 namespace Jalsavik.Shape.WixBase
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Jalsavik.Base;
 
 using Jalsavik.Shape.WixBase;
 

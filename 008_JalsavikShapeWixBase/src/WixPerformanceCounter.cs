@@ -3,10 +3,7 @@
 using System;
 
 using Jalsavik;
-using Jalsavik.Shape.WixGroup;
-using Jalsavik.Shape.WixEnum;
 using Jalsavik.Shape.WixBase;
-using Jalsavik.Shape.WixSequence;
 
 namespace Jalsavik.Shape.WixBase {
     /// <summary>

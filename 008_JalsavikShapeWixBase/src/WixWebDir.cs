@@ -1,4 +1,3 @@
-using Jalsavik.Base.Wix;
 
 namespace Jalsavik.Shape.WixBase
 {

@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Base.Wix;
 
 namespace Jalsavik.Shape.WixBase
 {

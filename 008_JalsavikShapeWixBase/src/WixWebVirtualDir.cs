@@ -1,5 +1,4 @@
 using Jalsavik.Shape.WixBase;
-using Jalsavik.Base;
 namespace Jalsavik.Shape.WixBase
 {
 	/// <summary>

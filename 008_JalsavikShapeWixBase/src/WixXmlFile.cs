@@ -1,6 +1,5 @@
 using System;
 using Jalsavik.Shape.WixBase;
-using Jalsavik.Base;
 namespace Jalsavik.Shape.WixBase
 {
 	/// <summary>

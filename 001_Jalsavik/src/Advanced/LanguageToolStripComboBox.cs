@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Jalsavik.Controls;
-using Jalsavik.Controls.LanguageComboBox;
+using static Jalsavik.Controls.LanguageComboBox;
 
 namespace Jalsavik.Advanced
 {
@@ -154,6 +154,8 @@ namespace Jalsavik.Advanced
                     return ci.DisplayName + defaultText;
                 case DisplayStyles.EnglishName:
                     return ci.EnglishName + defaultText;
+                case DisplayStyles.EnglishNameWithoutCulture:
+                    return (ci.IsNeutralCulture ? ci : ci.Parent).EnglishName + defaultText;
                 case DisplayStyles.NativeName:
                     return ci.NativeName + defaultText;
                 case DisplayStyles.IetfLanguageTag:

@@ -67,7 +67,7 @@ namespace Jalsavik.Controls
 			this.uxHeader.AutoSize = true;
 			this.uxHeader.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.uxHeader.Location = new System.Drawing.Point(91, 9);
-			this.uxHeader.MaximumSize = new System.Drawing.Size(620, 16);
+			this.uxHeader.MaximumSize = new System.Drawing.Size(620, 20);
 			this.uxHeader.Name = "uxHeader";
 			this.uxHeader.Size = new System.Drawing.Size(77, 16);
 			this.uxHeader.TabIndex = 1;

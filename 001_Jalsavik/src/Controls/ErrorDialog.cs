@@ -345,6 +345,7 @@ namespace Jalsavik.Controls
 			/// event to implement this behavior.
 			/// </summary>
 			ErrorWithReport,
+			Information = Info,
 		}
 
 		/// <summary>
@@ -392,25 +393,25 @@ namespace Jalsavik.Controls
 					switch (value)
 					{
 						case Type.Info:
-							this._parentErrorDialog.uxPicture.Image = Resources.Info48;
+							this._parentErrorDialog.uxPicture.Image = Jalsavik.Advanced.Properties.Resources.Info48;
 							this._parentErrorDialog.uxReportIcon.Visible = false;
 							this._parentErrorDialog.uxReportLink.Visible = false;
 							this._parentErrorDialog.uxMenuReport.Visible = false;
 							break;
 						case Type.Warning:
-							this._parentErrorDialog.uxPicture.Image = Resources.Warning48;
+							this._parentErrorDialog.uxPicture.Image = Jalsavik.Advanced.Properties.Resources.Warning48;
 							this._parentErrorDialog.uxReportIcon.Visible = false;
 							this._parentErrorDialog.uxReportLink.Visible = false;
 							this._parentErrorDialog.uxMenuReport.Visible = false;
 							break;
 						case Type.Error:
-							this._parentErrorDialog.uxPicture.Image = Resources.Error48;
+							this._parentErrorDialog.uxPicture.Image = Jalsavik.Advanced.Properties.Resources.Error48;
 							this._parentErrorDialog.uxReportIcon.Visible = false;
 							this._parentErrorDialog.uxReportLink.Visible = false;
 							this._parentErrorDialog.uxMenuReport.Visible = false;
 							break;
 						case Type.ErrorWithReport:
-							this._parentErrorDialog.uxPicture.Image = Resources.Error48;
+							this._parentErrorDialog.uxPicture.Image = Jalsavik.Advanced.Properties.Resources.Error48;
 							this._parentErrorDialog.uxReportIcon.Visible = true;
 							this._parentErrorDialog.uxReportLink.Visible = true;
 							this._parentErrorDialog.uxMenuReport.Visible = true;

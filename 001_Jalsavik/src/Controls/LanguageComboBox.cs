@@ -36,7 +36,11 @@ namespace Jalsavik.Controls
 			/// <summary>
 			/// The format is specified under http://www.ietf.org/rfc/rfc3066.txt.
 			/// </summary>
-			IetfLanguageTag
+			IetfLanguageTag,
+			/// <summary>
+			/// English name of the language without the country/region part.
+			/// </summary>
+			EnglishNameWithoutCulture
 		}
 
 		/// <summary>
@@ -194,6 +198,9 @@ namespace Jalsavik.Controls
 				break;
 			case DisplayStyles.EnglishName:
 				item.Text = ci.EnglishName;
+				break;
+			case DisplayStyles.EnglishNameWithoutCulture:
+				item.Text = (ci.IsNeutralCulture ? ci : ci.Parent).EnglishName;
 				break;
 			case DisplayStyles.NativeName:
 				item.Text = ci.NativeName;

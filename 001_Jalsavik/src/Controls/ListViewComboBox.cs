@@ -196,7 +196,7 @@ namespace Jalsavik.Controls
 		/// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-		public ListView.ListViewItemCollection Items
+		public new ListView.ListViewItemCollection Items
 			{ get { return _listView.Items; } }
 
 		/// <exclude/>

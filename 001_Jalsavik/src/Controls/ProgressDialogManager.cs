@@ -210,7 +210,7 @@ namespace Jalsavik.Controls
                 StatBarGrp = new StatusBarGroup();
                 StatBarGrp.AddImageText(
                     "Icon",
-                    Resources.Sandglass16,
+                    Jalsavik.Advanced.Properties.Resources.Sandglass16,
                     ""); // Buffers
                 StatBarGrp.AddProgress("Progress", 0, 100, 0, 150);
                 StatBarGrp.AddText(

@@ -21,5 +21,5 @@ namespace Jalsavik.Project
 
     public enum CommandUndoable { Undoable, NOTUndoable }
 
-    public enum CommandStatus { Uninitialized, Ready, Executed }
+    public enum CommandStatus { Uninitialized, Ready, Executed, Hidden = Ready }
 }

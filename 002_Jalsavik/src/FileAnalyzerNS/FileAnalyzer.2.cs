@@ -10,7 +10,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 
 using Jalsavik.Misc;
-using Jalsavik.FilesystemNS;
 
 namespace Jalsavik.FileAnalyzerNS
 {

@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.TextManipulator;
 
 namespace Jalsavik.FileAnalyzerNS {
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Diagnostics;
 using System.IO;
-using Jalsavik.IniSerialization;
 
 namespace Jalsavik.Misc
 {

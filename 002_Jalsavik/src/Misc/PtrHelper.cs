@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.IniSerialization;
 
 namespace Jalsavik.Misc
 {

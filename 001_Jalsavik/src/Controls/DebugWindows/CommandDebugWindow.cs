@@ -8,7 +8,7 @@ using Jalsavik.Controls;
 
 namespace Jalsavik.Controls.DebugWindows
 {
-	public class CommandDebugWindow : Form
+	public partial class CommandDebugWindow : Form
 	{
 		public delegate void ShowStateChangedHandler( bool show );
 		/// <summary>

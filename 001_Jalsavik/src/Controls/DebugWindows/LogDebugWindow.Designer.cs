@@ -31,7 +31,7 @@ namespace Jalsavik.Controls.DebugWindows
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LogDebugWindow));
             this.uxImageList = new System.Windows.Forms.ImageList(this.components);
-            this.uxList = new Jalsavik.Controls.DebugWindows.ListViewEx();
+            this.uxList = new Jalsavik.Controls.ListViewEx();
             this.uxColIcon = new System.Windows.Forms.ColumnHeader();
             this.uxColTime = new System.Windows.Forms.ColumnHeader();
             this.uxColDuration = new System.Windows.Forms.ColumnHeader();
