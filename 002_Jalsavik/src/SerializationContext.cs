@@ -431,11 +431,29 @@ namespace Jalsavik
                 return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             }
             TypeConverter converter = TypeDescriptor.GetConverter(underlying);
-            if (!converter.CanConvertFrom(typeof(string)))
+            if (converter.CanConvertFrom(typeof(string)))
+            {
+                return converter.ConvertFromInvariantString(text);
+            }
+            MethodInfo parse = _GetParseMethod(underlying);
+            if (parse == null)
             {
                 throw new CustomConverterException("no conversion from string to " + underlying.Name);
             }
-            return converter.ConvertFromInvariantString(text);
+            try
+            {
+                return parse.Invoke(null, new object[] { text });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static MethodInfo _GetParseMethod(Type type)
+        {
+            MethodInfo parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new Type[] { typeof(string) }, null);
+            return parse != null && parse.ReturnType == type ? parse : null;
         }
 
         private static string _InnerMessage(Exception ex)
@@ -571,11 +589,19 @@ namespace Jalsavik
             else
             {
                 TypeConverter converter = TypeDescriptor.GetConverter(type);
-                if (!converter.CanConvertTo(typeof(string)) || !converter.CanConvertFrom(typeof(string)))
+                if (converter.CanConvertTo(typeof(string)) && converter.CanConvertFrom(typeof(string)))
+                {
+                    text = converter.ConvertToInvariantString(value);
+                }
+                else if (_GetParseMethod(type) != null)
+                {
+                    // e.g. System.Version: written with ToString, read with its static Parse(string)
+                    text = value.ToString();
+                }
+                else
                 {
                     throw new SerializationContextException(string.Format("Cannot save a value of type {0}.", type.FullName), this);
                 }
-                text = converter.ConvertToInvariantString(value);
             }
             return new Scalar { TypeName = type == typeof(string) ? null : _TypeName(type), Text = text };
         }

@@ -234,6 +234,18 @@ namespace Jalsavik.Help
                 // Hairline.
                 _Add(l.Text, Color.Blue, _textFont, TextAlign.Center, UnderlineStyle.Underline, false);
             }
+            else if (content is ContentList)
+            {
+                foreach (ContentBase c in content.SubContents)
+                {
+                    _Add("\u2022 ", Color.Black, _textFont, false);
+                    _AddContent(c);
+                }
+            }
+            else if (content is ContentImage)
+            {
+                // A text box shows no images; the image is left out.
+            }
             else
             {
                 throw new ProgrammingException("unknown content element found ({0})", content.GetType().Name);

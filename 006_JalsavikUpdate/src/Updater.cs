@@ -512,6 +512,13 @@ namespace Jalsavik.Update
                 args.MainThread = callerThreadToMonitorAndAutoLaunchMsi;
                 args.MsiFileName = tempFile;
                 args.CommandLineArgs = _updateInfoResult.CommandLineArgs;
+                // Mono reports the main thread alive while any foreground thread runs, so there the monitor
+                // runs in the background and msiexec is also started when the process exits.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    _updateMonitorThread.IsBackground = true;
+                    AppDomain.CurrentDomain.ProcessExit += delegate { if (_updateMonitorThread != null) _StartMsiexec(args); };
+                }
                 _updateMonitorThread.Start(args);
             }
             #endregion
@@ -524,6 +531,7 @@ namespace Jalsavik.Update
             public Thread MainThread;
             public string MsiFileName;
             public string CommandLineArgs;
+            public int Started;
         }
 
         private void _UpdateMonitorThread(object obj)
@@ -540,6 +548,13 @@ namespace Jalsavik.Update
             while (   info.MainThread.Join(500) == false // Wait for termination
                 && info.MainThread.IsAlive /* Check if thread terminated */ ); 
 
+            _StartMsiexec(info);
+        }
+
+        private static void _StartMsiexec(UpdateMonitorData info)
+        {
+            // Started once, by the monitor thread or (on Mono) at process exit, whichever comes first.
+            if (Interlocked.Exchange(ref info.Started, 1) == 1) return;
 
             Process p = new Process();
             p.StartInfo.FileName = "msiexec.exe";

@@ -111,6 +111,9 @@ namespace Jalsavik.Update
             Updater updater)
         {
             InitializeComponent();
+            // Mono shrinks a grow-and-shrink form to the docked sections' shrunken widths; there it may only grow.
+            if (Type.GetType("Mono.Runtime") != null)
+                AutoSizeMode = AutoSizeMode.GrowOnly;
 
             // Check if  the current state of the designer and stop if we are at design time.
             if (DesignTime.InDesignTime)
@@ -273,7 +276,9 @@ namespace Jalsavik.Update
                         // the box opens at the top.
                         uxSectionUpdatesAvailableDetails.SelectionStart = 0;
                         uxSectionUpdatesAvailableDetails.SelectionLength = 0;
-                        _bold.Dispose();
+                        // Mono's RichTextBox keeps drawing with the font object itself, so there it is left to the garbage collector.
+                        if (Type.GetType("Mono.Runtime") == null)
+                            _bold.Dispose();
                     }
 
                     // Show the dialog

@@ -1,0 +1,3 @@
+using Jalsavik;
+
+[assembly: LocalizationLanguagesFolder("Jalsavik.Update.Languages")]
