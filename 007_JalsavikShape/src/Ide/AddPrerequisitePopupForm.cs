@@ -7,8 +7,6 @@ using Jalsavik.Controls;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.Compiler;
 using System.Text.RegularExpressions;
-using Jalsavik.Shape.Project.OSCommands;
-using Jalsavik.Shape.Project.OSCommands.Registry;
 using Jalsavik.Shape.Properties;
 
 namespace Jalsavik.Shape.Ide

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.Properties;
-using Jalsavik.Utilities.SyncExecutorService;
 
 namespace Jalsavik.Shape.Ide
 {
@@ -40,7 +39,7 @@ namespace Jalsavik.Shape.Ide
         private ToolStripButton uxRemTS;
         NewCADropDownButton uxNewCADropDownButton;
 
-        public CustomActionsSection(CustomActionsEntity customActionsEntity, Utilities.SyncExecutorService.Context context)
+        public CustomActionsSection(CustomActionsEntity customActionsEntity, Context context)
             : base(customActionsEntity, "/reference/advanced/ca", _propertyToSectionMap, context)
         {
             InitializeComponent();

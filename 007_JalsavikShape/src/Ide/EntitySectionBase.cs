@@ -1,5 +1,4 @@
 using System;
-using Jalsavik.Base;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Jalsavik.Shape.Project;

@@ -123,7 +123,7 @@ namespace Jalsavik.Shape.Ide
             // 
             // uxAddTS
             // 
-            uxAddTS.Image = Resources.Add24;
+            uxAddTS.Image = Properties.Resources.Add24;
             uxAddTS.ImageTransparentColor = Color.Magenta;
             uxAddTS.Name = "uxAddTS";
             uxAddTS.Size = new Size(190, 28);
@@ -132,7 +132,7 @@ namespace Jalsavik.Shape.Ide
             // 
             // uxRemTS
             // 
-            uxRemTS.Image = Resources.Remove24;
+            uxRemTS.Image = Properties.Resources.Remove24;
             uxRemTS.ImageTransparentColor = Color.Magenta;
             uxRemTS.Name = "uxRemTS";
             uxRemTS.Size = new Size(74, 28);

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
-using Jalsavik.Utilities.SyncExecutorService;
 
 namespace Jalsavik.Shape.Ide
 {

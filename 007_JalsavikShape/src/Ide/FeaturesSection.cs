@@ -3,10 +3,9 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
 using System.Collections.Generic;
-using Jalsavik.Controls.TreeViewRearrange;
+using static Jalsavik.Controls.TreeViewRearrange;
 using Jalsavik.Project;
 using Jalsavik.Controls;
-using Jalsavik.Globalizable;
 
 namespace Jalsavik.Shape.Ide
 {
@@ -166,7 +165,7 @@ namespace Jalsavik.Shape.Ide
             // becoming its own parent or landing under a feature that SearchInSubFeatures finds
             // below it.
             if(dropFeature == _rootFeature &&
-                e.DropNodeInsertionPosition != NodeHitPosition.InsertInside ||
+                e.DropNodeInsertionPosition != NodeHitPosition.Inside ||
                dragFeature.SearchInSubFeatures(featureNewParent) || featureNewParent == dragFeature) {
                 e.Action = DragDropEffects.None; 
                 return;
@@ -187,15 +186,15 @@ namespace Jalsavik.Shape.Ide
         void _GetRADropNewParent(NodeHitPosition hitPos, FeatureEntity dropFeature, out FeatureEntity featureNewParent, out int position)
         {
             switch(hitPos) {
-                case NodeHitPosition.InsertInside :
+                case NodeHitPosition.Inside :
                     featureNewParent = dropFeature;
                     position = featureNewParent.SubFeatures.Count;
                     break;
-                case NodeHitPosition.InsertAfter:
+                case NodeHitPosition.Below:
                     featureNewParent = (FeatureEntity)dropFeature.ParentEntity;
                     position = featureNewParent.SubFeatures.IndexOf(dropFeature)+1;
                     break;
-                case NodeHitPosition.InsertBefore:
+                case NodeHitPosition.Above:
                     featureNewParent = (FeatureEntity)dropFeature.ParentEntity;
                     position = featureNewParent.SubFeatures.IndexOf(dropFeature);
                     break;

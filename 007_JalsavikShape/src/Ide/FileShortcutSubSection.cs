@@ -74,13 +74,13 @@ namespace Jalsavik.Shape.Ide {
             // Indexes must match the item order of uxShow. Any other value leaves the previous
             // selection in place.
             switch (_entity.ShowCmd.Value) {
-                case WixAET_Shortcut_Show_Enum.Normal:
+                case WixAET_Shortcut_Show_Enum.normal:
                     uxShow.SelectedIndex = 0;
                     break;
-                case WixAET_Shortcut_Show_Enum.Minimized:
+                case WixAET_Shortcut_Show_Enum.minimized:
                     uxShow.SelectedIndex = 1;
                     break;
-                case WixAET_Shortcut_Show_Enum.Maximized:
+                case WixAET_Shortcut_Show_Enum.maximized:
                     uxShow.SelectedIndex = 2;
                     break;
             }
@@ -116,18 +116,18 @@ namespace Jalsavik.Shape.Ide {
 
             ChangeBoxedHelper.ChangeBoxed<string>("Commands.FileAction.Modify.Description", _entity.Description, uxDescription.Text, (Context)uxDescription.Name);
 
-            WixAET_Shortcut_Show_Enum showCmd = WixAET_Shortcut_Show_Enum.Normal;
+            WixAET_Shortcut_Show_Enum showCmd = WixAET_Shortcut_Show_Enum.normal;
             // Indexes follow the order of the uxShow items: Normal, Minimized, Maximized. With no
             // selection (-1), Normal is saved.
             switch (uxShow.SelectedIndex) {
                 case 0:
-                    showCmd = WixAET_Shortcut_Show_Enum.Normal;
+                    showCmd = WixAET_Shortcut_Show_Enum.normal;
                     break;
                 case 1:
-                    showCmd = WixAET_Shortcut_Show_Enum.Minimized;
+                    showCmd = WixAET_Shortcut_Show_Enum.minimized;
                     break;
                 case 2:
-                    showCmd = WixAET_Shortcut_Show_Enum.Maximized;
+                    showCmd = WixAET_Shortcut_Show_Enum.maximized;
                     break;
             }
             ChangeBoxedHelper.ChangeBoxed<WixAET_Shortcut_Show_Enum>("Commands.FileAction.Modify.ShowCmd", _entity.ShowCmd, showCmd, (Context)uxShow.Name);

@@ -5,13 +5,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing.Design;
 
-using Jalsavik.Base.Resources;
-using Jalsavik.Plugins;
 using Jalsavik.Project;
 using Jalsavik.FileAnalyzerNS;
 using Jalsavik.Shape.Project;
 using Jalsavik.Controls;
-using Jalsavik.Shape.Engine;
 
 namespace Jalsavik.Shape.Ide
 {

@@ -4,12 +4,9 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Jalsavik.Controls;
-using Jalsavik.Controls.FancyView;
-using Jalsavik.Base;
 using Jalsavik.Update;
 using Jalsavik.Shape.Project;
 using Jalsavik.Project;
-using Jalsavik.Language;
 using Jalsavik.Misc;
 namespace Jalsavik.Shape.Ide
 {

@@ -43,6 +43,8 @@ namespace Jalsavik.Shape.Ide {
         public OptionsForm() {
             Log.Debug("Options Dialog created.");
             this.InitializeComponent();
+            // Mono sizes an auto-sized form from its docked panels to a 16 pixel wide strip: keep the designed size there.
+            if (Type.GetType("Mono.Runtime") != null) this.AutoSize = false;
 
             // Both lists hold enum names, so Enum.Parse can turn the selected text back into a
             // value.

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
-using Jalsavik.Utilities.SyncExecutorService;
 using System.Drawing;
 
 namespace Jalsavik.Shape.Ide

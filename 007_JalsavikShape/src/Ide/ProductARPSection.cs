@@ -1,7 +1,5 @@
-using Jalsavik.Base;
 using Jalsavik.Shape.Project;
 using Jalsavik.Controls;
-using Jalsavik.Controls.Advanced;
 using Jalsavik.Project;
 using System;
 using System.ComponentModel;

@@ -47,7 +47,7 @@ namespace Jalsavik.Shape.Ide
 			// during load.
 			if (_regValues.Count == 0)
 			{
-				ErrorDialog.Show(this, ErrorDialog.Type.Information, "SelfRegNoData");
+				ErrorDialog.Show(this, ErrorDialog.Type.Info, "SelfRegNoData");
 
 				Close();
 			}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Jalsavik.Controls;
 using Jalsavik.Shape.Project;
 
 namespace Jalsavik.Shape.Ide

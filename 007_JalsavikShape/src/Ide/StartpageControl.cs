@@ -10,7 +10,6 @@ using Jalsavik.Shape.Project;
 using Jalsavik.Controls;
 using Jalsavik.Shape.Properties;
 using Jalsavik.Help;
-using Jalsavik.Task;
 
 namespace Jalsavik.Shape.Ide
 {

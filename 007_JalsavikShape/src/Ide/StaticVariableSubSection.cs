@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using Jalsavik.Base;
 using Jalsavik.Shape.Project;
 
 namespace Jalsavik.Shape.Ide

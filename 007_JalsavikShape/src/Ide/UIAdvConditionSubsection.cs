@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Jalsavik.Shape.WixBase;
 
 using Jalsavik.Shape.Project;
-using Jalsavik.Helper;
-using Jalsavik.Resources;
 
 namespace Jalsavik.Shape.Ide
 {

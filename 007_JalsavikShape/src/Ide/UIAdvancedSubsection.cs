@@ -1,22 +1,17 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Jalsavik.Helper.Xml.Serialization;
 
-using Jalsavik.Helper;
 
 using Jalsavik.Project;
 
 using Jalsavik.Shape.WixBase;
 
 using Jalsavik.Shape.Project;
-using Jalsavik.Shape.Helper;
 
 using Jalsavik.Controls;
 
-using Jalsavik.Resources;
 
-using Jalsavik.Shape.Resources;
 
 namespace Jalsavik.Shape.Ide
 {
@@ -166,7 +161,7 @@ namespace Jalsavik.Shape.Ide
             // A move is allowed only when dropping between two nodes of the same entry type. An
             // entry can therefore be reordered within its own group but never moved to another
             // group or onto a header.
-            if (e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Upper || e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Lower)
+            if (e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Above || e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Below)
             {
                 if (e.DropNode != null && e.DropNode.Tag != null)
                 {
@@ -214,7 +209,7 @@ namespace Jalsavik.Shape.Ide
 
             // Take a group [A,B,C,D]. Dragging A (0) below C (2) gives 3, then 2 once A is taken
             // out, so the result is B,C,A,D. Dragging D (3) above B (1) keeps 1, giving A,D,B,C.
-            if (e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Lower)
+            if (e.DropNodeInsertionPosition == TreeViewRearrange.NodeHitPosition.Below)
                 dropIndex++;
 
             if (dropIndex > dragIndex)

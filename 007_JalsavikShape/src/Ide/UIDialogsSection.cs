@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Jalsavik.Shape.Project;
 using Jalsavik.WindowsAPI;
 using Jalsavik.Controls;
-using Jalsavik.Base;
 using Jalsavik.Project;
 using Jalsavik.Shape.Compiler;
 
@@ -174,7 +173,7 @@ namespace Jalsavik.Shape.Ide
             if(uxSubEntityList.SelectedIndices.Count > 0)
                 mask |= EditMenuType.Cut | EditMenuType.Copy;;
             if(uxSubEntityList.SelectedIndices.Count > 0)
-                mask |= EditMenuType.Remove;
+                mask |= EditMenuType.Delete;
             // Paste is offered only when the clipboard holds this section's own internal format.
             if (Clipboard.GetDataObject().GetDataPresent(_internalFormat))
                 mask |= EditMenuType.Paste;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Jalsavik.Shape.Ide.Controls;
-using Jalsavik.Shape.Ide.Document;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.Ide.UI;
 
@@ -89,7 +87,7 @@ namespace Jalsavik.Shape.Ide
             {
                 foreach (var item in _entity.Condition)
                 {
-                    if (item.Action.Value==WixBase.WixAET_Condition_Action_Enum.visible)
+                    if (item.Action.Value==WixBase.WixAET_Condition_Action_Enum.show)
                         return item;
                 }
                 return null;
@@ -308,7 +306,7 @@ namespace Jalsavik.Shape.Ide
 
             if (_checkBoxCondition == null)
             {
-                var checkBoxCondition = new UIControlCondition(SerializationContext.Empty, this._entity, WixBase.WixAET_Condition_Action_Enum.visible);
+                var checkBoxCondition = new UIControlCondition(SerializationContext.Empty, this._entity, WixBase.WixAET_Condition_Action_Enum.show);
                 CommandController.AddCommandToList(new AddSubEntityCommand<UIControlEntity, UIControlCondition>(checkBoxCondition, this._entity, "Add Show-Condition to Checkbox", SectionContext));
             }
             

@@ -5,7 +5,6 @@ using System.Drawing;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.Ide.UI;
 using Jalsavik.Controls;
-using Jalsavik.Base.WinFormsUtil;
 
 namespace Jalsavik.Shape.Ide
 {

@@ -208,7 +208,7 @@ namespace Jalsavik.Shape.Ide
 
                 using (WaitCursor waitCursor = new WaitCursor())
                 {
-                    Parsing.Context context;
+                    Context context;
                     switch (_type)
                     {
                         default :

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Jalsavik.Project;
-using Jalsavik.Resources;
 using System.Drawing;
 
 namespace Jalsavik.Shape.Project

@@ -47,10 +47,10 @@ namespace Jalsavik.Shape.Project {
 			_description = new LocBoxed<string>("Description", sc.GetSubContext<LocBoxed<string>>("_description"), "", this);
 			_loadOrderGroup = new Boxed<string>("LoadOrderGroup", sc.Get<string>("_loadOrderGroup", ""), this);
 			_interactive = new Boxed<bool>("Interactive", sc.Get<bool>("_interactive", false), this);
-			// Defaults for a new entry are vital, win32Own, auto start, normal error control and
+			// Defaults for a new entry are vital, ownProcess, auto start, normal error control and
 			// not interactive.
 			_vital = new Boxed<bool>("Vital", sc.Get<bool>("_vital", true), this);
-			_type = new Boxed<WixAET_ServiceInstall_Type_Enum>("Type", sc.Get<WixAET_ServiceInstall_Type_Enum>("_type", WixAET_ServiceInstall_Type_Enum.win32Own), this);
+			_type = new Boxed<WixAET_ServiceInstall_Type_Enum>("Type", sc.Get<WixAET_ServiceInstall_Type_Enum>("_type", WixAET_ServiceInstall_Type_Enum.ownProcess), this);
 			_start = new Boxed<WixAET_ServiceInstall_Start_Enum>("Start", sc.Get<WixAET_ServiceInstall_Start_Enum>("_start", WixAET_ServiceInstall_Start_Enum.auto), this);
 			_errorCtrl = new Boxed<WixAET_ServiceInstall_ErrorControl_Enum>("ErrorCtrl", sc.Get<WixAET_ServiceInstall_ErrorControl_Enum>("_errorCtrl", WixAET_ServiceInstall_ErrorControl_Enum.normal), this);
 			// Dependencies are copied into a new list that the Boxed value owns.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Jalsavik.Resources;
 using Jalsavik.Project;
 
 namespace Jalsavik.Shape.Project

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Jalsavik.Project;
-using Jalsavik.Resources;
 
 namespace Jalsavik.Shape.Project
 {

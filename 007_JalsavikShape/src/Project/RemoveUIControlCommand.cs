@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Jalsavik.Shape.Project;
 using Jalsavik.Project;
-using Jalsavik.Resources;
 using Jalsavik.Shape.Ide.UI;
 
 namespace Jalsavik.Shape.Project

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalsavik.Resources;
 
 namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
 {

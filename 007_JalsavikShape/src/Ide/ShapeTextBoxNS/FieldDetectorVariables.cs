@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using Jalsavik.Project;
-using Jalsavik.Resources;
 
 namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
 {

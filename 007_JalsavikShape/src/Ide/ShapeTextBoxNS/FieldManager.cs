@@ -1,4 +1,3 @@
-using Jalsavik.Base.Debugging;
 
 namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Jalsavik.Base.Debugging;
 using Jalsavik.Shape.Project;
 
 
@@ -106,7 +105,7 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
          }
 
          foreach (PropertyEntity pe in 
-                  ProgramManager.Get.CurrentProject.CurrentVersion.Properties.SubEntities)
+                  PM.Get.CurrentProject.CurrentVersion.Properties.SubEntities)
          {
             // Project properties are added only when they are not already known implicit
             // properties, so a name found in both sources appears once. Their Category column

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Jalsavik.Base.Debugging;
 using Jalsavik.Shape.Project;
 
 

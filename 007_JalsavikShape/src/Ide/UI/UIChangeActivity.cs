@@ -51,6 +51,10 @@ namespace Jalsavik.Shape.Ide.UI
 
 		Select = 0x00000200,
 
-		AllowNegativeLocation = 0x00000400
+		AllowNegativeLocation = 0x00000400,
+
+		Disable = 0x00000800,
+
+		Delete = 0x00001000
 	}
 }

@@ -1,0 +1,7 @@
+namespace Jalsavik.Shape.Ide
+{
+    /// <summary>Drop-down of the project's dialogs (SelectedTag: a UIDialogEntityBase).</summary>
+    internal class DialogsComboBox : ListEntityComboBox
+    {
+    }
+}

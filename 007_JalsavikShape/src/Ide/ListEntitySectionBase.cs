@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Jalsavik.Controls;
+using Jalsavik.Project;
+using Jalsavik.Shape.Project;
+
+namespace Jalsavik.Shape.Ide
+{
+    /// <summary>
+    /// A section over a list entity: the sub-entities on the left (<see cref="uxSubEntityList"/>), the
+    /// sub-section of the selected one on the right (<see cref="uxSubSectionPanel"/>); the sub-section
+    /// type comes from the entity-type map given to the constructor.
+    /// </summary>
+    internal abstract class ListEntitySectionBase : EntitySectionBase
+    {
+        protected MainSectionPanel uxMainSectionP;
+        protected ListViewEx uxSubEntityList;
+        protected ControlSizeGrip uxSplit;
+        protected Panel uxSubSectionPanel;
+
+        protected EntityBase _currentSubEntity;
+        protected EntitySectionBase _currentSubSection;
+        /// <summary>Only sub-entities whose display name contains this text are listed (null: all).</summary>
+        protected string _listFilter;
+        /// <summary>Clipboard format of this list's entries.</summary>
+        protected string _internalFormat;
+        /// <summary>Passed to the references check when sub-entities are removed.</summary>
+        protected ReferencesManager.GetNewReferenceHandler _defaultRemove_NewReferenceHandler;
+
+        private readonly Dictionary<Type, Type> _entityToSectionMap;
+        private bool _fillingList;
+
+        /// <summary>Designer only.</summary>
+        protected ListEntitySectionBase()
+        {
+            _InitializeListControls();
+        }
+
+        protected ListEntitySectionBase(EntityBase listEntity, string helpFile, Dictionary<Type, Type> entityToSectionMap, Context context)
+            : base(listEntity, helpFile, context)
+        {
+            if (!(listEntity is ISubEntities))
+                throw new ProgrammingException(new ArgumentException("the list entity must have sub-entities", "listEntity"));
+            _entityToSectionMap = entityToSectionMap ?? new Dictionary<Type, Type>();
+            _internalFormat = "Jalsavik.Shape." + GetType().Name;
+            _autoReloadMode = AutoReloadMode.WhenThisOrSubEntityChanges;
+            _InitializeListControls();
+        }
+
+        /// <summary>Prefix of the LocString keys of the commands this list issues, e.g. "Commands.UI.".</summary>
+        protected abstract string _CommandPrefix { get; }
+
+        /// <summary>The list entry of a sub-entity; null leaves it out. The base sets Tag to the entity.</summary>
+        protected abstract ListViewItem _CreateSubEntityListItem(EntityBase entity);
+
+        /// <summary>Order of the list entries; null keeps the order of the entity.</summary>
+        protected virtual IComparer<ListViewItem> _GetListViewItemSorter()
+        {
+            return null;
+        }
+
+        private void _InitializeListControls()
+        {
+            uxMainSectionP = new MainSectionPanel();
+            uxSubEntityList = new ListViewEx();
+            uxSplit = new ControlSizeGrip();
+            uxSubSectionPanel = new Panel();
+            uxMainSectionP.SuspendLayout();
+            SuspendLayout();
+
+            uxSubEntityList.Name = "uxSubEntityList";
+            uxSubEntityList.Dock = DockStyle.Left;
+            uxSubEntityList.View = View.Details;
+            uxSubEntityList.FullRowSelect = true;
+            uxSubEntityList.HideSelection = false;
+            uxSubEntityList.HeaderStyle = ColumnHeaderStyle.None;
+            uxSubEntityList.Columns.Add("Name", 180);
+            uxSubEntityList.Size = new Size(200, 300);
+            uxSubEntityList.TabIndex = 0;
+            uxSubEntityList.SelectedIndexChanged += new EventHandler(uxSubEntityList_SelectedIndexChanged);
+
+            uxSplit.Name = "uxSplit";
+            uxSplit.Dock = DockStyle.Left;
+            uxSplit.SizeType = ControlSizeGrip.SizeTypeEnum.Horizontal;
+            uxSplit.ControlToSize = uxSubEntityList;
+            uxSplit.OtherControl = uxSubSectionPanel;
+            uxSplit.Size = new Size(7, 300);
+
+            uxSubSectionPanel.Name = "uxSubSectionPanel";
+            uxSubSectionPanel.Dock = DockStyle.Fill;
+            uxSubSectionPanel.TabIndex = 2;
+
+            uxMainSectionP.Name = "uxMainSectionP";
+            // the first added is docked last: panel (Fill), then splitter, then list (leftmost)
+            uxMainSectionP.Controls.Add(uxSubSectionPanel);
+            uxMainSectionP.Controls.Add(uxSplit);
+            uxMainSectionP.Controls.Add(uxSubEntityList);
+            Controls.Add(uxMainSectionP);
+
+            uxMainSectionP.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+
+        #region Lifecycle
+
+        public override void ActivateSection()
+        {
+            base.ActivateSection();
+            if (_currentSubSection == null && uxSubEntityList.Items.Count > 0)
+                _ChangeSubEntityAndSubSection((EntityBase)uxSubEntityList.Items[0].Tag);
+            else if (_currentSubSection != null && !_currentSubSection.IsSectionActivated)
+                _currentSubSection.ActivateSection();
+        }
+
+        public override void DeactivateSection()
+        {
+            if (_currentSubSection != null && _currentSubSection.IsSectionActivated)
+                _currentSubSection.DeactivateSection();
+            base.DeactivateSection();
+        }
+
+        protected override void _Load()
+        {
+            _LoadSubEntityList();
+        }
+
+        protected override void _Save()
+        {
+            // the sub-section saves its own entity
+        }
+
+        protected override SectionBase _ShowSubEntity(EntityBase subEntity)
+        {
+            _ChangeSubEntityAndSubSection(subEntity);
+            return _currentSubSection;
+        }
+
+        public override EditMenuType GetCurrentEditMenuTypeMask()
+        {
+            EditMenuType mask = base.GetCurrentEditMenuTypeMask();
+            if (uxSubEntityList.Focused && uxSubEntityList.SelectedIndices.Count > 0)
+                mask |= EditMenuType.Delete;
+            return mask;
+        }
+
+        public override void DoEditMenuAction(EditMenuType type)
+        {
+            if (type == EditMenuType.Delete)
+                _RemoveSelection();
+            else
+                base.DoEditMenuAction(type);
+        }
+
+        #endregion
+
+        #region List
+
+        private ISubEntities _listEntity
+        {
+            get { return (ISubEntities)_editingEntity; }
+        }
+
+        /// <summary>Fills the list from the entity again and keeps the current sub-entity selected.</summary>
+        protected void _LoadSubEntityList()
+        {
+            bool showAdvanced = _ShowAdvanced();
+            List<ListViewItem> items = new List<ListViewItem>();
+            foreach (EntityBase entity in _listEntity.SubEntitiesAsBase)
+            {
+                if (entity.ListSectionvisiblity == EntityBase.ListSectionvisiblityEnum.Advanced && !showAdvanced)
+                    continue;
+                if (!string.IsNullOrEmpty(_listFilter) && entity.DisplayName.IndexOf(_listFilter, StringComparison.OrdinalIgnoreCase) < 0)
+                    continue;
+                ListViewItem item = _CreateSubEntityListItem(entity);
+                if (item == null)
+                    continue;
+                item.Tag = entity;
+                items.Add(item);
+            }
+            IComparer<ListViewItem> sorter = _GetListViewItemSorter();
+            if (sorter != null)
+                items.Sort(sorter);
+
+            bool currentListed = false;
+            _fillingList = true;
+            try
+            {
+                uxSubEntityList.BeginUpdate();
+                uxSubEntityList.Items.Clear();
+                uxSubEntityList.Items.AddRange(items.ToArray());
+                foreach (ListViewItem item in items)
+                {
+                    if (_currentSubEntity != null && ReferenceEquals(item.Tag, _currentSubEntity))
+                    {
+                        item.Selected = true;
+                        item.Focused = true;
+                        currentListed = true;
+                    }
+                }
+                uxSubEntityList.EndUpdate();
+            }
+            finally
+            {
+                _fillingList = false;
+            }
+            // the shown sub-entity was removed (or filtered out)
+            if (_currentSubEntity != null && !currentListed && !_listEntity.Contains(_currentSubEntity))
+                _ChangeSubEntityAndSubSection(null);
+        }
+
+        /// <summary>Advanced entries are listed only when the options ask for the advanced MSI settings (not without a running program).</summary>
+        private static bool _ShowAdvanced()
+        {
+            try
+            {
+                return PM.Get.IsInitialized && PM.Get.Options.ShowAdvancedMSISettings;
+            }
+            catch (ProgrammingException)
+            {
+                return false;
+            }
+        }
+
+        private void uxSubEntityList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_fillingList || _editingEntity == null)
+                return;
+            if (uxSubEntityList.SelectedItems.Count == 1)
+                _ChangeSubEntityAndSubSection((EntityBase)uxSubEntityList.SelectedItems[0].Tag);
+            else if (uxSubEntityList.SelectedItems.Count == 0)
+                _ChangeSubEntityAndSubSection(null);
+            _SetEntityDependantControlStates();
+        }
+
+        private void _SelectInList(EntityBase entity)
+        {
+            _fillingList = true;
+            try
+            {
+                foreach (ListViewItem item in uxSubEntityList.Items)
+                {
+                    bool select = entity != null && ReferenceEquals(item.Tag, entity);
+                    if (item.Selected != select)
+                        item.Selected = select;
+                    if (select)
+                    {
+                        item.Focused = true;
+                        item.EnsureVisible();
+                    }
+                }
+            }
+            finally
+            {
+                _fillingList = false;
+            }
+        }
+
+        #endregion
+
+        #region Sub-section
+
+        /// <summary>
+        /// Shows the sub-section of the given sub-entity (null: none). A live sub-section of the same type is
+        /// given the new entity, else it is replaced by a new one of the mapped type.
+        /// </summary>
+        protected virtual void _ChangeSubEntityAndSubSection(EntityBase subEntity)
+        {
+            if (ReferenceEquals(subEntity, _currentSubEntity) && (subEntity == null || _currentSubSection != null))
+            {
+                _SelectInList(subEntity);
+                return;
+            }
+            Type sectionType = subEntity == null ? null : _FindSectionType(_entityToSectionMap, subEntity.GetType());
+
+            if (_currentSubSection != null && sectionType != null && _currentSubSection.GetType() == sectionType)
+            {
+                bool wasActive = _currentSubSection.IsSectionActivated;
+                if (wasActive)
+                    _currentSubSection.DeactivateSection();
+                _currentSubEntity = subEntity;
+                _currentSubSection.ChangeEntity(subEntity);
+                _currentSubSection._SetContextSubEntity(subEntity);
+                if (IsSectionActivated)
+                    _currentSubSection.ActivateSection();
+            }
+            else
+            {
+                _RemoveSubSection();
+                _currentSubEntity = subEntity;
+                if (sectionType != null)
+                {
+                    Context context = SectionContext.NewSubContext("");
+                    context.Data[SUBENTITY] = subEntity;
+                    EntitySectionBase section = (EntitySectionBase)Activator.CreateInstance(sectionType, subEntity, context);
+                    section.Dock = DockStyle.Fill;
+                    uxSubSectionPanel.Controls.Add(section);
+                    _currentSubSection = section;
+                    if (IsSectionActivated)
+                        section.ActivateSection();
+                }
+            }
+            _SelectInList(subEntity);
+            _SetEntityDependantControlStates();
+        }
+
+        private void _RemoveSubSection()
+        {
+            if (_currentSubSection == null)
+                return;
+            EntitySectionBase old = _currentSubSection;
+            _currentSubSection = null;
+            if (old.IsSectionActivated)
+                old.DeactivateSection();
+            uxSubSectionPanel.Controls.Remove(old);
+            old.Dispose();
+        }
+
+        internal static Type _FindSectionType(Dictionary<Type, Type> map, Type entityType)
+        {
+            for (Type t = entityType; t != null; t = t.BaseType)
+            {
+                Type sectionType;
+                if (map != null && map.TryGetValue(t, out sectionType))
+                    return sectionType;
+            }
+            return null;
+        }
+
+        #endregion
+
+        #region Add / remove
+
+        /// <summary>
+        /// Creates a sub-entity of the given type (constructor: serialization context, this list, extra
+        /// arguments), adds it through a command and selects it.
+        /// </summary>
+        protected EntityBase _AddSubEntityByType(Type entityType, params object[] extraCtorArgs)
+        {
+            object[] args = new object[2 + (extraCtorArgs == null ? 0 : extraCtorArgs.Length)];
+            args[0] = SerializationContext.Empty;
+            args[1] = _editingEntity;
+            if (extraCtorArgs != null)
+                extraCtorArgs.CopyTo(args, 2);
+            EntityBase newEntity = (EntityBase)Activator.CreateInstance(entityType, args);
+
+            Type commandType = typeof(AddSubEntityCommand<,>).MakeGenericType(_editingEntity.GetType(), entityType);
+            CommandBase command = (CommandBase)Activator.CreateInstance(commandType, newEntity, _editingEntity,
+                (string)new LocString(_CommandPrefix + "Add." + entityType.Name), SectionContext.NewSubContext(uxSubEntityList.Name));
+            CommandController.ExecuteCommand(command);
+
+            _LoadSubEntityList();
+            _ChangeSubEntityAndSubSection(newEntity);
+            return newEntity;
+        }
+
+        /// <summary>Removes the selected sub-entities (with what refers to them) in one undoable step.</summary>
+        protected virtual void _RemoveSelection()
+        {
+            List<EntityBase> toRemove = new List<EntityBase>();
+            foreach (ListViewItem item in uxSubEntityList.SelectedItems)
+                toRemove.Add((EntityBase)item.Tag);
+            if (toRemove.Count == 0)
+                return;
+
+            foreach (EntityBase entity in toRemove)
+            {
+                List<CommandBase> referenceCommands = _editingEntity.ProjectData.ReferencesManager.CheckBeforeDeleting(entity, _defaultRemove_NewReferenceHandler);
+                // null: the user aborted
+                if (referenceCommands == null)
+                    return;
+                CommandController.AddCommandsToList(referenceCommands);
+            }
+            Type commandType = typeof(RemoveSubEntityCommand<,>).MakeGenericType(_editingEntity.GetType(), typeof(EntityBase));
+            string description = new LocString(_CommandPrefix + "Remove", toRemove.Count == 1 ? toRemove[0].DisplayName : toRemove.Count.ToString());
+            CommandController.AddCommandToList((CommandBase)Activator.CreateInstance(commandType, _editingEntity, toRemove, description,
+                SectionContext.NewSubContext(uxSubEntityList.Name)));
+            CommandController.ExecuteCommandList(description);
+            _LoadSubEntityList();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+using Jalsavik.Shape.Project;
+
+namespace Jalsavik.Shape.Ide.LocGrid
+{
+    /// <summary>
+    /// Grid of localized texts: one row per text (its name greyed in the first column), one column per
+    /// language. An edited cell is written through the project's command controller.
+    /// </summary>
+    internal class LocalizationGrid : DataGridView
+    {
+        private ProjectData _projectData;
+        private bool _filterEmptyRows;
+        private List<string> _languages = new List<string>();
+        private bool _filling;
+
+        public LocalizationGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ProjectData ProjectData
+        {
+            get { return _projectData; }
+            set { _projectData = value; }
+        }
+
+        /// <summary>Leave out rows without a value in any of the shown languages.</summary>
+        [DefaultValue(false)]
+        public bool FilterEmptyRows
+        {
+            get { return _filterEmptyRows; }
+            set { _filterEmptyRows = value; }
+        }
+
+        /// <summary>Shows the localized texts in and (when recursive) below the given elements.</summary>
+        public void Fill(ProjectData projectData, bool recursive, List<string> languages, List<IElement> elements)
+        {
+            _projectData = projectData;
+            List<KeyValuePair<string, LocBoxed<string>>> rows = new List<KeyValuePair<string, LocBoxed<string>>>();
+            foreach (IElement element in elements)
+                _Collect(element, recursive, rows);
+            _Fill(rows, languages);
+        }
+
+        /// <summary>Shows the given localized texts.</summary>
+        public void Fill(ICollection<LocBoxed<string>> texts, List<string> languages)
+        {
+            List<KeyValuePair<string, LocBoxed<string>>> rows = new List<KeyValuePair<string, LocBoxed<string>>>();
+            foreach (LocBoxed<string> text in texts)
+                rows.Add(new KeyValuePair<string, LocBoxed<string>>(text.ElementName, text));
+            _Fill(rows, languages);
+        }
+
+        private static void _Collect(IElement element, bool recursive, List<KeyValuePair<string, LocBoxed<string>>> rows)
+        {
+            LocBoxed<string> text = element as LocBoxed<string>;
+            if (text != null)
+            {
+                rows.Add(new KeyValuePair<string, LocBoxed<string>>(element.ElementFullName, text));
+                return;
+            }
+            List<IElement> sub = new List<IElement>();
+            element.ElementSubElements(sub);
+            foreach (IElement e in sub)
+            {
+                if (e is LocBoxed<string>)
+                    rows.Add(new KeyValuePair<string, LocBoxed<string>>(e.ElementFullName, (LocBoxed<string>)e));
+                else if (recursive && e != null)
+                    _Collect(e, true, rows);
+            }
+        }
+
+        private void _Fill(List<KeyValuePair<string, LocBoxed<string>>> rows, List<string> languages)
+        {
+            _languages = new List<string>(languages);
+            _filling = true;
+            try
+            {
+                Rows.Clear();
+                Columns.Clear();
+                NameColumn nameColumn = new NameColumn();
+                nameColumn.HeaderText = new LocString("LocalizationGrid.Name");
+                nameColumn.ReadOnly = true;
+                Columns.Add(nameColumn);
+                foreach (string language in _languages)
+                {
+                    DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                    column.Name = language;
+                    try
+                    {
+                        column.HeaderText = CultureInfo.GetCultureInfoByIetfLanguageTag(language).EnglishName;
+                    }
+                    catch (ArgumentException)
+                    {
+                        column.HeaderText = language;
+                    }
+                    Columns.Add(column);
+                }
+                foreach (KeyValuePair<string, LocBoxed<string>> row in rows)
+                {
+                    object[] values = new object[_languages.Count + 1];
+                    values[0] = row.Key;
+                    bool empty = true;
+                    for (int i = 0; i < _languages.Count; i++)
+                    {
+                        object value = row.Value.GetValueAsObject(_languages[i]);
+                        values[i + 1] = value == null ? null : value.ToString();
+                        if (value != null && value.ToString().Length > 0)
+                            empty = false;
+                    }
+                    if (empty && _filterEmptyRows)
+                        continue;
+                    int index = Rows.Add(values);
+                    Rows[index].Tag = row.Value;
+                }
+            }
+            finally
+            {
+                _filling = false;
+            }
+        }
+
+        /// <summary>The owning section's context (so that undo comes back here), named after this grid.</summary>
+        private Context _CommandContext
+        {
+            get
+            {
+                for (Control c = Parent; c != null; c = c.Parent)
+                    if (c is SectionBase && ((SectionBase)c).SectionContext != null)
+                        return ((SectionBase)c).SectionContext.NewSubContext(Name);
+                return Context.CreateRootContext().NewSubContext(Name);
+            }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (_filling || e.RowIndex < 0 || e.ColumnIndex < 1 || _projectData == null)
+                return;
+            LocBoxed<string> text = Rows[e.RowIndex].Tag as LocBoxed<string>;
+            if (text == null)
+                return;
+            string language = _languages[e.ColumnIndex - 1];
+            object value = this[e.ColumnIndex, e.RowIndex].Value;
+            _projectData.ParentProjectManager.CommandController.ExecuteCommand(new ChangeLocBoxedValueCommand<string>(
+                text, value == null ? "" : value.ToString(), language, _CommandContext));
+        }
+    }
+}
