@@ -35,6 +35,8 @@ namespace Jalsavik.Controls
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
+            // Mono does not show what lies behind a transparent window (the area stays white): paint the inherited background there.
+            if (System.Type.GetType("Mono.Runtime") != null) base.OnPaintBackground(e);
 
         }
 

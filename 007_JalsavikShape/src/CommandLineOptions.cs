@@ -59,6 +59,12 @@ namespace Jalsavik.Shape
                     break;
 
                 default:
+                    // A Unix absolute path starts with '/' like a switch: an existing file is the project to open.
+                    if (command[0] != '/' && System.IO.File.Exists("/" + command))
+                    {
+                        _ParseNextArg("/" + command);
+                        break;
+                    }
                     StringBuilder sb = new StringBuilder();
                     sb.AppendLine((string)new LocString("CommandLineOptions.UnknownSwitch", command));
                     _AddUsageText(sb);

@@ -57,7 +57,8 @@ namespace Jalsavik.Shape
         /// <summary>The folder of Shape.exe; the data files shipped with the program lie below it.</summary>
         public static string ShapeAppExeFolder
         {
-            get { return Path.GetDirectoryName(typeof(ProgramOptions).Assembly.Location); }
+            // CodeBase, not Location: a shadow-copied assembly (test runners) is not where its data files are.
+            get { return Path.GetDirectoryName(new Uri(typeof(ProgramOptions).Assembly.CodeBase).LocalPath); }
         }
 
         /// <summary>The file the options are kept in.</summary>

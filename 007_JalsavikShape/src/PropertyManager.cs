@@ -50,7 +50,9 @@ namespace Jalsavik.Shape
 			}
 			if (_propertyName == "TARGETDIR")
 			{
-				return System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) ?? "[TARGETDIR]";
+				// no system folder (not on Windows): GetPathRoot would throw on ""
+				string system = Environment.GetFolderPath(Environment.SpecialFolder.System);
+				return string.IsNullOrEmpty(system) ? "[TARGETDIR]" : System.IO.Path.GetPathRoot(system);
 			}
 			return "[" + _propertyName + "]";
 		}

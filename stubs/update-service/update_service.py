@@ -7,6 +7,7 @@ Not part of the product: a small working replacement that runs on 127.0.0.1 only
                                 and stores it (data/updates.json) at the release level given by --level
   CheckForUpdates               answers from the store: the newest version of the product above the
                                 caller's, at or above its minimum level, with the notes of every newer one
+  SendFeedback                  stores a feedback or error report as one JSON file in data/feedback/
   GET /files/<name>             serves the .msi files put into data/files/ (use that URL as DownloadUrl)
 
 Usage: update_service.py --password PW [--port 0] [--data DIR] [--level 200]
@@ -131,6 +132,17 @@ class Handler(BaseHTTPRequestHandler):
                 + element("DownloadUrl", latest["downloadUrl"]) + element("CommandLineArgs", latest["commandLineArgs"])
                 + element("Hash", latest["hash"]) + element("Signature", latest["signature"])
                 + "<UpdateDescriptions>%s</UpdateDescriptions>" % descriptions)
+
+    def _SendFeedback(self, args):
+        report = {key: args.get(key, "") for key in ("productName", "productVersion", "feedbackType", "email", "description", "details")}
+        folder = os.path.join(self.server.data, "feedback")
+        with lock:
+            os.makedirs(folder, exist_ok=True)
+            name = os.path.join(folder, "%s-%d.json" % (time.strftime("%Y%m%d-%H%M%S"), len(os.listdir(folder)) + 1))
+            with open(name, "w", encoding="utf-8") as f:
+                json.dump(report, f, indent=1)
+        print("update-service: feedback stored in %s" % name, flush=True)
+        return "true"
 
 
 def main():

@@ -15,6 +15,11 @@ W = '{%s}' % NS
 ET.register_namespace('', NS)
 
 
+def is_option(a):
+    """-x or Windows style /x (not an absolute path here)."""
+    return a.startswith('-') or (a.startswith('/') and '/' not in a[1:] and not os.path.exists(a))
+
+
 def fail(tool, msg):
     print('%s : error %s0001 : %s' % (tool, tool.upper(), msg))
     sys.exit(1)
@@ -30,7 +35,7 @@ def candle(args):
             if a == '-out': out = args[i]
             elif a == '-arch': arch = args[i]
         elif a.startswith('-d'): defines += ['-D', a[2:]]
-        elif a.startswith('-') or a.startswith('/'): pass      # -nologo, -ext, ... accepted and ignored
+        elif is_option(a): pass      # -nologo, -ext, ... accepted and ignored
         else: files.append(a)
         i += 1
     if not files: fail('candle', 'no source file given')
@@ -332,7 +337,7 @@ def light(args):
             if a == '-out': out = args[k]
             elif a == '-loc': locs.append(args[k])
             elif a == '-b': binds.append(args[k])
-        elif a.startswith('-') or a.startswith('/'): pass          # -nologo, -cultures:, -ext, -sval ... ignored
+        elif is_option(a): pass          # -nologo, -cultures:, -ext, -sval ... ignored
         else: files.append(a)
         k += 1
     if not files or not out: fail('light', 'usage: light -out file.msi file.wixobj...')

@@ -150,6 +150,7 @@ namespace Jalsavik.Tests
 				string rows = "";
 				for (int i = 0; i < 100 && !rows.Contains("lt-live-entry"); i++)
 				{
+					Application.DoEvents(); // under Mono the window lives on this thread
 					Thread.Sleep(100);
 					rows = _ListedRows();
 				}

@@ -115,7 +115,7 @@ namespace Jalsavik.Shape.Compiler
 			_product.ALanguage = culture.LCID;
 			_product.ACodepage = culture.TextInfo.ANSICodePage.ToString();
 			_product.AName = _PropertyValue("ProductName") ?? "Product";
-			_product.AManufacturer = _PropertyValue("Manufacturer") ?? "";
+			_product.AManufacturer = _PropertyValue("Manufacturer") ?? _product.AName; // Windows Installer needs one
 			_product.Package.New();
 			WixPackage package = _product.Package;
 			string packageCode = versions.PackageCode.Value;
@@ -370,7 +370,7 @@ namespace Jalsavik.Shape.Compiler
 				WixComponent component = _Component(value, _targetDir);
 				WixRegistryValue rv = component.RegistryValue.New();
 				rv.ARoot = key.Root;
-				rv.AKey = key.Key;
+				rv.AKey = key.FullPath;
 				_Set(value.ValueName.Value, v => rv.AName = v);
 				string data = _L(value.Value) ?? "";
 				switch (value.ValueType.Value)

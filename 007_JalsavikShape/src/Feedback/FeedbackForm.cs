@@ -230,7 +230,7 @@ namespace Jalsavik.Feedback
             this.uxEMailLabel.AutoSize = true;
             this.uxEMailLabel.Location = new Point(12, 150);
             this.uxEMailLabel.Name = "uxEMailLabel";
-            this.uxEMailLabel.Text = "E-mail (optional):";
+            this.uxEMailLabel.Text = "E-mail:";
             //
             // uxEMail
             //

@@ -54,7 +54,7 @@ namespace Jalsavik.Shape.Ide
             FileListHelper flh = new FileListHelper();
             // Folders are rescanned on every show, so definitions added since the last show
             // appear.
-            List<string> files = flh.GetFileListFromFolders(ProgramManager.Get.Options.PrerequisiteFolderList, _loadFilter);
+            List<string> files = flh.GetFileListFromFolders(PM.Get.Options.PrerequisiteFolderList, _loadFilter);
             _importInfos = new List<PrerequisiteImport>();
             foreach(string file in files)
             {

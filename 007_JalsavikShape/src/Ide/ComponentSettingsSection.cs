@@ -64,9 +64,13 @@ namespace Jalsavik.Shape.Ide
             uxComponentP.InitiallyExpanded = false;
             uxComponentP.Panel.Controls.AddRange(new Control[] { uxInheritFeatures, uxFeatures, uxComponentIdL, uxComponentId });
             uxComponentP.Size = new Size(370, 200);
+            uxComponentP.AutoSize = true;
             Controls.Add(uxComponentP);
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            // the section is as high as its (foldable) panel
+            uxComponentP.SizeChanged += delegate { Height = uxComponentP.Height; };
+            Height = uxComponentP.Height;
+            // the owners add it on top of their own settings without docking it themselves
+            Dock = DockStyle.Top;
             uxComponentP.ResumeLayout(false);
             ResumeLayout(false);
         }
@@ -82,6 +86,9 @@ namespace Jalsavik.Shape.Ide
                 uxComponentId.Visible = value;
             }
         }
+
+        /// <summary>The component's options (feature inheritance); hidden where the entity has no parent component.</summary>
+        internal Control uxOptionsP { get { return uxInheritFeatures; } }
 
         private ComponentEntity _component
         {
@@ -117,7 +124,8 @@ namespace Jalsavik.Shape.Ide
             try
             {
                 List<FeatureEntity> features = component.Features.Value ?? new List<FeatureEntity>();
-                uxInheritFeatures.Checked = component.Features.OwnValue == null;
+                // only a component inside another (a file in a folder) has features to inherit
+                uxInheritFeatures.Checked = component.Features.OwnValue == null && component.ParentEntity is ComponentEntity;
                 uxFeatures.Enabled = !uxInheritFeatures.Checked;
                 uxFeatures.BeginUpdate();
                 uxFeatures.Nodes.Clear();
@@ -164,6 +172,9 @@ namespace Jalsavik.Shape.Ide
             {
                 newOwn = new List<FeatureEntity>();
                 _CollectChecked(uxFeatures.Nodes, newOwn);
+                // outside a folder no feature chosen is the same as none of its own (the build puts it into the root feature)
+                if (newOwn.Count == 0 && !(component.ParentEntity is ComponentEntity))
+                    newOwn = null;
             }
             List<FeatureEntity> own = component.Features.OwnValue;
             bool same = (own == null && newOwn == null)

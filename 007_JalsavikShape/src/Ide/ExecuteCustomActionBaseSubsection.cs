@@ -94,7 +94,9 @@ namespace Jalsavik.Shape.Ide
                 return;
             FileEntityBase file = uxResource.SelectedResource as FileEntityBase;
             ResourceEntityBase resource = uxResource.SelectedResource as ResourceEntityBase;
-            if (resource != null)
+            // with nothing chosen the source kind stays (a file unless it was a resource)
+            bool asResource = resource != null || (file == null && _entity.SourceType.Value == ExecuteCustomActionEntity.SourceTypes.FromResource);
+            if (asResource)
             {
                 ChangeBoxedHelper.ChangeBoxed("Commands.CustomActions.Modify.SourceType", _entity.SourceType, ExecuteCustomActionEntity.SourceTypes.FromResource, uxResource.Name);
                 ChangeBoxedHelper.ChangeBoxed("Commands.CustomActions.Modify.Source", _entity.SourceFromResource, resource, uxResource.Name);

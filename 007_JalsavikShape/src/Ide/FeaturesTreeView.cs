@@ -75,8 +75,9 @@ namespace Jalsavik.Shape.Ide
             {
                 _filling = false;
             }
+            // the selected feature is gone (e.g. undone): tell it once the running command is over
             if (selected != null && SelectedFeature != selected)
-                _RaiseFeatureSelected();
+                _rootFeature.CommandController.AsyncScheduler.Add(new VoidHandler(_RaiseFeatureSelected));
         }
 
         private TreeNode _CreateNode(FeatureEntity feature, List<object> collapsed)

@@ -36,10 +36,18 @@ namespace Jalsavik.Shape.Ide
             set
             {
                 if (_associatedControl != null)
+                {
                     _associatedControl.HelpRequested -= new HelpEventHandler(_associatedControl_HelpRequested);
+                    _associatedControl.SizeChanged -= new EventHandler(_associatedControl_Moved);
+                    _associatedControl.LocationChanged -= new EventHandler(_associatedControl_Moved);
+                }
                 _associatedControl = value;
                 if (_associatedControl != null)
+                {
                     _associatedControl.HelpRequested += new HelpEventHandler(_associatedControl_HelpRequested);
+                    _associatedControl.SizeChanged += new EventHandler(_associatedControl_Moved);
+                    _associatedControl.LocationChanged += new EventHandler(_associatedControl_Moved);
+                }
             }
         }
 
@@ -71,6 +79,13 @@ namespace Jalsavik.Shape.Ide
                 return;
             }
             PM.Get.IdeManager.ShowHelp(IdeManager.HelpType.Popup, path, this);
+        }
+
+        /// <summary>The button stays just right of its control (same container) when that one grows or moves.</summary>
+        private void _associatedControl_Moved(object sender, EventArgs e)
+        {
+            if (_associatedControl.Parent != null && _associatedControl.Parent == Parent)
+                Left = _associatedControl.Right + 4;
         }
 
         private void _associatedControl_HelpRequested(object sender, HelpEventArgs hlpevent)

@@ -9,7 +9,14 @@ namespace Jalsavik.Shape.Ide {
 
 			uxVer.Text = PM.Get.ApplicationVersionString;
 			uxLic.Text = PM.Get.License.LicensedEdition.ToString();
-			uxTrademark.Render(PM.Get.IdeManager.HelpFile.GetContent("/trademarks"));
+			// Mono's WebBrowser shows no page: there the text goes into the help's rich text renderer in its place.
+			if(Type.GetType("Mono.Runtime") != null) {
+				Jalsavik.Help.HelpRichTextBox box = new Jalsavik.Help.HelpRichTextBox() { Bounds = uxTrademark.Bounds, BorderStyle = BorderStyle.None };
+				Controls.Add(box);
+				uxTrademark.Visible = false;
+				box.Render(PM.Get.IdeManager.HelpFile.GetContent("/trademarks"));
+			} else
+				uxTrademark.Render(PM.Get.IdeManager.HelpFile.GetContent("/trademarks"));
 		}
 
 		private void uxOK_Click(object sender, EventArgs e) {

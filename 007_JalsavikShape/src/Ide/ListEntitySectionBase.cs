@@ -205,8 +205,15 @@ namespace Jalsavik.Shape.Ide
             {
                 _fillingList = false;
             }
-            // the shown sub-entity was removed (or filtered out)
+            // the shown sub-entity was removed: its sub-section goes once the running command is over
+            // (closing it saves, and no command may start inside another)
             if (_currentSubEntity != null && !currentListed && !_listEntity.Contains(_currentSubEntity))
+                CommandController.AsyncScheduler.Add(new VoidHandler(_DropRemovedSubEntity));
+        }
+
+        private void _DropRemovedSubEntity()
+        {
+            if (_currentSubEntity != null && !IsDisposed && !_listEntity.Contains(_currentSubEntity))
                 _ChangeSubEntityAndSubSection(null);
         }
 
@@ -215,7 +222,8 @@ namespace Jalsavik.Shape.Ide
         {
             try
             {
-                return PM.Get.IsInitialized && PM.Get.Options.ShowAdvancedMSISettings;
+                PM pm = ProgramManagerBase.Get as PM;
+                return pm != null && pm.IsInitialized && pm.Options.ShowAdvancedMSISettings;
             }
             catch (ProgrammingException)
             {

@@ -52,9 +52,14 @@ namespace Jalsavik.Shape.Ide
             _imageList.ImageSize = new Size(16, 16);
             // Index 0 is the computer icon, 1 a closed folder, 2 an open folder. Key nodes use 1
             // and 2.
-            _imageList.Images.Add(WinAPIHelper.SystemIcons.MyComputer);
-            _imageList.Images.Add(WinAPIHelper.SystemIcons.Folder);
-            _imageList.Images.Add(WinAPIHelper.SystemIcons.OpenFolder);
+            try {
+                _imageList.Images.Add(WinAPIHelper.SystemIcons.MyComputer);
+                _imageList.Images.Add(WinAPIHelper.SystemIcons.Folder);
+                _imageList.Images.Add(WinAPIHelper.SystemIcons.OpenFolder);
+            } catch(DllNotFoundException) { // no shell32 (Mono): the program's own folder image
+                _imageList.Images.Clear();
+                _imageList.Images.AddRange(new Image[] { Properties.Resources.Folder16, Properties.Resources.Folder16, Properties.Resources.Folder16 });
+            }
             ImageList = _imageList;
 
             _InitDict();

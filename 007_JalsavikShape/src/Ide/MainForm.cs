@@ -28,7 +28,7 @@ namespace Jalsavik.Shape.Ide
     /// </summary>
     internal class MainForm : Form
     {
-        /// <summary>The top-level sections, in navigation order.</summary>
+        /// <summary>The top-level sections, in navigation order (filled by MainSections.Register).</summary>
         public static readonly List<SectionEntry> Sections = new List<SectionEntry>();
 
         private MenuStrip uxMenu;
@@ -149,7 +149,8 @@ namespace Jalsavik.Shape.Ide
                 if (entry != _currentEntry) _ShowSection(entry);
                 return _content as SectionBase;
             });
-            if (!shown) Log.Debug("ShowByContext: the context names no shown section");
+            // A context made from a bare control name names no section: look for the control in the shown one.
+            if (!shown && _content is SectionBase) ((SectionBase)_content).NavigateByContext(rootContext);
         }
 
         /// <summary>Lets the shown section write its pending edits (deactivating saves them) and activates it again.</summary>
@@ -171,6 +172,8 @@ namespace Jalsavik.Shape.Ide
                 ToolStripItem[] items = new ToolStripItem[strip.Items.Count];
                 strip.Items.CopyTo(items, 0);
                 _sectionMenuItems.Add(new KeyValuePair<MenuStrip, ToolStripItem[]>(strip, items));
+                // Mono keeps an item in its old strip when another takes it: take them out first
+                strip.Items.Clear();
                 uxInternal.DropDownItems.AddRange(items);
             }
         }
@@ -190,6 +193,7 @@ namespace Jalsavik.Shape.Ide
             // The items go back to the section's own strips, where the section finds them again.
             foreach (KeyValuePair<MenuStrip, ToolStripItem[]> pair in _sectionMenuItems)
             {
+                foreach (ToolStripItem item in pair.Value) uxInternal.DropDownItems.Remove(item);
                 pair.Key.Items.AddRange(pair.Value);
             }
             _sectionMenuItems.Clear();

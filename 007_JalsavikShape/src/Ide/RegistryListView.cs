@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
 using Jalsavik.WindowsAPI;
+using Jalsavik.Project;
 
 namespace Jalsavik.Shape.Ide
 {

@@ -29,6 +29,8 @@ namespace Jalsavik.Shape.Ide
     /// </summary>
     protected override ImageList _GetStandardIcons()
     {
+      try
+      {
       return new ImageList()
       {
         ColorDepth = ColorDepth.Depth32Bit,
@@ -38,6 +40,12 @@ namespace Jalsavik.Shape.Ide
           {RegistryIcons.KEY_SEL, WinAPIHelper.SystemIcons.OpenFolder }
         }
       };
+      }
+      catch (DllNotFoundException) // no shell32 (Mono): the program's own folder image
+      {
+        return new ImageList() { ColorDepth = ColorDepth.Depth32Bit, Images = {
+          { RegistryIcons.TARGETSYSTEM, Properties.Resources.Folder16 }, { RegistryIcons.KEY, Properties.Resources.Folder16 }, { RegistryIcons.KEY_SEL, Properties.Resources.Folder16 } } };
+      }
     }
 
 

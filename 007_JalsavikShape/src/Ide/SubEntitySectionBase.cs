@@ -108,7 +108,8 @@ namespace Jalsavik.Shape.Ide
                     Context context = SectionContext.NewSubContext("");
                     context.Data[SUBENTITY] = subEntity;
                     EntitySectionBase section = (EntitySectionBase)Activator.CreateInstance(sectionType, subEntity, context);
-                    section.Dock = DockStyle.Fill;
+                    // a container that sizes itself to its content (UIAdvancedSubsection) takes the section at its own height
+                    section.Dock = _subSectionContainer != null && _subSectionContainer.AutoSize ? DockStyle.Top : DockStyle.Fill;
                     (_subSectionContainer ?? this).Controls.Add(section);
                     section.BringToFront();
                     _currentSubSection = section;

@@ -385,6 +385,9 @@ namespace Jalsavik.Shape.Ide
             {
                 components.Dispose();
             }
+            // a section that is gone must not hear of its dialog's thumbnails any more
+            if (disposing && _currentSubEntity is UIDialogEntityBase)
+                ((UIDialogEntityBase)_currentSubEntity).ThumbnailUpdated -= _UpdateThumbnailInSubEntityList;
             base.Dispose(disposing);
         }
 

@@ -142,9 +142,11 @@ namespace Jalsavik.Shape.Ide
         protected override void _Save()
         {
             // Username must be changed first before other settings as they depend on username.
-            if (ChangeBoxedHelper.ChangeBoxed<string>("Commands.Users.Modify.Name", _entity.Username, uxName.Text, (Context)uxName.Name))
+            string oldName = _entity.Username.Value;
+            ChangeBoxedHelper.ChangeBoxed<string>("Commands.Users.Modify.Name", _entity.Username, uxName.Text, (Context)uxName.Name);
+            if (oldName != _entity.Username.Value)
             {
-                // The component id is refreshed only when ChangeBoxed returns true for the name.
+                // The component id is refreshed only when the name has changed.
                 _entity.UpdateWixComponentId();
             }
 

@@ -6,7 +6,7 @@ namespace Jalsavik.Shape.Project {
 	/// A registry key (WiX &lt;RegistryKey Root Key&gt;) with its sub-keys and values. Locked keys
 	/// (the root and the hives) cannot be renamed or moved.
 	/// </summary>
-	internal class RegistryKeyEntity : ComponentEntity, ISubEntities, ISerializationContextAble {
+	internal class RegistryKeyEntity : ComponentEntity, ISubEntities, ISerializationContextAble, Ide.IExplorerTreeElement {
 		private Boxed<string> _keyName;
 		private bool _locked;
 		private WixARegistryRoot _root;

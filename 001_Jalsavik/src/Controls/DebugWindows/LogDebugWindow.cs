@@ -38,6 +38,24 @@ namespace Jalsavik.Controls.DebugWindows
 
         public static void ShowLogDebugWindow(bool show)
         {
+            // Mono's X11 driver can hang when a second thread creates windows: there the window lives on the
+            // calling (UI) thread and a timer brings the queued entries in.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                LogDebugWindow window = _staticLogDebugWindow;
+                if (!show || (window != null && !window.IsDisposed))
+                {
+                    if (window != null && !window.IsDisposed) { if (show) window.Show(); else window.Close(); }
+                    return;
+                }
+                window = _staticLogDebugWindow = new LogDebugWindow();
+                Timer timer = new Timer() { Interval = 50 };
+                timer.Tick += delegate { lock (window._logQueue) { while (window._logQueue.Count > 0) window._Log_LogAdded_LocalThread(window._logQueue.Dequeue()); } };
+                window.FormClosed += delegate { timer.Dispose(); };
+                timer.Start();
+                window.Show();
+                return;
+            }
             // Waits for any window creation or teardown holding the lock to finish before the
             // static fields are read. The lock is released right away, not held for the rest.
             lock (_staticLockObject)

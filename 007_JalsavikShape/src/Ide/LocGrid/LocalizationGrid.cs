@@ -41,13 +41,25 @@ namespace Jalsavik.Shape.Ide.LocGrid
             set { _filterEmptyRows = value; }
         }
 
-        /// <summary>Shows the localized texts in and (when recursive) below the given elements.</summary>
-        public void Fill(ProjectData projectData, bool recursive, List<string> languages, List<IElement> elements)
+        /// <summary>
+        /// Shows localized texts of the project: with excludeElements all texts of the project except those in
+        /// and below the given elements, else the texts in and below the given elements.
+        /// </summary>
+        public void Fill(ProjectData projectData, bool excludeElements, List<string> languages, List<IElement> elements)
         {
             _projectData = projectData;
             List<KeyValuePair<string, LocBoxed<string>>> rows = new List<KeyValuePair<string, LocBoxed<string>>>();
-            foreach (IElement element in elements)
-                _Collect(element, recursive, rows);
+            HashSet<IElement> visited = new HashSet<IElement>();
+            List<IElement> roots = elements;
+            if (excludeElements)
+            {
+                foreach (IElement e in elements)
+                    visited.Add(e);
+                roots = new List<IElement>();
+                projectData.ElementSubElements(roots);
+            }
+            foreach (IElement element in roots)
+                _Collect(element, rows, visited);
             _Fill(rows, languages);
         }
 
@@ -60,8 +72,10 @@ namespace Jalsavik.Shape.Ide.LocGrid
             _Fill(rows, languages);
         }
 
-        private static void _Collect(IElement element, bool recursive, List<KeyValuePair<string, LocBoxed<string>>> rows)
+        private static void _Collect(IElement element, List<KeyValuePair<string, LocBoxed<string>>> rows, HashSet<IElement> visited)
         {
+            if (element == null || !visited.Add(element))
+                return;
             LocBoxed<string> text = element as LocBoxed<string>;
             if (text != null)
             {
@@ -71,12 +85,7 @@ namespace Jalsavik.Shape.Ide.LocGrid
             List<IElement> sub = new List<IElement>();
             element.ElementSubElements(sub);
             foreach (IElement e in sub)
-            {
-                if (e is LocBoxed<string>)
-                    rows.Add(new KeyValuePair<string, LocBoxed<string>>(e.ElementFullName, (LocBoxed<string>)e));
-                else if (recursive && e != null)
-                    _Collect(e, true, rows);
-            }
+                _Collect(e, rows, visited);
         }
 
         private void _Fill(List<KeyValuePair<string, LocBoxed<string>>> rows, List<string> languages)

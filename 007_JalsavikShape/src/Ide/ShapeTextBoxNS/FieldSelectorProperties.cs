@@ -105,7 +105,7 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
          }
 
          foreach (PropertyEntity pe in 
-                  PM.Get.CurrentProject.CurrentVersion.Properties.SubEntities)
+                  _parentFieldManager.ParentShapeTextBoxManager.ProjectData.Properties.SubEntities)
          {
             // Project properties are added only when they are not already known implicit
             // properties, so a name found in both sources appears once. Their Category column

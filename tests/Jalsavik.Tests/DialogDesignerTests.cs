@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jalsavik.Project;
+using Jalsavik.Shape.Ide;
+using Jalsavik.Shape.Ide.UI;
+using Jalsavik.Shape.Project;
+using Xunit;
+
+namespace Jalsavik.Tests
+{
+	// The dialog designer (issue 9): a dialog from the shipped template, controls added and moved in the
+	// designer with undo, export to .sc and import into another project, import from a WiX source.
+	public class DialogDesignerTests
+	{
+		static ProjectData _NewProject()
+		{
+			LibraryTestProgram.Ensure();
+			return ProjectManager.NewBlank().CurrentVersion;
+		}
+
+		static UIDialogEntity _FromTemplate(ProjectData pd, string id)
+		{
+			List<UIDialogEntity> dialogs;
+			List<CommandBase> commands = NewDialogPopup.CreateFromTemplate(pd, id, out dialogs);
+			pd.ParentProjectManager.CommandController.AddCommandsToList(commands);
+			pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
+			return dialogs.Single();
+		}
+
+		[Fact]
+		public void Template_AddsDialogWithItsControlsAndEvents()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "WelcomeDlg");
+			Assert.Same(dialog, pd.UI.GetDialogById("WelcomeDlg"));
+			Assert.Equal(new Size(370, 270), dialog.Size);
+			UIControlEntity next = dialog.GetControlById("Next");
+			Assert.Equal(UIControlTypesEnum.PushButton, next.Type);
+			Assert.Equal(new Rectangle(236, 243, 56, 17), new Rectangle(next.Location, next.Size));
+			Assert.Equal(UIControlEntity.EventType.iyShowNextDialog, next.Publish.Single().Event.Value);
+			// a second copy gets an Id of its own
+			Assert.Equal("WelcomeDlg1", _FromTemplate(pd, "WelcomeDlg").Id);
+		}
+
+		[Fact]
+		public void Designer_AddsControlFromToolbox_MovesIt_UndoPutsItBack()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			CommandController cc = pd.ParentProjectManager.CommandController;
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
+			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context);
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				designer.Dock = DockStyle.Fill;
+				form.Controls.Add(designer);
+				form.Show();
+				designer.ActivateSection();
+				Application.DoEvents();
+
+				UIControlEntity edit = designer.AddNewControl(UIControlTypesEnum.Edit, new Point(20, 30));
+				Assert.Contains(edit, dialog.Controls);
+				UIDesigner surface = designer.uxUIDesigner;
+				IUIControl preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
+				Assert.Equal(surface.ToPixels(new Rectangle(20, 30, 100, 18)), preview.Control.Bounds);
+				Assert.Same(edit, surface.SelectedControlsManager.SelectedControlsInfos.Single().Entity);
+
+				surface.RequestChange(new Size(7, 5), UIChangeActivity.Move, false);
+				Assert.Equal(new Point(27, 35), edit.Location);
+				surface.RequestChange(new Size(10, 2), UIChangeActivity.EdgeBottomRight, false);
+				Assert.Equal(new Size(110, 20), edit.Size);
+				preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
+				Assert.Equal(surface.ToPixels(new Rectangle(27, 35, 110, 20)), preview.Control.Bounds);
+
+				cc.UndoLastCommandList();
+				cc.UndoLastCommandList();
+				Assert.Equal(new Rectangle(20, 30, 100, 18), new Rectangle(edit.Location, edit.Size));
+				Application.DoEvents();
+				preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
+				Assert.Equal(surface.ToPixels(new Point(20, 30)), preview.Control.Location);
+
+				designer.CopySelectedControls();
+				designer.PasteControls();
+				Assert.Equal(new Point(30, 40), surface.SelectedControlsManager.SelectedControlsInfos.Single().Entity.Location);
+				designer.RemoveSelectedControls();
+				Assert.Single(dialog.Controls, c => c.Type == UIControlTypesEnum.Edit);
+				Assert.NotNull(surface.uiDesignerDialog.GetThumbnailImage(new Size(90, 60)));
+				designer.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void ExportToSc_ImportsIntoAnotherProject()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity welcome = _FromTemplate(pd, "WelcomeDlg");
+			UIDialogEntity finish = _FromTemplate(pd, "FinishDlg");
+			UIControlPublish toFinish = new UIControlPublish(SerializationContext.Empty, welcome.GetControlById("Next"), UIControlEntity.EventType.NewDialog);
+			toFinish.Argument.SetValue(finish);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<UIControlEntity, UIControlPublish>(toFinish, welcome.GetControlById("Next"), "add", null));
+			string file = Path.Combine(Path.GetTempPath(), "DialogDesignerTests_" + Guid.NewGuid().ToString("N") + ".sc");
+			ImportExportUIDialogs.ExportDialogsToFile(new List<UIDialogEntity> { welcome, finish }, new List<ShowSequenceEntity>(), pd, file);
+
+			ProjectData other = _NewProject();
+			_FromTemplate(other, "WelcomeDlg");
+			List<CommandBase> commands = ImportExportUIDialogs.ImportDialogsFromFile(file, other, null);
+			other.ParentProjectManager.CommandController.AddCommandsToList(commands);
+			other.ParentProjectManager.CommandController.ExecuteCommandList("import");
+			UIDialogEntityBase imported = other.UI.GetDialogById("WelcomeDlg1");
+			Assert.NotNull(imported);
+			UIControlPublish publish = imported.GetControlById("Next").Publish.Last();
+			Assert.Same(other.UI.GetDialogById("FinishDlg"), publish.Argument.Value);
+			Assert.Equal(welcome.Controls.Count, imported.Controls.Count);
+		}
+
+		[Fact]
+		public void WixImport_ReadsControlsRadioButtonsListItemsAndEvents()
+		{
+			ProjectData pd = _NewProject();
+			string file = Path.Combine(Path.GetTempPath(), "DialogDesignerTests_" + Guid.NewGuid().ToString("N") + ".wxs");
+			File.WriteAllText(file, @"<Wix xmlns='http://schemas.microsoft.com/wix/2006/wi'><Fragment><UI>
+  <Dialog Id='ChoiceDlg' Width='300' Height='200' Title='x'>
+    <Control Id='Mode' Type='RadioButtonGroup' X='10' Y='20' Width='200' Height='40' Property='MODE'>
+      <RadioButtonGroup Property='MODE'>
+        <RadioButton Value='a' X='0' Y='0' Width='100' Height='15' Text='First' />
+        <RadioButton Value='b' X='0' Y='20' Width='100' Height='15' Text='Second' />
+      </RadioButtonGroup>
+    </Control>
+    <Control Id='Pick' Type='ComboBox' X='10' Y='70' Width='100' Height='16' Property='PICK'>
+      <ComboBox Property='PICK'><ListItem Value='1' Text='One' /><ListItem Value='2' Text='Two' /></ComboBox>
+    </Control>
+    <Control Id='Next' Type='PushButton' X='200' Y='170' Width='56' Height='17' Text='Next'>
+      <Publish Event='NewDialog' Value='DoneDlg'>MODE = ""a""</Publish>
+      <Condition Action='disable'>NOT PICK</Condition>
+    </Control>
+    <Control Id='Odd' Type='NoSuchType' X='0' Y='0' Width='1' Height='1' />
+  </Dialog>
+  <Dialog Id='DoneDlg' Width='300' Height='200' Title='x' />
+</UI></Fragment></Wix>");
+			List<UIDialogEntity> dialogs = new UIDecompiler(file, pd).DecompileDialogs();
+			UIDialogEntity choice = dialogs[0];
+			Assert.Equal(new Size(300, 200), choice.Size);
+			List<UIControlEntity> buttons = choice.Controls.Where(c => c.Type == UIControlTypesEnum.RadioButton).ToList();
+			Assert.Equal(new[] { "a", "b" }, buttons.Select(b => b.CheckedPropertyValue.Value));
+			Assert.Equal(new Point(10, 40), buttons[1].Location);
+			Assert.Same(choice.GetControlById("Mode"), buttons[1].GetRadioButtonGroupBehind());
+			Assert.Equal(new[] { "One", "Two" }, choice.GetControlById("Pick").ControlListData.Select(d => d.Text.Value));
+			UIControlEntity next = choice.GetControlById("Next");
+			Assert.Same(dialogs[1], next.Publish.Single().Argument.Value);
+			Assert.Equal("MODE = \"a\"", next.Publish.Single().Condition.Value);
+			Assert.Equal("NOT PICK", next.Condition.Single().Condition.Value);
+			Assert.Null(choice.GetControlById("Odd"));
+		}
+	}
+}

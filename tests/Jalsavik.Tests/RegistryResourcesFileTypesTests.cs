@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Jalsavik.Shape;
+using Jalsavik.Shape.Ide;
+using Jalsavik.Shape.Project;
+using Xunit;
+
+namespace Jalsavik.Tests
+{
+	/// <summary>The registry list reads its column widths from the program options (PM): these tests run alone, with the test program standing as PM.</summary>
+	[CollectionDefinition("RegistryResourcesFileTypes", DisableParallelization = true)]
+	public class RegistryResourcesFileTypesCollection { }
+
+	[Collection("RegistryResourcesFileTypes")]
+	public class RegistryResourcesFileTypesTests
+	{
+		const BindingFlags _any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		static void _Set(Type type, object target, string field, object value) {
+			type.GetField(field, _any).SetValue(target, value);
+		}
+
+		/// <summary>Lets a PM (options, the test program's localization) stand as the program while the test runs.</summary>
+		sealed class AsShapeProgram : IDisposable {
+			readonly ProgramManagerBase _previous;
+			public AsShapeProgram() {
+				LibraryTestProgram.Ensure();
+				_previous = ProgramManagerBase.Get;
+				PM pm = (PM)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PM));
+				_Set(typeof(ProgramManagerBase), pm, "_initialized", true);
+				_Set(typeof(PM), pm, "_programOptions", new ProgramOptions());
+				_Set(typeof(ProgramManagerAdvancedBase), pm, "_localization", ((ProgramManagerAdvancedBase)_previous).Localization);
+				_Set(typeof(ProgramManagerBase), null, "_staticProgramManagerBase", pm);
+			}
+			public void Dispose() {
+				_Set(typeof(ProgramManagerBase), null, "_staticProgramManagerBase", _previous);
+			}
+		}
+
+		static Form _Show(Control control) {
+			Form form = new Form { Size = new Size(1000, 800) };
+			control.Dock = DockStyle.Fill;
+			form.Controls.Add(control);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		static T _Find<T>(Control root, string name = null) where T : Control {
+			foreach (Control c in root.Controls) {
+				if (c is T && (name == null || c.Name == name)) return (T)c;
+				T found = _Find<T>(c, name);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		/// <summary>Drops the data on the node of the element, as the mouse would.</summary>
+		static void _Drop(ExplorerTreeView tree, IExplorerTreeElement target, IDataObject data, bool ctrl = false) {
+			tree.SelectedTreeElement = target;
+			Application.DoEvents();
+			Rectangle bounds = tree.SelectedNode.Bounds;
+			Point p = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
+			DragEventArgs e = new DragEventArgs(data, ctrl ? 8 : 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.None);
+			typeof(Control).GetMethod("OnDragDrop", _any).Invoke(tree, new object[] { e });
+		}
+
+		[Fact]
+		public void Registry_KeyAddedAndRenamed_LocalKeyDraggedIn_ValueMovedByDrop_UndoneStepByStep() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				Jalsavik.Project.CommandController cc = pd.ParentProjectManager.CommandController;
+				RegistrySection section = new RegistrySection(pd.Registry.RootRegistry, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					RegistryKeyEntity hkcu = pd.Registry.RootRegistry.GetSubKey("HKEY_CURRENT_USER");
+					ExplorerTreeView keys = _Find<ExplorerTreeView>(section);
+					keys.SelectedTreeElement = hkcu;
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddKeyTS"].PerformClick();
+					RegistryKeyEntity key = hkcu.GetSubKey("New Key");
+					Assert.Same(key, keys.SelectedTreeElement);
+
+					// the key's editor refuses a name holding a backslash
+					ShapeTextBox name = _Find<ShapeTextBox>(section, "uxKey");
+					name.Text = @"A\B";
+					name.DoManualValidate();
+					Assert.Equal("New Key", key.KeyName.Value);
+					name.Text = "Acme";
+					name.DoManualValidate();
+					Assert.Equal("Acme", keys.SelectedNode.Text);
+
+					// a key of this machine's registry, dragged from the local browser onto the key
+					using (RegistryKey src = Registry.CurrentUser.CreateSubKey(@"Software\JalsavikRRTest")) {
+						src.SetValue("Count", 7);
+						src.SetValue("List", new[] { "a", "b" }, RegistryValueKind.MultiString);
+						src.CreateSubKey("Sub").SetValue("", "default");
+					}
+					try {
+						RegistryKey local = Registry.CurrentUser.OpenSubKey(@"Software\JalsavikRRTest");
+						_Drop(keys, key, new DataObject(LocalRegistryBrowser.DragDropFormat,
+							new List<RegistryDataItem> { new RegistryDataItem(local, "JalsavikRRTest", RegistryValueKind.Unknown, null) }));
+						RegistryKeyEntity imported = key.GetSubKey("JalsavikRRTest");
+						Assert.Equal(RegistryValueEntity.RegValueType.Int, imported.GetValue("Count").ValueType.Value);
+						Assert.Equal("7", imported.GetValue("Count").Value.Value);
+						Assert.Equal("a[~]b", imported.GetValue("List").Value.Value);
+						Assert.Equal("default", imported.GetSubKey("Sub").GetValue("").Value.Value);
+
+						// a value dragged onto another key moves there
+						_Drop(keys, key, new DataObject("Jalsavik.Shape.RegistryInternalDragDrop", new List<EntityBase> { imported.GetValue("Count") }));
+						Assert.Null(imported.GetValue("Count"));
+						Assert.Equal("7", key.GetValue("Count").Value.Value);
+
+						cc.UndoLastCommandList();
+						Assert.NotNull(imported.GetValue("Count"));
+						Assert.Null(key.GetValue("Count"));
+						cc.UndoLastCommandList();
+						Assert.Null(key.GetSubKey("JalsavikRRTest"));
+						Assert.Equal(1, keys.SelectedNode.Parent.Nodes.Count);
+					} finally {
+						Registry.CurrentUser.DeleteSubKeyTree(@"Software\JalsavikRRTest");
+					}
+					section.DeactivateSection();
+				}
+			}
+		}
+
+		[Fact]
+		public void Resources_ImageAdded_ImportedFromImageFile_Removed_UndoBringsItBack() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				ResourcesSection section = new ResourcesSection(pd.Resources, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					ToolStrip bar = _Find<ToolStrip>(section, "uxToolbar");
+					bar.Items["uxAddTS"].PerformClick();
+					ImageResourceEntity image = (ImageResourceEntity)pd.Resources.SubEntities.Last();
+					ImageResourceSubSection editor = _Find<ImageResourceSubSection>(section);
+					Assert.Same(image, editor.EditingEntity);
+
+					// what the "load from file" dialog hands back for an image file
+					string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+					using (Bitmap bitmap = new Bitmap(16, 16)) bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+					typeof(ImageResourceSubSection).GetMethod("dlg_FinishedDirect", _any).Invoke(editor, new object[] { png });
+					Assert.Equal(File.ReadAllBytes(png), image.StaticResourceData.Value);
+					Assert.NotNull(_Find<PictureBox>(editor, "uxPreview").Image);
+					File.Delete(png);
+
+					bar.Items["uxRemTS"].PerformClick();
+					Assert.DoesNotContain(image, pd.Resources.SubEntities);
+					pd.ParentProjectManager.CommandController.UndoLastCommandList();
+					Assert.Contains(image, pd.Resources.SubEntities);
+					section.DeactivateSection();
+				}
+			}
+		}
+
+		[Fact]
+		public void FileTypes_FileTypeAdded_ExtensionEdited_VerbAddedAndRenamed_EmptyVerbRefused() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				FileTypesSection section = new FileTypesSection(pd.FileExtensions, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddTS"].PerformClick();
+					ExtensionEntity extension = pd.FileExtensions.SubEntities.Single().Extensions.Single();
+					ExtensionSubsection editor = _Find<ExtensionSubsection>(section);
+					Assert.Same(extension, editor.EditingEntity);
+
+					ShapeTextBox ext = _Find<ShapeTextBox>(editor, "uxExt");
+					ext.Text = ".abc";
+					ext.DoManualValidate();
+					Assert.Equal("abc", extension.Extension.Value);
+					Assert.Equal(".abc", _Find<ListView>(section, "uxList").Items[0].Text);
+
+					_Find<ToolStrip>(editor, "uxToolbar").Items["uxAddTS"].PerformClick();
+					VerbEntity verb = extension.SubEntities.Single();
+					ShapeTextBox verbName = _Find<ShapeTextBox>(editor, "uxVerb");
+					Assert.Equal("new", verbName.Text);
+					verbName.Text = "open";
+					verbName.DoManualValidate();
+					Assert.Equal("open", verb.Verb.Value);
+					verbName.Text = "";
+					verbName.DoManualValidate();
+					Assert.Equal("open", verb.Verb.Value);
+					Assert.Equal("open", verbName.Text);
+
+					pd.ParentProjectManager.CommandController.UndoLastCommandList();
+					Assert.Equal("new", verb.Verb.Value);
+					section.DeactivateSection();
+				}
+			}
+		}
+	}
+}

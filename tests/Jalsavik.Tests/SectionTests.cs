@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Jalsavik.Project;
+using Jalsavik.Shape.Ide;
+using Jalsavik.Shape.Ide.ShapeTextBoxNS;
+using Jalsavik.Shape.MSICondition;
+using Jalsavik.Shape.Project;
+using Xunit;
+
+namespace Jalsavik.Tests
+{
+	/// <summary>Shows forms and needs the keyboard focus, so it runs alone.</summary>
+	[CollectionDefinition("Focus", DisableParallelization = true)]
+	public class FocusCollection { }
+
+	[Collection("Focus")]
+	public class SectionTests
+	{
+		/// <summary>A project version, and a shown form holding the control (so handles and focus exist).</summary>
+		static ProjectData _NewProject() {
+			LibraryTestProgram.Ensure();
+			return ProjectManager.NewBlank().CurrentVersion;
+		}
+
+		static Form _Show(Control control) {
+			Form form = new Form { Size = new System.Drawing.Size(900, 700) };
+			control.Dock = DockStyle.Fill;
+			form.Controls.Add(control);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		[Fact]
+		public void ListSection_OpensSubEntity_SavesEditThroughCommand_UndoReloadsAndNavigatesBack() {
+			ProjectData pd = _NewProject();
+			EnvironmentEntity env = new EnvironmentEntity(SerializationContext.Empty, pd.Environments);
+			env.EnvironmentVariable.SetValue("OLDNAME");
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(env, pd.Environments, "add", null));
+
+			Context sectionContext = Context.CreateRootContext().NewSubContext("");
+			sectionContext.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
+			EnvironmentsSection section = new EnvironmentsSection(pd.Environments, sectionContext);
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				// the list's first entry is opened in its sub-section
+				ShapeTextBox name = (ShapeTextBox)section.Controls.Find("uxEnvVariable", true)[0];
+				Assert.Equal("OLDNAME", name.Text);
+
+				name.Text = "NEWNAME";
+				name.DoManualValidate();
+				Assert.Equal("NEWNAME", env.EnvironmentVariable.Value);
+
+				Context undone = pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.Equal("OLDNAME", env.EnvironmentVariable.Value);
+				Assert.Equal("OLDNAME", name.Text);
+
+				// undo hands back the control's context: the section selects the control again
+				section.NavigateByContext(undone);
+				Assert.True(name.Focused);
+
+				// a chain naming the section and another sub-entity opens that one
+				EnvironmentEntity other = new EnvironmentEntity(SerializationContext.Empty, pd.Environments);
+				other.EnvironmentVariable.SetValue("OTHER");
+				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(other, pd.Environments, "add", null));
+				Context chain = Context.CreateRootContext().NewSubContext("");
+				chain.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
+				chain = chain.NewSubContext("");
+				chain.Data[SectionBase.SUBENTITY] = other;
+				Type shown = null;
+				Assert.True(SectionBase.NavigateChain(chain, t => { shown = t; return section; }));
+				Assert.Equal(typeof(EnvironmentsSection), shown);
+				Assert.Equal("OTHER", ((ShapeTextBox)section.Controls.Find("uxEnvVariable", true)[0]).Text);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void ShapeTextBox_OpeningBracketOffersTheProjectsProperties() {
+			ProjectData pd = _NewProject();
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<PropertiesEntity, PropertyEntity>(
+				new PropertyEntity(SerializationContext.Empty, pd.Properties, "MYPROPERTY"), pd.Properties, "add", null));
+			ShapeTextBox box = new ShapeTextBox { DetectProperties = true };
+			box.SetProjectData(pd);
+			using (Form form = _Show(box)) {
+				form.Activate();
+				box.Focus();
+				box.Text = "[";
+				box.SelectionStart = 1;
+				Application.DoEvents();
+				Assert.True(box.Focused, "focus");
+				IFieldSelector selector = pd.ShapeTextBoxManager.FieldManagerProperties.FieldSelector;
+				Assert.True(selector.IsSelectorVisible);
+				ListView list = (ListView)((Form)selector).Controls.Find("uxList", true)[0];
+				Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == "MYPROPERTY");
+				pd.ShapeTextBoxManager.RemoveSelector(box);
+			}
+		}
+
+		[Fact]
+		public void ConditionBuilder_UnderlinesTheErrorOfABrokenCondition() {
+			ProjectData pd = _NewProject();
+			ShapeTextBox box = new ShapeTextBox { Mode = ShapeTextBoxMode.ConditionBuilder };
+			box.SetProjectData(pd);
+			using (Form form = _Show(box)) {
+				box.Text = "VersionNT = ) OR A";
+				Condition condition = new Condition(box.Text);
+				Assert.True(condition.HasErrors);
+				box.Select(condition.ErrorPosStart, 1);
+				Assert.True(box.SelectionFont.Underline);
+				box.Select(0, 1);
+				Assert.False(box.SelectionFont.Underline);
+			}
+		}
+	}
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Jalsavik.Feedback;
+using Jalsavik.Help;
+using Jalsavik.Shape;
+using Jalsavik.Shape.Project;
+using Jalsavik.Update;
+using Xunit;
+
+namespace Jalsavik.Tests
+{
+	public class ShellTests
+	{
+		static string _NewTempFolder() {
+			string folder = Path.Combine(Path.GetTempPath(), "JalsavikTest_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		/// <summary>Runs Shape.exe with the given arguments and its options in a folder of its own.</summary>
+		static int _RunShape(string arguments, out string output) {
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(ProgramOptions.ShapeAppExeFolder, "Shape.exe") + "\" " + arguments);
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.EnvironmentVariables["XDG_CONFIG_HOME"] = _NewTempFolder();
+			using (Process shape = Process.Start(info)) {
+				output = shape.StandardOutput.ReadToEnd();
+				Assert.True(shape.WaitForExit(60000));
+				return shape.ExitCode;
+			}
+		}
+
+		[Fact]
+		public void Options_AreSavedAndLoadedFromTheUsersFolder() {
+			string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _NewTempFolder());
+			try {
+				ProgramOptions options = ProgramOptions.LoadFromFile();
+				Assert.Empty(options.RecentProjectFileList);
+				options.CreateLoggingFile = true;
+				options.LogSeverityLevel = Log.Severity.Debug;
+				options.MinimumUpdateLevel = UpdateLevel.Development;
+				options.Splitters.Set("FeaturesSection", 0.4);
+				options.AddRecentProjectFile("a.shape");
+				options.AddRecentProjectFile("b.shape");
+				options.AddRecentProjectFile("a.shape");
+				options.SaveToFile();
+
+				ProgramOptions loaded = ProgramOptions.LoadFromFile();
+				Assert.True(loaded.CreateLoggingFile);
+				Assert.Equal(Log.Severity.Debug, loaded.LogSeverityLevel);
+				Assert.Equal(UpdateLevel.Development, loaded.MinimumUpdateLevel);
+				Assert.Equal(0.4, loaded.Splitters.Get("FeaturesSection", 0.25));
+				Assert.Equal(new[] { "a.shape", "b.shape" }, loaded.RecentProjectFileList);
+				Assert.Single(loaded.LanguageFilePaths);
+			} finally {
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+			}
+		}
+
+		[Fact]
+		public void CommandLine_UnknownSwitchPrintsTheUsage() {
+			string output;
+			// -1, which Unix reports as 255
+			Assert.Equal(255, _RunShape("/bogus", out output) & 0xFF);
+			Assert.Contains("Unknown switch \"/bogus\"", output);
+			Assert.Contains("/compile <file>", output);
+		}
+
+		[Fact]
+		public void License_MadeUpCodeIsRefused() {
+			ShapeLicense license = new ShapeLicense();
+			license.SetLicenseKey("ABCD-EFGH-IJKL-MNOP");
+			Assert.Equal(ShapeEdition.Unlicensed, license.LicensedEdition);
+		}
+
+		[Fact]
+		public void Project_BrokenFileIsRefused() {
+			string file = Path.Combine(_NewTempFolder(), "broken" + GlobalConsts.ProjectFileExtension);
+			File.WriteAllText(file, "this is not a project");
+			Assert.ThrowsAny<Exception>(() => ProjectManager.Load(file, false));
+		}
+
+		[Fact]
+		public void HelpFile_HoldsEveryDocumentTheIdeAsksFor() {
+			HelpFile help = new HelpFile(Path.Combine(ProgramOptions.ShapeAppExeFolder, "Help", "Shape.help.xml"));
+			foreach (string id in new[] { "/welcome", "/trademarks", "/reference/general/arp", "/reference/general/versions", "/reference/general/prerequisites",
+				"/reference/installation/features", "/reference/installation/files", "/reference/installation/registry", "/reference/setupdesign/languages",
+				"/reference/setupdesign/dialogeditor", "/reference/advanced/ca", "/reference/advanced/env", "/reference/advanced/services",
+				"/reference/advanced/filetypes", "/reference/advanced/users", "/reference/details/sequences" }) {
+				Assert.True(help.GetDocument(id) != null && help.GetDocument(id).FullId == id, id);
+			}
+		}
+
+		[Fact]
+		public void Feedback_ReportReachesTheServiceAndDecodes() {
+			string folder = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(folder, "stubs"))) {
+				folder = Path.GetDirectoryName(folder);
+			}
+			string data = Path.Combine(_NewTempFolder(), "data");
+			ProcessStartInfo info = new ProcessStartInfo("python3", string.Format("\"{0}\" --port 0 --password secret --data \"{1}\"", Path.Combine(folder, "stubs", "update-service", "update_service.py"), data));
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			Process service = Process.Start(info);
+			try {
+				string serviceUrl = service.StandardOutput.ReadLine();
+				Log.Info("feedback test marker");
+				FeedbackForm.SendFeedback(serviceUrl, "Bug report", "me@example.org", "It broke & stopped", Log.CreateCompleteEncodedLogReport());
+
+				string[] stored = Directory.GetFiles(Path.Combine(data, "feedback"));
+				Assert.Single(stored);
+				string report = File.ReadAllText(stored[0]);
+				Assert.Contains("It broke & stopped", report);
+				string details = System.Text.RegularExpressions.Regex.Match(report, "\"details\": \"([^\"]*)\"").Groups[1].Value.Replace("\\n", "\n");
+				Assert.Contains("feedback test marker", Log.DecodeLogReport(details));
+			} finally {
+				service.Kill();
+			}
+		}
+	}
+}

@@ -1,0 +1,215 @@
+using System;
+using System.Windows.Forms;
+using Jalsavik.Shape.Ide;
+using Jalsavik.Shape.Project;
+using Jalsavik.Shape.WixBase;
+using Xunit;
+
+namespace Jalsavik.Tests
+{
+	/// <summary>The users, properties/variables, features, services, custom action and build sections, shown in a form as the main window shows them.</summary>
+	public class UsersPropertiesServicesTests
+	{
+		static ProjectData _NewProject() {
+			LibraryTestProgram.Ensure();
+			return ProjectManager.NewBlank().CurrentVersion;
+		}
+
+		static Form _Show(SectionBase section) {
+			Form form = new Form { Size = new System.Drawing.Size(1000, 800) };
+			section.Dock = DockStyle.Fill;
+			form.Controls.Add(section);
+			form.Show();
+			section.ActivateSection();
+			Application.DoEvents();
+			return form;
+		}
+
+		static T _Find<T>(Control parent, string name) where T : Control {
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		static void _Click(Control parent, string toolStripItemName) {
+			foreach (ToolStrip strip in _FindAll<ToolStrip>(parent))
+				foreach (ToolStripItem item in strip.Items) {
+					if (item.Name == toolStripItemName) { item.PerformClick(); Application.DoEvents(); return; }
+					ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+					if (dropDown != null)
+						foreach (ToolStripItem sub in dropDown.DropDownItems)
+							if (sub.Name == toolStripItemName) { sub.PerformClick(); Application.DoEvents(); return; }
+				}
+			throw new Exception("no tool strip item " + toolStripItemName);
+		}
+
+		/// <summary>A user's click on a check box (it toggles the box, then raises Click).</summary>
+		static void _Toggle(CheckBox box) {
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Text typed by the user (not set through the box's Text, which refuses a wrong value by throwing).</summary>
+		static void _Type(ShapeTextBox box, string text) {
+			box.SelectAll();
+			box.SelectedText = text;
+			box.DoManualValidate();
+		}
+
+		static System.Collections.Generic.List<T> _FindAll<T>(Control parent) where T : Control {
+			var list = new System.Collections.Generic.List<T>();
+			foreach (Control c in parent.Controls) {
+				if (c is T) list.Add((T)c);
+				list.AddRange(_FindAll<T>(c));
+			}
+			return list;
+		}
+
+		[Fact]
+		public void Users_AddRenameRemove_UndoBringsTheUserBack() {
+			ProjectData pd = _NewProject();
+			UsersSection section = new UsersSection(pd.Users, null);
+			using (Form form = _Show(section)) {
+				_Click(section, "uxAddTS");
+				UserEntity user = Assert.Single(pd.Users.SubEntities);
+				ComboBox name = _Find<ComboBox>(section, "uxName");
+				Assert.Equal("NewUser", name.Text);
+				name.Text = "service_account";
+				_Toggle(_Find<CheckBox>(section, "uxLogonAsService"));
+				Assert.Equal("service_account", user.Username.Value);
+				Assert.True(user.LogonAsService.Value);
+				// a user is in no folder: its features are its own (nothing to inherit)
+				_Find<TreeView>(section, "uxFeatures").Nodes[0].Checked = true;
+				Assert.Equal(new[] { pd.Features }, user.Features.Value);
+
+				_Find<ListView>(section, "uxSubEntityList").Items[0].Selected = true;
+				_Click(section, "uxRemTS");
+				Assert.Empty(pd.Users.SubEntities);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.Same(user, Assert.Single(pd.Users.SubEntities));
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void Properties_AddEditsNameAndValue_BadNameIsRefused_VariableAdded() {
+			ProjectData pd = _NewProject();
+			PropertiesSection section = new PropertiesSection(pd.Properties, null);
+			using (Form form = _Show(section)) {
+				_Click(section, "uxAddTS");
+				PropertyEntity property = pd.Properties.GetSubEntityById("NEWPROPERTY");
+				Assert.NotNull(property);
+				ShapeTextBox name = _Find<ShapeTextBox>(section, "uxName");
+				_Type(name, "1BAD NAME");
+				Assert.Equal("NEWPROPERTY", property.MSIPropertyName.Value);
+				name.Text = "MYPROP";
+				name.DoManualValidate();
+				ShapeTextBox value = _Find<ShapeTextBox>(section, "uxValue");
+				value.Text = "42";
+				value.DoManualValidate();
+				Assert.Equal("MYPROP", property.MSIPropertyName.Value);
+				Assert.Equal("42", property.DefaultValue.Value);
+
+				_Click(section, "uxAddVarTS");
+				VariableBaseEntity variable = null;
+				foreach (VariableBaseEntity v in pd.Variables.AllVariables) variable = v;
+				Assert.IsType<StaticVariableEntity>(variable);
+				ShapeTextBox varValue = _Find<ShapeTextBox>(section, "uxVarValue");
+				varValue.Text = "Hello";
+				varValue.DoManualValidate();
+				Assert.Equal("Hello", ((StaticVariableEntity)variable).StaticValue.Value);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void Features_TitleIsEditedInTheFeatureSubSection() {
+			ProjectData pd = _NewProject();
+			FeatureSubSection section = new FeatureSubSection(pd.Features, null);
+			using (Form form = _Show(section)) {
+				ShapeTextBox title = _Find<ShapeTextBox>(section, "uxTitle");
+				Assert.Equal("Complete", title.Text);
+				title.Text = "Everything";
+				title.DoManualValidate();
+				Assert.Equal("Everything", pd.Features.Title.Value);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void Services_InstallAndControl_EmptyNameIsRefused() {
+			ProjectData pd = _NewProject();
+			ServicesSection section = new ServicesSection(pd.Services, null);
+			using (Form form = _Show(section)) {
+				_Click(section, "uxInstall");
+				InstallServiceEntity install = (InstallServiceEntity)Assert.Single(pd.Services.SubEntities);
+				ShapeTextBox name = _Find<ShapeTextBox>(section, "uxServiceName");
+				_Type(name, "");
+				Assert.Equal("MyService", install.ServiceName.Value);
+				ComboBox start = _Find<ComboBox>(section, "uxStart");
+				start.SelectedItem = WixAET_ServiceInstall_Start_Enum.demand;
+				name.DoManualValidate();
+				Assert.Equal(WixAET_ServiceInstall_Start_Enum.demand, install.Start.Value);
+
+				_Click(section, "uxControl");
+				ControlServiceEntity control = (ControlServiceEntity)pd.Services.SubEntities[1];
+				_Toggle(_Find<CheckBox>(section, "uxWait"));
+				Assert.False(control.Wait.Value);
+				section.DeactivateSection();
+
+				string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".shape");
+				pd.ParentProjectManager.Save(file);
+				ServicesEntity loaded = ProjectManager.Load(file, false).CurrentVersion.Services;
+				System.IO.File.Delete(file);
+				Assert.Equal(WixAET_ServiceInstall_Start_Enum.demand, ((InstallServiceEntity)loaded.SubEntities[0]).Start.Value);
+				Assert.False(((ControlServiceEntity)loaded.SubEntities[1]).Wait.Value);
+			}
+		}
+
+		[Fact]
+		public void CustomActions_ExeCommandLineSaved_DllEntryChecked() {
+			ProjectData pd = _NewProject();
+			CustomActionsSection section = new CustomActionsSection(pd.CustomActions, null);
+			using (Form form = _Show(section)) {
+				ListView list = _Find<ListView>(section, "uxSubEntityList");
+				_Click(section, "uxNewExeCustomActionEntity");
+				ExeCustomActionEntity exe = (ExeCustomActionEntity)Assert.Single(pd.CustomActions.SubEntities);
+				// (the section selects the new entry when the application is idle next; here the user does)
+				list.Items[0].Selected = true;
+				Assert.Single(_FindAll<ExeCustomActionSubsection>(section));
+				ShapeTextBox command = _Find<ShapeTextBox>(section, "uxCommand");
+				command.Text = "/quiet";
+				command.DoManualValidate();
+				Assert.Equal("/quiet", exe.Target.Value);
+
+				_Click(section, "uxNewDLLCustomActionEntity");
+				DLLCustomActionEntity dll = (DLLCustomActionEntity)pd.CustomActions.SubEntities[1];
+				foreach (ListViewItem item in list.Items) item.Selected = item.Tag == dll;
+				ShapeTextBox entry = _Find<ShapeTextBox>(section, "uxEntry");
+				_Type(entry, "1 bad");
+				Assert.Equal("", dll.Target.Value);
+				_Type(entry, "DoIt");
+				Assert.Equal("DoIt", dll.Target.Value);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void Build_PlatformAndPrefix_UndoRestores() {
+			ProjectData pd = _NewProject();
+			BuildSettingsSection section = new BuildSettingsSection(pd.BuildSettings, null);
+			using (Form form = _Show(section)) {
+				_Toggle(_Find<CheckBox>(section, "uxPlatform64"));
+				Assert.True(pd.ProductInfo.Platform64.Value);
+				ShapeTextBox prefix = _Find<ShapeTextBox>(section, "uxPrefix");
+				_Type(prefix, "bad/name");
+				Assert.Equal("Setup", pd.BuildSettings.FilenamePrefix.Value);
+				prefix.Text = "MyProduct";
+				prefix.DoManualValidate();
+				Assert.Equal("MyProduct", pd.BuildSettings.FilenamePrefix.Value);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.False(pd.ProductInfo.Platform64.Value);
+				Assert.False(_Find<CheckBox>(section, "uxPlatform64").Checked);
+				section.DeactivateSection();
+			}
+		}
+	}
+}
