@@ -64,6 +64,7 @@ namespace Jalsavik.Tests
 				Application.DoEvents();
 
 				UIControlEntity edit = designer.AddNewControl(UIControlTypesEnum.Edit, new Point(20, 30));
+				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
 				Assert.Contains(edit, dialog.Controls);
 				UIDesigner surface = designer.uxUIDesigner;
 				IUIControl preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
@@ -74,6 +75,7 @@ namespace Jalsavik.Tests
 				Assert.Equal(new Point(27, 35), edit.Location);
 				surface.RequestChange(new Size(10, 2), UIChangeActivity.EdgeBottomRight, false);
 				Assert.Equal(new Size(110, 20), edit.Size);
+				Application.RaiseIdle(EventArgs.Empty);
 				preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
 				Assert.Equal(surface.ToPixels(new Rectangle(27, 35, 110, 20)), preview.Control.Bounds);
 
@@ -81,11 +83,13 @@ namespace Jalsavik.Tests
 				cc.UndoLastCommandList();
 				Assert.Equal(new Rectangle(20, 30, 100, 18), new Rectangle(edit.Location, edit.Size));
 				Application.DoEvents();
+				Application.RaiseIdle(EventArgs.Empty);
 				preview = surface.uiDesignerDialog.UIControls.Single(c => c.AssociatedEntity == edit);
 				Assert.Equal(surface.ToPixels(new Point(20, 30)), preview.Control.Location);
 
 				designer.CopySelectedControls();
 				designer.PasteControls();
+				Application.RaiseIdle(EventArgs.Empty);
 				Assert.Equal(new Point(30, 40), surface.SelectedControlsManager.SelectedControlsInfos.Single().Entity.Location);
 				designer.RemoveSelectedControls();
 				Assert.Single(dialog.Controls, c => c.Type == UIControlTypesEnum.Edit);

@@ -77,6 +77,7 @@ namespace Jalsavik.Tests
 				section.ActivateSection();
 				FolderInstallEntity bin = new FolderInstallEntity(SerializationContext.Empty, appDir, "bin");
 				section._AddToFolder(appDir, bin);
+				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
 				TreeView tree = (TreeView)section.Controls.Find("uxFolders", true)[0];
 				Assert.Same(bin, tree.SelectedNode.Tag);
 				Assert.NotEmpty(section.Controls.Find("uxFoldername", true));
@@ -85,6 +86,7 @@ namespace Jalsavik.Tests
 				section._AddToFolder(bin, a);
 				FileInstallEntity b = new FileInstallEntity(SerializationContext.Empty, bin, "b.txt");
 				section._AddToFolder(bin, b);
+				Application.RaiseIdle(EventArgs.Empty);
 				ListView files = (ListView)section.Controls.Find("uxFiles", true)[0];
 				Assert.Equal(new[] { "a.txt", "b.txt" }, files.Items.Cast<ListViewItem>().Select(i => i.Text));
 				// an installed file shows its component settings
@@ -92,6 +94,7 @@ namespace Jalsavik.Tests
 
 				Assert.False(FilesSection._CheckRename(b, "A.TXT"));
 				section._Rename(b, "c.txt");
+				Application.RaiseIdle(EventArgs.Empty);
 				Assert.Equal(new[] { "a.txt", "c.txt" }, files.Items.Cast<ListViewItem>().Select(i => i.Text));
 				section.DeactivateSection();
 			}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Jalsavik;
 using Jalsavik.Controls;
 using Jalsavik.Project;
@@ -245,6 +246,7 @@ namespace Jalsavik.Tests
 		[Fact]
 		public void ChangesAreUndoneAndRedoneAndTellTheEntityAndItsParents()
 		{
+			LibraryTestProgram.Ensure();
 			ProjectManager pm = ProjectManager.NewBlank();
 			ProjectData pd = pm.CurrentVersion;
 			CommandController cc = pm.CommandController;
@@ -252,27 +254,67 @@ namespace Jalsavik.Tests
 			cc.ExecuteCommand(new AddSubEntityCommand<PropertiesEntity, PropertyEntity>(prop, pd.Properties, "add", null));
 			PropertyEntity first = pd.Properties.SubEntities[0];
 
+			Application.RaiseIdle(EventArgs.Empty);
 			List<EntityBase> changed = new List<EntityBase>();
 			pd.Properties.HasChanged += sender => changed.Add(sender);
-			cc.AddCommandToList(new ChangeBoxedValueCommand<string>(prop.MSIPropertyName, "P2", "rename"));
+			ChangeBoxedHelper.ChangeBoxed("Commands.Test.Rename", prop.MSIPropertyName, "P2", null);
 			cc.AddCommandToList(new ChangeLocBoxedValueCommand<string>(prop.DefaultValue, "Wert", "de-de", null));
 			cc.AddCommandToList(new RemoveSubEntityCommand<PropertiesEntity, PropertyEntity>(pd.Properties, first, "remove"));
-			cc.ExecuteCommandList("three changes");
-			Assert.Contains(prop, changed);
+			cc.ExecuteCommandList("two changes");
+			// HasChanged comes on idle, once for each entity however often it changed.
+			Assert.Empty(changed);
+			Application.RaiseIdle(EventArgs.Empty);
+			Assert.Equal(new EntityBase[] { prop, pd.Properties }, changed);
+			Assert.True(pm.HasUnsavedChanges);
 			Assert.Equal("P2", prop.MSIPropertyName.Value);
 			Assert.Equal("Wert", prop.DefaultValue.GetValueAsObject("de-de"));
 			Assert.False(pd.Properties.Contains(first));
 
-			cc.UndoLastCommandList();
+			cc.UndoLastCommandList(2);
 			Assert.Equal("P1", prop.MSIPropertyName.Value);
 			Assert.Null(prop.DefaultValue.GetValueAsObject("de-de"));
 			Assert.Same(first, pd.Properties.SubEntities[0]);
 			Assert.True(first.Linked);
 
-			cc.RedoNextCommandList();
+			cc.RedoNextCommandList(2);
 			Assert.Equal("P2", prop.MSIPropertyName.Value);
 			Assert.Equal("Wert", prop.DefaultValue.GetValueAsObject("de-de"));
 			Assert.False(first.Linked);
+		}
+
+		[Fact]
+		public void ValueGivenToANewEntityIsSavedLoadedAndCopied()
+		{
+			ProjectManager pm = ProjectManager.NewBlank();
+			ProjectData pd = pm.CurrentVersion;
+			RegistryKeyEntity hklm = pd.Registry.RootRegistry.GetSubKey("HKEY_LOCAL_MACHINE");
+			RegistryValueEntity value = new RegistryValueEntity(SerializationContext.Empty, hklm, "N", "5");
+			hklm.AddSubEntityAsBase(value);
+			pd.Services.AddSubEntityAsBase(new InstallServiceEntity(SerializationContext.Empty, pd.Services, "Svc"));
+			Assert.Equal("5", ((RegistryValueEntity)value.CreateCopy(hklm)).Value.Value);
+
+			ProjectData loaded = null;
+			SerializationContext.FromBytes(SerializationContext.Serialize(pd, 1).ToBytes()).Load<ProjectData>(s => loaded = new ProjectData(s, pm));
+			Assert.Equal("5", loaded.Registry.RootRegistry.GetSubKey("HKEY_LOCAL_MACHINE").Values[0].Value.Value);
+			Assert.Equal("Svc", ((InstallServiceEntity)loaded.Services.SubEntities[0]).UIDisplayName.Value);
+		}
+
+		[Fact]
+		public void UndoOfAnOwnValueRestoresTheInheritedOne()
+		{
+			LibraryTestProgram.Ensure();
+			ProjectManager pm = ProjectManager.NewBlank();
+			ProjectData pd = pm.CurrentVersion;
+			RegistryKeyEntity hklm = pd.Registry.RootRegistry.GetSubKey("HKEY_LOCAL_MACHINE");
+			RegistryValueEntity value = new RegistryValueEntity(SerializationContext.Empty, hklm, "N", "5");
+			hklm.AddSubEntityAsBase(value);
+			hklm.Features.SetValue(new List<FeatureEntity> { pd.Features });
+
+			ChangeBoxedHelper.ChangeBoxed("Commands.Test.Features", value.Features, new List<FeatureEntity>(), null);
+			Assert.Empty(value.Features.Value);
+			pm.CommandController.UndoLastCommandList();
+			Assert.Null(value.Features.OwnValue);
+			Assert.Same(pd.Features, value.Features.Value[0]);
 		}
 
 		[Fact]

@@ -17,6 +17,7 @@ namespace Jalsavik.Tests
 	[CollectionDefinition("RegistryResourcesFileTypes", DisableParallelization = true)]
 	public class RegistryResourcesFileTypesCollection { }
 
+	// The model tells of changes on idle: after each user action the tests raise Application.Idle.
 	[Collection("RegistryResourcesFileTypes")]
 	public class RegistryResourcesFileTypesTests
 	{
@@ -68,7 +69,7 @@ namespace Jalsavik.Tests
 			Rectangle bounds = tree.SelectedNode.Bounds;
 			Point p = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
 			DragEventArgs e = new DragEventArgs(data, ctrl ? 8 : 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.None);
-			typeof(Control).GetMethod("OnDragDrop", _any).Invoke(tree, new object[] { e });
+			typeof(Control).GetMethod("OnDragDrop", _any).Invoke(tree, new object[] { e }); Application.RaiseIdle(EventArgs.Empty);
 		}
 
 		[Fact]
@@ -82,17 +83,17 @@ namespace Jalsavik.Tests
 					RegistryKeyEntity hkcu = pd.Registry.RootRegistry.GetSubKey("HKEY_CURRENT_USER");
 					ExplorerTreeView keys = _Find<ExplorerTreeView>(section);
 					keys.SelectedTreeElement = hkcu;
-					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddKeyTS"].PerformClick();
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddKeyTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
 					RegistryKeyEntity key = hkcu.GetSubKey("New Key");
 					Assert.Same(key, keys.SelectedTreeElement);
 
 					// the key's editor refuses a name holding a backslash
 					ShapeTextBox name = _Find<ShapeTextBox>(section, "uxKey");
 					name.Text = @"A\B";
-					name.DoManualValidate();
+					name.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("New Key", key.KeyName.Value);
 					name.Text = "Acme";
-					name.DoManualValidate();
+					name.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("Acme", keys.SelectedNode.Text);
 
 					// a key of this machine's registry, dragged from the local browser onto the key
@@ -116,10 +117,10 @@ namespace Jalsavik.Tests
 						Assert.Null(imported.GetValue("Count"));
 						Assert.Equal("7", key.GetValue("Count").Value.Value);
 
-						cc.UndoLastCommandList();
+						cc.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
 						Assert.NotNull(imported.GetValue("Count"));
 						Assert.Null(key.GetValue("Count"));
-						cc.UndoLastCommandList();
+						cc.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
 						Assert.Null(key.GetSubKey("JalsavikRRTest"));
 						Assert.Equal(1, keys.SelectedNode.Parent.Nodes.Count);
 					} finally {
@@ -138,7 +139,7 @@ namespace Jalsavik.Tests
 				using (Form form = _Show(section)) {
 					section.ActivateSection();
 					ToolStrip bar = _Find<ToolStrip>(section, "uxToolbar");
-					bar.Items["uxAddTS"].PerformClick();
+					bar.Items["uxAddTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
 					ImageResourceEntity image = (ImageResourceEntity)pd.Resources.SubEntities.Last();
 					ImageResourceSubSection editor = _Find<ImageResourceSubSection>(section);
 					Assert.Same(image, editor.EditingEntity);
@@ -146,14 +147,14 @@ namespace Jalsavik.Tests
 					// what the "load from file" dialog hands back for an image file
 					string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
 					using (Bitmap bitmap = new Bitmap(16, 16)) bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-					typeof(ImageResourceSubSection).GetMethod("dlg_FinishedDirect", _any).Invoke(editor, new object[] { png });
+					typeof(ImageResourceSubSection).GetMethod("dlg_FinishedDirect", _any).Invoke(editor, new object[] { png }); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal(File.ReadAllBytes(png), image.StaticResourceData.Value);
 					Assert.NotNull(_Find<PictureBox>(editor, "uxPreview").Image);
 					File.Delete(png);
 
-					bar.Items["uxRemTS"].PerformClick();
+					bar.Items["uxRemTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.DoesNotContain(image, pd.Resources.SubEntities);
-					pd.ParentProjectManager.CommandController.UndoLastCommandList();
+					pd.ParentProjectManager.CommandController.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Contains(image, pd.Resources.SubEntities);
 					section.DeactivateSection();
 				}
@@ -167,30 +168,30 @@ namespace Jalsavik.Tests
 				FileTypesSection section = new FileTypesSection(pd.FileExtensions, Context.CreateRootContext().NewSubContext(""));
 				using (Form form = _Show(section)) {
 					section.ActivateSection();
-					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddTS"].PerformClick();
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
 					ExtensionEntity extension = pd.FileExtensions.SubEntities.Single().Extensions.Single();
 					ExtensionSubsection editor = _Find<ExtensionSubsection>(section);
 					Assert.Same(extension, editor.EditingEntity);
 
 					ShapeTextBox ext = _Find<ShapeTextBox>(editor, "uxExt");
 					ext.Text = ".abc";
-					ext.DoManualValidate();
+					ext.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("abc", extension.Extension.Value);
 					Assert.Equal(".abc", _Find<ListView>(section, "uxList").Items[0].Text);
 
-					_Find<ToolStrip>(editor, "uxToolbar").Items["uxAddTS"].PerformClick();
+					_Find<ToolStrip>(editor, "uxToolbar").Items["uxAddTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
 					VerbEntity verb = extension.SubEntities.Single();
 					ShapeTextBox verbName = _Find<ShapeTextBox>(editor, "uxVerb");
 					Assert.Equal("new", verbName.Text);
 					verbName.Text = "open";
-					verbName.DoManualValidate();
+					verbName.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("open", verb.Verb.Value);
 					verbName.Text = "";
-					verbName.DoManualValidate();
+					verbName.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("open", verb.Verb.Value);
 					Assert.Equal("open", verbName.Text);
 
-					pd.ParentProjectManager.CommandController.UndoLastCommandList();
+					pd.ParentProjectManager.CommandController.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("new", verb.Verb.Value);
 					section.DeactivateSection();
 				}

@@ -53,6 +53,7 @@ namespace Jalsavik.Tests
 				Assert.Equal("NEWNAME", env.EnvironmentVariable.Value);
 
 				Context undone = pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
 				Assert.Equal("OLDNAME", env.EnvironmentVariable.Value);
 				Assert.Equal("OLDNAME", name.Text);
 
@@ -64,6 +65,7 @@ namespace Jalsavik.Tests
 				EnvironmentEntity other = new EnvironmentEntity(SerializationContext.Empty, pd.Environments);
 				other.EnvironmentVariable.SetValue("OTHER");
 				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(other, pd.Environments, "add", null));
+				Application.RaiseIdle(EventArgs.Empty);
 				Context chain = Context.CreateRootContext().NewSubContext("");
 				chain.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
 				chain = chain.NewSubContext("");

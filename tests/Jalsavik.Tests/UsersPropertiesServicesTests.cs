@@ -32,11 +32,11 @@ namespace Jalsavik.Tests
 		static void _Click(Control parent, string toolStripItemName) {
 			foreach (ToolStrip strip in _FindAll<ToolStrip>(parent))
 				foreach (ToolStripItem item in strip.Items) {
-					if (item.Name == toolStripItemName) { item.PerformClick(); Application.DoEvents(); return; }
+					if (item.Name == toolStripItemName) { item.PerformClick(); Application.DoEvents(); Application.RaiseIdle(EventArgs.Empty); return; }
 					ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
 					if (dropDown != null)
 						foreach (ToolStripItem sub in dropDown.DropDownItems)
-							if (sub.Name == toolStripItemName) { sub.PerformClick(); Application.DoEvents(); return; }
+							if (sub.Name == toolStripItemName) { sub.PerformClick(); Application.DoEvents(); Application.RaiseIdle(EventArgs.Empty); return; }
 				}
 			throw new Exception("no tool strip item " + toolStripItemName);
 		}
@@ -206,6 +206,7 @@ namespace Jalsavik.Tests
 				Assert.Equal("MyProduct", pd.BuildSettings.FilenamePrefix.Value);
 				pd.ParentProjectManager.CommandController.UndoLastCommandList();
 				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
 				Assert.False(pd.ProductInfo.Platform64.Value);
 				Assert.False(_Find<CheckBox>(section, "uxPlatform64").Checked);
 				section.DeactivateSection();

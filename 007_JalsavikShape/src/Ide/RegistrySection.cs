@@ -269,7 +269,8 @@ namespace Jalsavik.Shape.Ide
             RegistryKeyEntity key = new RegistryKeyEntity(SerializationContext.Empty, parent, name, false, null);
             CommandController.ExecuteCommand(new AddSubEntityCommand<RegistryKeyEntity, EntityBase>(key, parent,
                 new LocString("Commands.Registry.Add.Key", name), SectionContext.NewSubContext(uxAddKeyTS.Name)));
-            SelectEntityInTreeView(key, true);
+            // the tree and list show the new entry once the model tells of it, on idle
+            CommandController.AsyncScheduler.Add(new EntitySelectAndEditHandler(SelectEntityInTreeView), key, true);
         }
 
         private void uxAddValueItem_Click(object sender, EventArgs e)
@@ -282,7 +283,7 @@ namespace Jalsavik.Shape.Ide
             value.ValueType.SetValue((RegistryValueEntity.RegValueType)((ToolStripItem)sender).Tag);
             CommandController.ExecuteCommand(new AddSubEntityCommand<RegistryKeyEntity, EntityBase>(value, key,
                 new LocString("Commands.Registry.Add.Value", name), SectionContext.NewSubContext(uxAddValueTS.Name)));
-            SelectEntityInTreeView(value, true);
+            CommandController.AsyncScheduler.Add(new EntitySelectAndEditHandler(SelectEntityInTreeView), value, true);
         }
 
         /// <summary>The selected entries that can be removed (not the root and the hives).</summary>

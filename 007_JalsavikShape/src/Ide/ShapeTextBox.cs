@@ -157,6 +157,13 @@ namespace Jalsavik.Shape.Ide
             if (uxExtender != null) uxExtender.Enabled = Enabled;
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // Mono focuses a clicked box only while its form holds the focus, which is gone once the focused control was disposed (a replaced section)
+            if (!Focused) Focus();
+            base.OnMouseDown(e);
+        }
+
         #endregion
 
         #region Context menu: remove the current language's value

@@ -119,6 +119,7 @@ namespace Jalsavik.Shape.Ide
 			control.SetAttributeDirectly("Location", location);
 			control.SetAttributeDirectly("Size", _DefaultSize(type));
 			CommandController.ExecuteCommand(new CreateUIControlCommand(type, _entity, control, _ControlContext(control)));
+			uxUIDesigner.ShowDialog(_entity);
 			uxUIDesigner.SelectEntities(new List<UIControlEntity> { control });
 			return control;
 		}
@@ -144,6 +145,7 @@ namespace Jalsavik.Shape.Ide
 		/// <summary>New bounds (dialog units) for moved or resized controls, as one undo step.</summary>
 		private void _ChangeBounds(Dictionary<UIControlEntity, Rectangle> newBounds)
 		{
+			int changed = 0;
 			foreach (KeyValuePair<UIControlEntity, Rectangle> kvp in newBounds)
 			{
 				Dictionary<string, object> attributes = new Dictionary<string, object>();
@@ -151,11 +153,14 @@ namespace Jalsavik.Shape.Ide
 					attributes.Add("Location", kvp.Value.Location);
 				if (kvp.Key.Size != kvp.Value.Size)
 					attributes.Add("Size", kvp.Value.Size);
-				if (attributes.Count > 0)
-					CommandController.AddCommandToList(new ChangeUIControlAttributesCommand(kvp.Key, attributes,
-						new LocString("Commands.UI.Modify.Attribute", kvp.Key.Id), _ControlContext(kvp.Key)));
+				if (attributes.Count == 0)
+					continue;
+				changed++;
+				CommandController.AddCommandToList(new ChangeUIControlAttributesCommand(kvp.Key, attributes,
+					new LocString("Commands.UI.Modify.Attribute", kvp.Key.Id), _ControlContext(kvp.Key)));
 			}
-			CommandController.ExecuteCommandList(new LocString(newBounds.Count == 1 ? "Commands.UI.Modify.Attribute" : "Commands.UI.Modify.Controls", newBounds.Count == 1 ? new List<UIControlEntity>(newBounds.Keys)[0].Id : newBounds.Count.ToString()));
+			if (changed > 0)
+				CommandController.ExecuteCommandList(new LocString(newBounds.Count == 1 ? "Commands.UI.Modify.Attribute" : "Commands.UI.Modify.Controls", newBounds.Count == 1 ? new List<UIControlEntity>(newBounds.Keys)[0].Id : newBounds.Count.ToString()));
 			uxUIDesigner.ShowDialog(_entity);
 		}
 
@@ -259,6 +264,8 @@ namespace Jalsavik.Shape.Ide
 
 		private void _RebuildPages()
 		{
+			if (IsDisposed)
+				return;
 			foreach (EntitySectionBase page in _pages)
 			{
 				if (page.IsSectionActivated)

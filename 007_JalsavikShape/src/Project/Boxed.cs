@@ -59,15 +59,25 @@ namespace Jalsavik.Shape.Project
 			ChangeBoxedHelper.ChangeBoxed<T>(locName, this, newValue, context);
 		}
 
+		/// <summary>HasChanged is raised on idle like the entity's (see EntityBase.Touch).</summary>
 		protected void _OnHasChanged()
+		{
+			if (_parent != null)
+			{
+				_parent.RaiseOnIdle(new HasChangedHandler(_RaiseHasChanged), this);
+				_parent.Touch();
+			}
+			else
+			{
+				_RaiseHasChanged(this);
+			}
+		}
+
+		private void _RaiseHasChanged(Boxed<T> sender)
 		{
 			if (HasChanged != null)
 			{
-				HasChanged(this);
-			}
-			if (_parent != null)
-			{
-				_parent.Touch();
+				HasChanged(sender);
 			}
 		}
 

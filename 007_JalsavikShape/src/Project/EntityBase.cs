@@ -57,12 +57,29 @@ namespace Jalsavik.Shape.Project
 		}
 
 		/// <summary>
-		/// Raises HasChanged for this entity and, while it is linked, for its parents (with this
-		/// entity as sender).
+		/// Marks the project changed now; raises HasChanged for this entity and, while it is linked,
+		/// for its parents (with this entity as sender) on the next idle, after the running
+		/// command (a handler may reload a section, which may run a command).
 		/// </summary>
 		public void Touch()
 		{
-			_RaiseHasChanged(this);
+			EntityBase root = this;
+			while (root._linked && root._parentEntity != null) root = root._parentEntity;
+			if (root._linked && _ProjectManager != null && _ProjectManager.CurrentVersion == _projectData)
+				_ProjectManager.HasUnsavedChanges = true;
+			RaiseOnIdle(new HasChangedHandler(_RaiseHasChanged), this);
+		}
+
+		private ProjectManager _ProjectManager
+		{
+			get { return _projectData != null ? _projectData.ParentProjectManager : null; }
+		}
+
+		/// <summary>Calls raise with sender on idle through the project's scheduler, which drops repeats; at once without a project.</summary>
+		internal void RaiseOnIdle(System.Delegate raise, object sender)
+		{
+			if (_ProjectManager != null) _ProjectManager.CommandController.AsyncScheduler.Add(raise, sender);
+			else raise.DynamicInvoke(sender);
 		}
 
 		private void _RaiseHasChanged(EntityBase sender)

@@ -5,6 +5,8 @@ namespace Jalsavik.Shape.Project
 	/// <summary>
 	/// A box with one value per language (IETF tag). Value is the value in the project's current
 	/// language, else the one in its default language, else the default given to the constructor.
+	/// A new box (empty context) holds that default as the value of the default language, so it is
+	/// saved and copied; on load the saved values count and the default is only a fallback.
 	/// </summary>
 	internal class LocBoxed<T> : Boxed<T>, ILocBoxed, ISerializationContextAble
 	{
@@ -25,6 +27,10 @@ namespace Jalsavik.Shape.Project
 			foreach (KeyValuePair<string, T> kvp in sc.GetDictionaryEnumerable<string, T>("_values"))
 			{
 				_values[kvp.Key] = kvp.Value;
+			}
+			if (sc.IsEmpty && defaultValue != null)
+			{
+				_values[DefaultLanguage] = defaultValue;
 			}
 		}
 

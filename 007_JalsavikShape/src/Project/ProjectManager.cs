@@ -118,10 +118,6 @@ namespace Jalsavik.Shape.Project
 		private void _SetCurrentVersion(ProjectData projectData)
 		{
 			_currentVersion = projectData;
-			foreach (IElement element in projectData.RootEntities)
-			{
-				((EntityBase)element).HasChanged += delegate(EntityBase sender) { _hasUnsavedChanges = true; };
-			}
 		}
 
 		/// <summary>Saves the project into the file, which becomes its file name.</summary>
@@ -175,7 +171,7 @@ namespace Jalsavik.Shape.Project
 		public string ProjectFilename { get { return _projectFilename; } }
 
 		/// <summary>True when the current version changed since it was loaded or saved.</summary>
-		public bool HasUnsavedChanges { get { return _hasUnsavedChanges; } }
+		public bool HasUnsavedChanges { get { return _hasUnsavedChanges; } internal set { _hasUnsavedChanges = value; } }
 	}
 
 	/// <summary>

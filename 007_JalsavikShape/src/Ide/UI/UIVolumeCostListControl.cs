@@ -83,8 +83,15 @@ namespace Jalsavik.Shape.Ide.UI
 				item.SubItems.Add("0 kB");
 				item.SubItems.Add(TextHelper.FileSizeToString(drive.AvailableFreeSpace, 0));
 
-				System.Drawing.Icon fileIcon =
-					WinAPIHelper.SHFileInfo.GetFileIcon(drive.Name);
+				System.Drawing.Icon fileIcon = null;
+				try
+				{
+					fileIcon = WinAPIHelper.SHFileInfo.GetFileIcon(drive.Name);
+				}
+				catch (System.DllNotFoundException)
+				{
+					// no shell icons without Windows: the drive is listed without one
+				}
 				if (fileIcon != null)
 					this.SmallImageList.Images.Add(fileIcon);
 				// Points at the icon just added. When GetFileIcon returns null, it points at the
