@@ -4,7 +4,9 @@
 # `light` makes the real .msi with `wixl` from everything wixl understands and then imports, with
 # `msibuild -i` (msitools), the tables wixl does not write: TextStyle, Dialog, Control, ControlEvent,
 # ControlCondition, EventMapping, RadioButton, ListBox, ComboBox, ListView, CheckBox, UIText, Error rows,
-# Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile.
+# Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile;
+# it writes CustomAction (wixl drops Error/Script ones), Upgrade (wixl drops attributes) and util User/Group rows
+# itself. The util custom actions that create users are not added, so users are recorded but not created.
 # Usage as in WiX v3:  candle [-nologo] [-arch x86|x64] [-dName=Value] [-out file|dir/] file.wxs...
 #                      light [-nologo] [-loc file.wxl] [-b dir] -out file.msi file.wixobj...
 import os, re, subprocess, sys, tempfile
@@ -87,6 +89,8 @@ class Tables:
         'MoveFile': ('FileKey\tComponent_\tSourceName\tDestName\tSourceFolder\tDestFolder\tOptions',
                      's72\ts72\tL255\tL255\tS72\ts72\ti2', 'FileKey'),
         'Property': ('Property\tValue', 's72\tl0', 'Property'),
+        'Upgrade': ('UpgradeCode\tVersionMin\tVersionMax\tLanguage\tAttributes\tRemove\tActionProperty',
+                    's38\tS20\tS20\tS255\ti4\tS255\ts72', 'UpgradeCode\tVersionMin\tVersionMax\tLanguage\tAttributes'),
         'CustomAction': ('Action\tType\tSource\tTarget\tExtendedType', 's72\ti2\tS72\tS255\tI4', 'Action'),
         'User': ('User\tComponent_\tName\tDomain\tPassword\tAttributes', 's72\tS72\ts255\tS255\tS255\tI4', 'User'),
         'Group': ('Group\tComponent_\tName\tDomain', 's72\tS72\ts255\tS255', 'Group'),
@@ -289,6 +293,20 @@ def util_items(t, root):
     walk(root, None)
 
 
+UPGRADE_BITS = [('MigrateFeatures', 1), ('OnlyDetect', 2), ('IgnoreRemoveFailure', 4), ('IncludeMinimum', 256),
+                ('IncludeMaximum', 512), ('ExcludeLanguages', 1024)]
+REPLACED = ('Upgrade',)   # wixl writes these tables incompletely; their rows are all written here
+
+
+def upgrades(t, root):
+    for up in root.iter(W + 'Upgrade'):
+        for uv in up.findall(W + 'UpgradeVersion'):
+            bits = sum(b for n, b in UPGRADE_BITS if yes(uv, n))
+            if uv.get('IncludeMinimum') is None and uv.get('Minimum'): bits |= 256     # WiX default: minimum inclusive
+            t.add('Upgrade', up.get('Id'), uv.get('Minimum'), uv.get('Maximum'), uv.get('Language'), bits,
+                  uv.get('RemoveFeatures'), uv.get('Property'))
+
+
 def msi_rows(msi, table):
     p = subprocess.run(['msiinfo', 'export', msi, table], capture_output=True, text=True)
     if p.returncode != 0: return None
@@ -301,7 +319,7 @@ def enc(v): return v.replace('\r', '\x11').replace('\n', '\x19').replace('\t', '
 
 def import_table(msi, tmp, table, rows, cols=None):
     names, types, keys = Tables.SCHEMA[table] if cols is None else cols
-    old = msi_rows(msi, table) or []
+    old = [] if table in REPLACED else msi_rows(msi, table) or []
     path = os.path.join(tmp, table[:8] + '.idt')
     with open(path, 'w', encoding='utf-8') as f:
         f.write('%s\n%s\n%s\t%s\n' % (names, types, table, keys))
@@ -322,9 +340,11 @@ def place(existing, name, cond, seq, before, after):
     existing.append([name, cond, str(seq)])
 
 
-EXEC_ACTIONS = {'Environment': [('RemoveEnvironmentStrings', 3300), ('WriteEnvironmentStrings', 5200)],
-                'RemoveFile': [('RemoveFiles', 3500)], 'MoveFile': [('MoveFiles', 3800)],
-                'DuplicateFile': [('RemoveDuplicateFiles', 3400), ('DuplicateFiles', 4210)]}
+STANDARD_ACTIONS = {  # standard actions the added tables need: table -> [(sequence, action, number)]
+    'Environment': [('InstallExecuteSequence', 'RemoveEnvironmentStrings', 3300), ('InstallExecuteSequence', 'WriteEnvironmentStrings', 5200)],
+    'RemoveFile': [('InstallExecuteSequence', 'RemoveFiles', 3500)], 'MoveFile': [('InstallExecuteSequence', 'MoveFiles', 3800)],
+    'DuplicateFile': [('InstallExecuteSequence', 'RemoveDuplicateFiles', 3400), ('InstallExecuteSequence', 'DuplicateFiles', 4210)],
+    'Upgrade': [(sq, a, n) for sq in ('InstallExecuteSequence', 'InstallUISequence') for a, n in (('FindRelatedProducts', 25), ('MigrateFeatureStates', 1200))]}
 
 
 def light(args):
@@ -387,6 +407,7 @@ def light(args):
                 for sname in ('InstallUISequence', 'InstallExecuteSequence', 'AdminUISequence', 'AdminExecuteSequence', 'AdvertiseExecuteSequence'):
                     for s in prod.findall(W + sname): seqs.setdefault(sname, []).extend(sequence_rows(s))
             component_items(t, root)
+            upgrades(t, root)
             util_items(t, root)
             for parent in list(root.iter()):
                 for ca in parent.findall(W + 'CustomAction'):
@@ -401,11 +422,10 @@ def light(args):
         if p.returncode != 0 or not os.path.exists(out):
             fail('light', 'wixl: ' + (p.stderr or p.stdout).strip().replace('\n', ' | '))
         for table, rows in t.rows.items(): import_table(out, tmp, table, rows)
-        for table, acts in EXEC_ACTIONS.items():
-            if table in t.rows:
-                ex = msi_rows(out, 'InstallExecuteSequence') or []
-                have = {r[0] for r in ex}
-                seqs.setdefault('InstallExecuteSequence', [])[:0] = [(n, '', s, None, None) for n, s in acts if n not in have]
+        for table, acts in STANDARD_ACTIONS.items():
+            for sname, action, number in (acts if table in t.rows else []):
+                if action not in {r[0] for r in msi_rows(out, sname) or []} | {r[0] for r in seqs.get(sname, [])}:
+                    seqs.setdefault(sname, []).insert(0, (action, '', number, None, None))
         for sname, rows in seqs.items():
             existing = msi_rows(out, sname) or []
             work = list(existing)

@@ -101,6 +101,28 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void ShapeTextBox_OpeningBraceOffersTheProjectsVariables() {
+			ProjectData pd = _NewProject();
+			StaticVariableEntity variable = new StaticVariableEntity(SerializationContext.Empty, pd.Variables);
+			variable.VariableName.SetValue("MYVARIABLE");
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<VariablesEntity, StaticVariableEntity>(variable, pd.Variables, "add", null));
+			ShapeTextBox box = new ShapeTextBox();
+			box.SetProjectData(pd);
+			using (Form form = _Show(box)) {
+				form.Activate();
+				box.Focus();
+				box.Text = "{";
+				box.SelectionStart = 1;
+				Application.DoEvents();
+				IFieldSelector selector = pd.ShapeTextBoxManager.FieldManagerVariables.FieldSelector;
+				Assert.True(selector.IsSelectorVisible);
+				ListView list = (ListView)((Form)selector).Controls.Find("uxList", true)[0];
+				Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == "MYVARIABLE");
+				pd.ShapeTextBoxManager.RemoveSelector(box);
+			}
+		}
+
+		[Fact]
 		public void ConditionBuilder_UnderlinesTheErrorOfABrokenCondition() {
 			ProjectData pd = _NewProject();
 			ShapeTextBox box = new ShapeTextBox { Mode = ShapeTextBoxMode.ConditionBuilder };

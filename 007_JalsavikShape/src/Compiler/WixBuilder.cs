@@ -148,7 +148,8 @@ namespace Jalsavik.Shape.Compiler
 			int n = 0;
 			foreach (UpgradePathEntity path in _pd.VersionInfo.SubEntities)
 			{
-				WixUpgradeVersion uv = _product.Upgrade[path.UpgradeCode.Value].UpgradeVersion.New();
+				string code = string.IsNullOrEmpty(path.UpgradeCode.Value) ? _pd.VersionInfo.UpgradeCode.Value : path.UpgradeCode.Value;
+				WixUpgradeVersion uv = _product.Upgrade[code].UpgradeVersion.New();
 				_Set(path.MinVersion.Value, v => uv.AMinimum = v);
 				_Set(path.MaxVersion.Value, v => uv.AMaximum = v);
 				uv.AIncludeMinimum = path.IncMinVer.Value;
@@ -345,6 +346,11 @@ namespace Jalsavik.Shape.Compiler
 					WixCopyFile copy = component.CopyFile.New(id);
 					string source = entity.SourceFilepath.Value ?? "";
 					int cut = Math.Max(source.LastIndexOf('\\'), source.LastIndexOf(']'));
+					if (cut == source.Length - 1)
+					{
+						_Error(entity.Filename.Value, "The file to copy or move has no source file name.");
+						break;
+					}
 					copy.ASourceName = source.Substring(cut + 1);
 					if (cut >= 0)
 					{
@@ -518,7 +524,10 @@ namespace Jalsavik.Shape.Compiler
 			ca.AExecute = WixAET_CustomAction_Execute.GetWixString(entity.ExecuteType.Value);
 			ca.AReturn = WixAET_CustomAction_Return.GetWixString(entity.ReturnType.Value);
 			if (entity.HideTarget.Value) ca.AHideTarget = true;
-			if (entity.Impersonate.Value == false) ca.AImpersonate = false;
+			WixAET_CustomAction_Execute_Enum execution = entity.ExecuteType.Value;
+			if (!entity.Impersonate.Value && (execution == WixAET_CustomAction_Execute_Enum.deferred || execution == WixAET_CustomAction_Execute_Enum.commit
+				|| execution == WixAET_CustomAction_Execute_Enum.rollback))
+				ca.AImpersonate = false;
 			if (entity.TsAware.Value) ca.ATerminalServerAware = true;
 			if (entity.SuppressModularization.Value) ca.ASuppressModularization = true;
 			if (entity is SetPropertyCustomActionEntity)
@@ -530,7 +539,7 @@ namespace Jalsavik.Shape.Compiler
 			else if (entity is SetDirectoryCustomActionEntity)
 			{
 				SetDirectoryCustomActionEntity setDirectory = (SetDirectoryCustomActionEntity)entity;
-				ca.AProperty = _DirectoryId(setDirectory.DirectoryToSet.Value);
+				ca.ADirectory = _DirectoryId(setDirectory.DirectoryToSet.Value);
 				ca.AValue = _L(setDirectory.ValueToSet) ?? "";
 			}
 			else if (entity is ErrorMsgCustomActionEntity)
@@ -657,6 +666,8 @@ namespace Jalsavik.Shape.Compiler
 			wd.AWidth = dialog.Size.Width;
 			wd.AHeight = dialog.Size.Height;
 			wd.ATitle = _PropertyValue("ProductName") != null ? "[ProductName]" : dialog.Id;
+			if (dialog.Controls.Count == 0)
+				_Error(dialog.Id, "A dialog needs at least one control.");
 			foreach (UIControlEntity control in dialog.Controls)
 			{
 				if (control.Type == UIControlTypesEnum.RadioButton || control.Type == UIControlTypesEnum.BillboardControl
@@ -679,7 +690,7 @@ namespace Jalsavik.Shape.Compiler
 					wc.ACheckBoxValue = string.IsNullOrEmpty(control.CheckedPropertyValue.Value) ? "1" : control.CheckedPropertyValue.Value;
 				if (control.Type == UIControlTypesEnum.RadioButtonGroup)
 					_RadioButtons(dialog, control, wc, property);
-				else if (control.ControlListData.Count > 0)
+				else if (control.Type == UIControlTypesEnum.ListBox || control.Type == UIControlTypesEnum.ComboBox || control.Type == UIControlTypesEnum.ListView)
 					_ListItems(control, wc, property);
 				foreach (UIControlCondition condition in control.Condition)
 				{
@@ -737,11 +748,13 @@ namespace Jalsavik.Shape.Compiler
 			else if (control.Type == UIControlTypesEnum.ListView)
 			{
 				wc.ListView.New();
+				_Set(property, v => wc.ListView.AProperty = v);
 				items = wc.ListView.ListItem;
 			}
 			else
 			{
 				wc.ListBox.New();
+				_Set(property, v => wc.ListBox.AProperty = v);
 				items = wc.ListBox.ListItem;
 			}
 			foreach (UIControlListData data in control.ControlListData)

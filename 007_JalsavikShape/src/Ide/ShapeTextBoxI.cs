@@ -180,13 +180,15 @@ namespace Jalsavik.Shape.Ide
 			{
 				_lastTextForUpdateFields = this.Text;
 				// A fresh result drops the fields of the previous text. In Normal mode with
-				// DetectProperties off it stays empty, so no fields are highlighted.
+				// both detectors off it stays empty, so no fields are highlighted.
 				_detectorResult = new FieldDetectorResult();
 				switch (_mode)
 				{
 					case ShapeTextBoxMode.Normal:
 						if (_detectProperties)
 							_detectorResult.AddFieldDetectorResult(_shapeTextBoxManager.FieldManagerProperties.FieldDetector.ParseString(this.Text));
+						if (_detectVariables)
+							_detectorResult.AddFieldDetectorResult(_shapeTextBoxManager.FieldManagerVariables.FieldDetector.ParseString(this.Text));
 						break;
 					case ShapeTextBoxMode.ConditionBuilder:
 						_detectorResult.AddFieldDetectorResult(_shapeTextBoxManager.FieldManagerCondition.FieldDetector.ParseString(this.Text));

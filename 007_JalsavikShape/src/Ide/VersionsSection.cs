@@ -36,6 +36,8 @@ namespace Jalsavik.Shape.Ide
 			uxProductCode.RegexPattern = "^([{(]?[0-9A-Fa-f]{8}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{12}[})]?|[{(]?\\?{8}\\-\\?{4}\\-\\?{4}\\-\\?{4}\\-\\?{12}[})]?||\\*)$";
 			uxPackageCode.RegexPattern = "^([{(]?[0-9A-Fa-f]{8}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{12}[})]?|[{(]?\\?{8}\\-\\?{4}\\-\\?{4}\\-\\?{4}\\-\\?{12}[})]?||\\*)$";
 			uxUpgradeCode.RegexPattern = "^([{(]?[0-9A-Fa-f]{8}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{4}\\-?[0-9A-Fa-f]{12}[})]?|[{(]?\\?{8}\\-\\?{4}\\-\\?{4}\\-\\?{4}\\-\\?{12}[})]?||\\*)$";
+			// The braces of a GUID are no variable field (a field would let any text pass the pattern).
+			uxPackageCode.DetectVariables = uxProductCode.DetectVariables = uxUpgradeCode.DetectVariables = false;
 		}
 		/// <summary>
 		/// Every handler added here is removed in DeactivateSection, and the options are applied at
