@@ -53,6 +53,8 @@ namespace Jalsavik.Controls {
 			} else {
 				// Open Popup
 				_popupWindow = _ShowPopup();
+				// Mono keeps its own (1 px) list open with the mouse captured, so the first click would go there.
+				if (Type.GetType("Mono.Runtime") != null) BeginInvoke(new MethodInvoker(delegate { DroppedDown = false; }));
 			}
 		}
 

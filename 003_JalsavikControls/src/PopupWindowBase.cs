@@ -42,7 +42,10 @@ namespace Jalsavik.Controls
 		{
 			get
 			{
-				return FormShadow.Enable(base.CreateParams);
+				CreateParams cp = FormShadow.Enable(base.CreateParams);
+				// Mono draws a 3 px dialog frame for WS_EX_DLGMODALFRAME (set by ShowIcon = false) even without a border.
+				if( Type.GetType("Mono.Runtime") != null ) cp.ExStyle &= ~0x1;
+				return cp;
 			}
 		}
 

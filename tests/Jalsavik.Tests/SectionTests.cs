@@ -137,5 +137,30 @@ namespace Jalsavik.Tests
 				Assert.False(box.SelectionFont.Underline);
 			}
 		}
+
+		[Fact]
+		public void LanguageComboBox_PopupShowsEveryRow_FreesTheMouse_PickedRowSetsTheLanguage() {
+			LibraryTestProgram.Ensure();
+			Jalsavik.Controls.LanguageComboBox combo = new Jalsavik.Controls.LanguageComboBox();
+			combo.CustomCultureList = new System.Collections.Generic.List<System.Globalization.CultureInfo> {
+				new System.Globalization.CultureInfo("en-US"), new System.Globalization.CultureInfo("nl-NL") };
+			combo.SelectedLanguage = new System.Globalization.CultureInfo("en-US");
+			int committed = 0;
+			combo.SelectionChangeCommitted += delegate { committed++; };
+			using (Form form = _Show(combo)) {
+				combo.DroppedDown = true; // as the arrow does: OnDropDown opens the popup
+				Application.DoEvents();
+				ListView list = combo.ListView;
+				Form popup = list.FindForm();
+				// Mono's own list of the combo box must not keep the mouse (it took the first click),
+				// and both rows fit the popup without scroll bars.
+				Assert.False(combo.DroppedDown);
+				Assert.True(list.ClientSize.Height >= 2 * list.Items[0].Bounds.Height);
+				list.Items[0].Selected = true; // Dutch sorts first
+				popup.Close();
+				Assert.Equal("nl-NL", combo.SelectedLanguage.Name);
+				Assert.Equal(1, committed);
+			}
+		}
 	}
 }

@@ -416,9 +416,11 @@ namespace Jalsavik.Shape.Ide
             uxTbNew = new ToolStripButton("New", Resources.Add24, new EventHandler(uxTbNew_Click), "uxTbNew");
             uxTbOpen = new ToolStripButton("Open", Resources.Folder32, delegate { ide.OpenProject(); }, "uxTbOpen");
             uxTbSave = new ToolStripButton("Save", Resources.Ok24, delegate { ide.SaveProject(false); }, "uxTbSave");
-            uxTbUndo = new ToolStripSplitButton("Undo", null, new EventHandler(uxUndo_Click), "uxTbUndo");
+            uxTbUndo = new ToolStripSplitButton("Undo", null, null, "uxTbUndo");
+            uxTbUndo.ButtonClick += new EventHandler(uxUndo_Click); // Click would also fire for the arrow
             uxTbUndo.DropDownOpening += new EventHandler(uxTbUndo_DropDownOpening);
-            uxTbRedo = new ToolStripSplitButton("Redo", null, new EventHandler(uxRedo_Click), "uxTbRedo");
+            uxTbRedo = new ToolStripSplitButton("Redo", null, null, "uxTbRedo");
+            uxTbRedo.ButtonClick += new EventHandler(uxRedo_Click); // Click would also fire for the arrow
             uxTbRedo.DropDownOpening += new EventHandler(uxTbRedo_DropDownOpening);
             uxTbHelp = new ToolStripButton("Help", Resources.Help24, new EventHandler(uxContextHelp_Click), "uxTbHelp");
             uxToolBar = new ToolStripEx();

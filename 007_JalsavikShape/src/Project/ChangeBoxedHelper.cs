@@ -7,7 +7,7 @@ namespace Jalsavik.Shape.Project
 	/// </summary>
 	internal static class ChangeBoxedHelper
 	{
-		/// <param name="locName">Localization key of the undo description.</param>
+		/// <param name="locName">Localization key of the undo description; {0} in its text is the new value.</param>
 		public static void ChangeBoxed<T>(string locName, Boxed<T> boxed, T newValue, Context context)
 		{
 			if (EqualityComparer<T>.Default.Equals(boxed.Value, newValue))
@@ -15,7 +15,7 @@ namespace Jalsavik.Shape.Project
 				return;
 			}
 			boxed.ParentEntity.CommandController.ExecuteCommand(
-				new ChangeBoxedValueCommand<T>(boxed, newValue, new LocString(locName), context));
+				new ChangeBoxedValueCommand<T>(boxed, newValue, new LocString(locName, newValue), context));
 		}
 	}
 }
