@@ -28,20 +28,9 @@ namespace Jalsavik.Shape.Ide
             uxList = new ListView();
             uxOK = new Button();
             SuspendLayout();
-            uxList.Dock = DockStyle.Fill;
-            uxList.View = View.Details;
-            uxList.CheckBoxes = true;
-            uxList.FullRowSelect = true;
+            SelectLanguagePopup._Layout(this, uxList, uxOK, new EventHandler(uxOK_Click));
             uxList.Columns.Add(new LocString("AddLanguagePopup.Language"), 200);
             uxList.Columns.Add(new LocString("AddLanguagePopup.Files"), 60);
-            uxList.SmallImageList = FlagManager.GetFlagImageList();
-            uxList.Name = "uxList";
-            uxOK.Dock = DockStyle.Bottom;
-            uxOK.Text = new LocString("General.OK");
-            uxOK.Name = "uxOK";
-            uxOK.Click += new EventHandler(uxOK_Click);
-            Controls.Add(uxList);
-            Controls.Add(uxOK);
             ClientSize = new Size(300, 320);
             Name = "AddLanguagePopup";
             ResumeLayout(false);
@@ -74,10 +63,7 @@ namespace Jalsavik.Shape.Ide
                     continue;
                 List<string> files;
                 _files.TryGetValue(ci, out files);
-                ListViewItem item = new ListViewItem(ci.EnglishName);
-                item.Tag = ci;
-                try { item.ImageKey = new RegionInfo(ci.Name).TwoLetterISORegionName; }
-                catch (ArgumentException) { }
+                ListViewItem item = SelectLanguagePopup._CreateItem(ci);
                 item.SubItems.Add(files == null ? "" : files.Count.ToString());
                 (files == null ? others : withFiles).Add(item);
             }

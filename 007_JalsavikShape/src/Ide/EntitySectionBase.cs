@@ -130,7 +130,7 @@ namespace Jalsavik.Shape.Ide
 
             //subscribe to language switch and entity change
             _editingEntity.ProjectData.Language.CurrentLanguage.HasChanged += new Boxed<string>.HasChangedHandler(CurrentLanguage_HasChanged);
-            _editingEntity.HasChanged += new EntityBase.HasChangedHandler(_EntityDataHasChanged);
+            _editingEntity.HasChanged += new EntityBase.HasChangedHandler(OnEntityDataHasChanged);
 
             // add the eventual submenus set internalMenuItems
             List<MenuStrip> menuStrips = new List<MenuStrip>();
@@ -161,7 +161,7 @@ namespace Jalsavik.Shape.Ide
             // Handlers are detached before Save. A change event raised by the save would otherwise
             // reach OnEntityDataHasChanged, and its Load would throw because the mode is
             // SavingData.
-            _editingEntity.HasChanged -= new EntityBase.HasChangedHandler(_EntityDataHasChanged);
+            _editingEntity.HasChanged -= new EntityBase.HasChangedHandler(OnEntityDataHasChanged);
 
             Save();
             
@@ -172,18 +172,6 @@ namespace Jalsavik.Shape.Ide
 
         #region EVENT HANDLER (OTHER)
         /// <summary>
-        /// A change raised by this section's own save is handled once the save is over (on idle), since Load
-        /// must not run while saving.
-        /// </summary>
-        void _EntityDataHasChanged(EntityBase sender)
-        {
-            if (this._currentMode == Mode.SavingData)
-                CommandController.AsyncScheduler.Add(new EntityBase.HasChangedHandler(OnEntityDataHasChanged), sender);
-            else
-                OnEntityDataHasChanged(sender);
-        }
-
-        /// <summary>
         /// Event mapper for when the current language changed.
         /// </summary>
         /// <param name="sender"></param>
@@ -193,14 +181,7 @@ namespace Jalsavik.Shape.Ide
             // inactive section is treated as a missed unsubscribe and throws.
             if ( !IsSectionActivated ) 
                 throw new ProgrammingException("CurrentLanguage_HasChanged called although not activated section! forgot to DeactivateSection?");
-            // Changed by this section's own save: reload once the save is over.
-            if ( this._currentMode == Mode.SavingData ) { CommandController.AsyncScheduler.Add(new VoidHandler(_ReloadIfActivated)); return; }
             Load();
-        }
-
-        void _ReloadIfActivated()
-        {
-            if ( IsSectionActivated ) Load();
         }
 
         /// <summary>
@@ -254,9 +235,9 @@ namespace Jalsavik.Shape.Ide
             // The old entity must be detached before the field is replaced, or it would keep
             // calling this section. The language subscription is not touched, and no Load is done
             // here.
-            if (IsSectionActivated) _editingEntity.HasChanged -= new EntityBase.HasChangedHandler(_EntityDataHasChanged);
+            if (IsSectionActivated) _editingEntity.HasChanged -= new EntityBase.HasChangedHandler(OnEntityDataHasChanged);
             _editingEntity = entity;
-            if (IsSectionActivated) _editingEntity.HasChanged += new EntityBase.HasChangedHandler(_EntityDataHasChanged);
+            if (IsSectionActivated) _editingEntity.HasChanged += new EntityBase.HasChangedHandler(OnEntityDataHasChanged);
         }
 
         ///<summary>

@@ -292,7 +292,7 @@ namespace Jalsavik.Shape.Ide
         }
 
         /// <summary>Removes the selected files, or else the selected folder (not the root), with what refers to them, in one undoable step.</summary>
-        internal void _RemoveSelection()
+        protected override void _RemoveSelection()
         {
             List<EntityBase> toRemove = new List<EntityBase>();
             foreach (ListViewItem item in uxFiles.SelectedItems)
@@ -302,18 +302,9 @@ namespace Jalsavik.Shape.Ide
             if (toRemove.Count == 0)
                 return;
             FolderEntityBase parent = (FolderEntityBase)toRemove[0].ParentEntity;
-            foreach (EntityBase entity in toRemove)
-            {
-                List<CommandBase> referenceCommands = _editingEntity.ProjectData.ReferencesManager.CheckBeforeDeleting(entity);
-                // null: a reference can not be resolved
-                if (referenceCommands == null)
-                    return;
-                CommandController.AddCommandsToList(referenceCommands);
-            }
-            string description = new LocString("Commands.Files.Remove", toRemove.Count == 1 ? toRemove[0].DisplayName : toRemove.Count.ToString());
-            CommandController.AddCommandToList(new RemoveSubEntityCommand<FolderEntityBase, EntityBase>(parent, toRemove, description, SectionContext.NewSubContext(uxFolders.Name)));
-            CommandController.ExecuteCommandList(description);
-            _ChangeSubEntityAndSubSection(parent);
+            if (_RemoveWithReferences(_editingEntity, toRemove, "Commands.Files.", null, description =>
+                new RemoveSubEntityCommand<FolderEntityBase, EntityBase>(parent, toRemove, description, SectionContext.NewSubContext(uxFolders.Name))))
+                _ChangeSubEntityAndSubSection(parent);
         }
 
         private void uxSelfRegTS_Click(object sender, EventArgs e)
@@ -325,14 +316,6 @@ namespace Jalsavik.Shape.Ide
         public override EditMenuType GetCurrentEditMenuTypeMask()
         {
             return base.GetCurrentEditMenuTypeMask() | (uxRemTS.Enabled && (uxFolders.Focused || uxFiles.Focused) ? EditMenuType.Delete : EditMenuType.None);
-        }
-
-        public override void DoEditMenuAction(EditMenuType type)
-        {
-            if (type == EditMenuType.Delete)
-                _RemoveSelection();
-            else
-                base.DoEditMenuAction(type);
         }
 
         #endregion

@@ -13,15 +13,13 @@ namespace Jalsavik.Shape.Ide
     /// sub-section of the selected one on the right (<see cref="uxSubSectionPanel"/>); the sub-section
     /// type comes from the entity-type map given to the constructor.
     /// </summary>
-    internal abstract class ListEntitySectionBase : EntitySectionBase
+    internal abstract class ListEntitySectionBase : SubEntitySectionBase
     {
         protected MainSectionPanel uxMainSectionP;
         protected ListViewEx uxSubEntityList;
         protected ControlSizeGrip uxSplit;
         protected Panel uxSubSectionPanel;
 
-        protected EntityBase _currentSubEntity;
-        protected EntitySectionBase _currentSubSection;
         /// <summary>Only sub-entities whose display name contains this text are listed (null: all).</summary>
         protected string _listFilter;
         /// <summary>Clipboard format of this list's entries.</summary>
@@ -39,13 +37,12 @@ namespace Jalsavik.Shape.Ide
         }
 
         protected ListEntitySectionBase(EntityBase listEntity, string helpFile, Dictionary<Type, Type> entityToSectionMap, Context context)
-            : base(listEntity, helpFile, context)
+            : base(listEntity, helpFile, entityToSectionMap, context)
         {
             if (!(listEntity is ISubEntities))
                 throw new ProgrammingException(new ArgumentException("the list entity must have sub-entities", "listEntity"));
             _entityToSectionMap = entityToSectionMap ?? new Dictionary<Type, Type>();
             _internalFormat = "Jalsavik.Shape." + GetType().Name;
-            _autoReloadMode = AutoReloadMode.WhenThisOrSubEntityChanges;
             _InitializeListControls();
         }
 
@@ -91,6 +88,7 @@ namespace Jalsavik.Shape.Ide
             uxSubSectionPanel.Name = "uxSubSectionPanel";
             uxSubSectionPanel.Dock = DockStyle.Fill;
             uxSubSectionPanel.TabIndex = 2;
+            _subSectionContainer = uxSubSectionPanel;
 
             uxMainSectionP.Name = "uxMainSectionP";
             // the first added is docked last: panel (Fill), then splitter, then list (leftmost)
@@ -110,31 +108,11 @@ namespace Jalsavik.Shape.Ide
             base.ActivateSection();
             if (_currentSubSection == null && uxSubEntityList.Items.Count > 0)
                 _ChangeSubEntityAndSubSection((EntityBase)uxSubEntityList.Items[0].Tag);
-            else if (_currentSubSection != null && !_currentSubSection.IsSectionActivated)
-                _currentSubSection.ActivateSection();
-        }
-
-        public override void DeactivateSection()
-        {
-            if (_currentSubSection != null && _currentSubSection.IsSectionActivated)
-                _currentSubSection.DeactivateSection();
-            base.DeactivateSection();
         }
 
         protected override void _Load()
         {
             _LoadSubEntityList();
-        }
-
-        protected override void _Save()
-        {
-            // the sub-section saves its own entity
-        }
-
-        protected override SectionBase _ShowSubEntity(EntityBase subEntity)
-        {
-            _ChangeSubEntityAndSubSection(subEntity);
-            return _currentSubSection;
         }
 
         public override EditMenuType GetCurrentEditMenuTypeMask()
@@ -143,14 +121,6 @@ namespace Jalsavik.Shape.Ide
             if (uxSubEntityList.Focused && uxSubEntityList.SelectedIndices.Count > 0)
                 mask |= EditMenuType.Delete;
             return mask;
-        }
-
-        public override void DoEditMenuAction(EditMenuType type)
-        {
-            if (type == EditMenuType.Delete)
-                _RemoveSelection();
-            else
-                base.DoEditMenuAction(type);
         }
 
         #endregion
@@ -163,7 +133,7 @@ namespace Jalsavik.Shape.Ide
         }
 
         /// <summary>Fills the list from the entity again and keeps the current sub-entity selected.</summary>
-        protected void _LoadSubEntityList()
+        protected override void _LoadSubEntityList()
         {
             bool showAdvanced = _ShowAdvanced();
             List<ListViewItem> items = new List<ListViewItem>();
@@ -242,8 +212,9 @@ namespace Jalsavik.Shape.Ide
             _SetEntityDependantControlStates();
         }
 
-        private void _SelectInList(EntityBase entity)
+        protected override bool _SelectSubEntityInList(EntityBase entity)
         {
+            bool found = false;
             _fillingList = true;
             try
             {
@@ -254,6 +225,7 @@ namespace Jalsavik.Shape.Ide
                         item.Selected = select;
                     if (select)
                     {
+                        found = true;
                         item.Focused = true;
                         item.EnsureVisible();
                     }
@@ -263,6 +235,7 @@ namespace Jalsavik.Shape.Ide
             {
                 _fillingList = false;
             }
+            return found;
         }
 
         #endregion
@@ -273,11 +246,11 @@ namespace Jalsavik.Shape.Ide
         /// Shows the sub-section of the given sub-entity (null: none). A live sub-section of the same type is
         /// given the new entity, else it is replaced by a new one of the mapped type.
         /// </summary>
-        protected virtual void _ChangeSubEntityAndSubSection(EntityBase subEntity)
+        protected override void _ChangeSubEntityAndSubSection(EntityBase subEntity)
         {
             if (ReferenceEquals(subEntity, _currentSubEntity) && (subEntity == null || _currentSubSection != null))
             {
-                _SelectInList(subEntity);
+                _SelectSubEntityInList(subEntity);
                 return;
             }
             Type sectionType = subEntity == null ? null : _FindSectionType(_entityToSectionMap, subEntity.GetType());
@@ -309,7 +282,7 @@ namespace Jalsavik.Shape.Ide
                         section.ActivateSection();
                 }
             }
-            _SelectInList(subEntity);
+            _SelectSubEntityInList(subEntity);
             _SetEntityDependantControlStates();
         }
 
@@ -323,17 +296,6 @@ namespace Jalsavik.Shape.Ide
                 old.DeactivateSection();
             uxSubSectionPanel.Controls.Remove(old);
             old.Dispose();
-        }
-
-        internal static Type _FindSectionType(Dictionary<Type, Type> map, Type entityType)
-        {
-            for (Type t = entityType; t != null; t = t.BaseType)
-            {
-                Type sectionType;
-                if (map != null && map.TryGetValue(t, out sectionType))
-                    return sectionType;
-            }
-            return null;
         }
 
         #endregion
@@ -364,7 +326,7 @@ namespace Jalsavik.Shape.Ide
         }
 
         /// <summary>Removes the selected sub-entities (with what refers to them) in one undoable step.</summary>
-        protected virtual void _RemoveSelection()
+        protected override void _RemoveSelection()
         {
             List<EntityBase> toRemove = new List<EntityBase>();
             foreach (ListViewItem item in uxSubEntityList.SelectedItems)
@@ -372,20 +334,10 @@ namespace Jalsavik.Shape.Ide
             if (toRemove.Count == 0)
                 return;
 
-            foreach (EntityBase entity in toRemove)
-            {
-                List<CommandBase> referenceCommands = _editingEntity.ProjectData.ReferencesManager.CheckBeforeDeleting(entity, _defaultRemove_NewReferenceHandler);
-                // null: the user aborted
-                if (referenceCommands == null)
-                    return;
-                CommandController.AddCommandsToList(referenceCommands);
-            }
             Type commandType = typeof(RemoveSubEntityCommand<,>).MakeGenericType(_editingEntity.GetType(), typeof(EntityBase));
-            string description = new LocString(_CommandPrefix + "Remove", toRemove.Count == 1 ? toRemove[0].DisplayName : toRemove.Count.ToString());
-            CommandController.AddCommandToList((CommandBase)Activator.CreateInstance(commandType, _editingEntity, toRemove, description,
-                SectionContext.NewSubContext(uxSubEntityList.Name)));
-            CommandController.ExecuteCommandList(description);
-            _LoadSubEntityList();
+            if (_RemoveWithReferences(_editingEntity, toRemove, _CommandPrefix, _defaultRemove_NewReferenceHandler, description =>
+                (CommandBase)Activator.CreateInstance(commandType, _editingEntity, toRemove, description, SectionContext.NewSubContext(uxSubEntityList.Name))))
+                _LoadSubEntityList();
         }
 
         #endregion

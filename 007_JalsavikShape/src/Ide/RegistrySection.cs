@@ -293,36 +293,19 @@ namespace Jalsavik.Shape.Ide
         }
 
         /// <summary>Removes the selected key or values, with what refers to them, in one undo step.</summary>
-        private void _RemoveSelection()
+        protected override void _RemoveSelection()
         {
             List<EntityBase> toRemove = _Removable();
             if (toRemove.Count == 0)
                 return;
-            foreach (EntityBase entity in toRemove)
-            {
-                List<CommandBase> referenceCommands = _editingEntity.ProjectData.ReferencesManager.CheckBeforeDeleting(entity);
-                // null: the user aborted
-                if (referenceCommands == null)
-                    return;
-                CommandController.AddCommandsToList(referenceCommands);
-            }
-            string description = new LocString("Commands.Registry.Remove", toRemove.Count == 1 ? toRemove[0].DisplayName : toRemove.Count.ToString());
-            CommandController.AddCommandToList(new RemoveSubEntityCommand<RegistryKeyEntity, EntityBase>((RegistryKeyEntity)toRemove[0].ParentEntity, toRemove,
+            _RemoveWithReferences(_editingEntity, toRemove, "Commands.Registry.", null, description =>
+                new RemoveSubEntityCommand<RegistryKeyEntity, EntityBase>((RegistryKeyEntity)toRemove[0].ParentEntity, toRemove,
                 description, SectionContext.NewSubContext(uxRemTS.Name)));
-            CommandController.ExecuteCommandList(description);
         }
 
         private void uxRemTS_Click(object sender, EventArgs e)
         {
             _RemoveSelection();
-        }
-
-        public override void DoEditMenuAction(EditMenuType type)
-        {
-            if (type == EditMenuType.Delete)
-                _RemoveSelection();
-            else
-                base.DoEditMenuAction(type);
         }
 
         #endregion

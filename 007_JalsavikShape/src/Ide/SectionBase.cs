@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jalsavik.Controls;
+using Jalsavik.Project;
 using Jalsavik.Shape.Project;
 
 namespace Jalsavik.Shape.Ide
@@ -174,6 +176,33 @@ namespace Jalsavik.Shape.Ide
             }
         }
 
+        /// <summary>
+        /// Removes entities of the project of <paramref name="entity"/> in one undoable step: first what refers to each,
+        /// then the command <paramref name="removeCommand"/> makes from the description "{prefix}Remove" (name or count).
+        /// False when a reference check is aborted (nothing is run then).
+        /// </summary>
+        protected static bool _RemoveWithReferences(EntityBase entity, List<EntityBase> toRemove, string commandPrefix,
+            ReferencesManager.GetNewReferenceHandler newReferenceHandler, Func<string, CommandBase> removeCommand)
+        {
+            foreach (EntityBase removed in toRemove)
+            {
+                List<CommandBase> referenceCommands = entity.ProjectData.ReferencesManager.CheckBeforeDeleting(removed, newReferenceHandler);
+                // null: the user aborted
+                if (referenceCommands == null)
+                    return false;
+                entity.CommandController.AddCommandsToList(referenceCommands);
+            }
+            string description = new LocString(commandPrefix + "Remove", toRemove.Count == 1 ? toRemove[0].DisplayName : toRemove.Count.ToString());
+            entity.CommandController.AddCommandToList(removeCommand(description));
+            entity.CommandController.ExecuteCommandList(description);
+            return true;
+        }
+
+        /// <summary>Removes what is selected (Edit > Delete); by default nothing.</summary>
+        protected virtual void _RemoveSelection()
+        {
+        }
+
         #region IEditMenuAble
 
         public virtual EditMenuType GetCurrentEditMenuTypeMask()
@@ -183,6 +212,8 @@ namespace Jalsavik.Shape.Ide
 
         public virtual void DoEditMenuAction(EditMenuType type)
         {
+            if (type == EditMenuType.Delete)
+                _RemoveSelection();
         }
 
         public virtual bool SearchSubcontrolsForActiveControl

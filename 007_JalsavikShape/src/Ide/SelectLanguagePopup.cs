@@ -23,20 +23,9 @@ namespace Jalsavik.Shape.Ide
             uxList = new ListView();
             uxOK = new Button();
             SuspendLayout();
-            uxList.Dock = DockStyle.Fill;
-            uxList.View = View.Details;
-            uxList.CheckBoxes = true;
+            _Layout(this, uxList, uxOK, new EventHandler(uxOK_Click));
             uxList.HeaderStyle = ColumnHeaderStyle.None;
-            uxList.FullRowSelect = true;
             uxList.Columns.Add("Language", 230);
-            uxList.SmallImageList = FlagManager.GetFlagImageList();
-            uxList.Name = "uxList";
-            uxOK.Dock = DockStyle.Bottom;
-            uxOK.Text = new LocString("General.OK");
-            uxOK.Name = "uxOK";
-            uxOK.Click += new EventHandler(uxOK_Click);
-            Controls.Add(uxList);
-            Controls.Add(uxOK);
             ClientSize = new Size(260, 260);
             Name = "SelectLanguagePopup";
             ResumeLayout(false);
@@ -62,7 +51,24 @@ namespace Jalsavik.Shape.Ide
             ShowPopup(anchor);
         }
 
-        protected static ListViewItem _CreateItem(CultureInfo ci)
+        /// <summary>Puts the checked language list (with flags) and the OK button below it on the popup.</summary>
+        internal static void _Layout(PopupWindowBase popup, ListView list, Button ok, EventHandler okClick)
+        {
+            list.Dock = DockStyle.Fill;
+            list.View = View.Details;
+            list.CheckBoxes = true;
+            list.FullRowSelect = true;
+            list.SmallImageList = FlagManager.GetFlagImageList();
+            list.Name = "uxList";
+            ok.Dock = DockStyle.Bottom;
+            ok.Text = new LocString("General.OK");
+            ok.Name = "uxOK";
+            ok.Click += okClick;
+            popup.Controls.Add(list);
+            popup.Controls.Add(ok);
+        }
+
+        internal static ListViewItem _CreateItem(CultureInfo ci)
         {
             ListViewItem item = new ListViewItem(ci.EnglishName);
             item.Tag = ci;

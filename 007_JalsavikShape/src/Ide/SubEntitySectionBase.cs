@@ -78,7 +78,7 @@ namespace Jalsavik.Shape.Ide
         {
             if (ReferenceEquals(subEntity, _currentSubEntity) && (subEntity == null || _currentSubSection != null))
                 return;
-            Type sectionType = subEntity == null ? null : ListEntitySectionBase._FindSectionType(_entityToSectionMap, subEntity.GetType());
+            Type sectionType = subEntity == null ? null : _FindSectionType(_entityToSectionMap, subEntity.GetType());
 
             if (_currentSubSection != null && sectionType != null && _currentSubSection.GetType() == sectionType)
             {
@@ -122,5 +122,17 @@ namespace Jalsavik.Shape.Ide
             if (IsSectionActivated)
                 _SetEntityDependantControlStates();
         }
+
+        internal static Type _FindSectionType(Dictionary<Type, Type> map, Type entityType)
+        {
+            for (Type t = entityType; t != null; t = t.BaseType)
+            {
+                Type sectionType;
+                if (map != null && map.TryGetValue(t, out sectionType))
+                    return sectionType;
+            }
+            return null;
+        }
     }
 }
+

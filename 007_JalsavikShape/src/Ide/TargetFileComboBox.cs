@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jalsavik.Shape.Project;
@@ -55,13 +54,7 @@ namespace Jalsavik.Shape.Ide
 
         private void _Fill()
         {
-            if (_owner == null || _owner.EditingEntity == null)
-                return;
-            List<TargetFolderComboBox.Entry> all = new List<TargetFolderComboBox.Entry>();
-            all.Add(new TargetFolderComboBox.Entry { Text = new LocString("ListEntityComboBox.None") });
-            TargetFolderComboBox._Collect(_owner.EditingEntity.ProjectData.FileSystem.RootFolder, "", all, true);
-            List<TargetFolderComboBox.Entry> entries = all.FindAll(e => e.Entity == null || _allowFolderSelection || !(e.Entity is FolderEntityBase));
-            TargetFolderComboBox._Show(this, entries, _selectedFile);
+            TargetFolderComboBox._Fill(this, _owner, true, _allowFolderSelection, true, _selectedFile);
         }
 
         protected override void OnSelectionChangeCommitted(EventArgs e)

@@ -52,24 +52,31 @@ namespace Jalsavik.Shape.Ide
 
         private void _Fill()
         {
-            if (_owner == null || _owner.EditingEntity == null)
-                return;
-            List<Entry> entries = new List<Entry>();
-            if (_allowNone)
-                entries.Add(new Entry { Text = new LocString("ListEntityComboBox.None") });
-            _Collect(_owner.EditingEntity.ProjectData.FileSystem.RootFolder, "", entries, false);
-            _Show(this, entries, _selectedFolder);
+            _Fill(this, _owner, _allowNone, true, false, _selectedFolder);
         }
 
-        /// <summary>Adds the folder (path-like text) and its sub-folders, with their files when asked.</summary>
-        internal static void _Collect(FolderEntityBase folder, string parentPath, List<Entry> entries, bool withFiles)
+        /// <summary>Fills the box from the owner's target folder tree (an empty entry first when allowed) and selects the given entity.</summary>
+        internal static void _Fill(ComboBox box, EntitySectionBase owner, bool allowNone, bool withFolders, bool withFiles, EntityBase selected)
+        {
+            if (owner == null || owner.EditingEntity == null)
+                return;
+            List<Entry> entries = new List<Entry>();
+            if (allowNone)
+                entries.Add(new Entry { Text = new LocString("ListEntityComboBox.None") });
+            _Collect(owner.EditingEntity.ProjectData.FileSystem.RootFolder, "", entries, withFolders, withFiles);
+            _Show(box, entries, selected);
+        }
+
+        /// <summary>Adds the folder (path-like text, when folders are asked) and its sub-folders, with their files when asked.</summary>
+        internal static void _Collect(FolderEntityBase folder, string parentPath, List<Entry> entries, bool withFolders, bool withFiles)
         {
             if (folder == null)
                 return;
             string path = parentPath.Length == 0 ? folder.DisplayName : parentPath + "\\" + folder.DisplayName;
-            entries.Add(new Entry { Entity = folder, Text = path });
+            if (withFolders)
+                entries.Add(new Entry { Entity = folder, Text = path });
             foreach (FolderEntityBase sub in folder.SubFolders)
-                _Collect(sub, path, entries, withFiles);
+                _Collect(sub, path, entries, withFolders, withFiles);
             if (withFiles)
                 foreach (FileEntityBase file in folder.Files)
                     entries.Add(new Entry { Entity = file, Text = path + "\\" + file.DisplayName });
