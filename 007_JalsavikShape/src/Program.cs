@@ -167,28 +167,7 @@ namespace Jalsavik.Shape
             }
             ShapeCompiler shapeCompiler = new ShapeCompiler(projectManager.CurrentVersion);
             shapeCompiler.Messages.MessageAdded += new MessagesManager.MessagedAddedHandler(this.Messages_MessageAdded);
-            // Both platform flags set gives intel64and86, only 64-bit gives x64, and anything
-            // else, including neither flag, gives x86.
-            ComponentEntity.PlatformSupport platformSupport = ComponentEntity.PlatformSupport.x86;
-            if (projectManager.CurrentVersion.ProductInfo.Platform64.Value && projectManager.CurrentVersion.ProductInfo.Platform86.Value)
-            {
-                platformSupport = ComponentEntity.PlatformSupport.intel64and86;
-            }
-            else
-            {
-                if (projectManager.CurrentVersion.ProductInfo.Platform64.Value)
-                {
-                    platformSupport = ComponentEntity.PlatformSupport.x64;
-                }
-            }
-            BuildSettingsEntity.LanguageBuildModeEnum buildMode = projectManager.CurrentVersion.BuildSettings.LanguageBuildMode.Value;
-            // A project without multiple languages always builds the current language only,
-            // whatever the build setting says.
-            if (!projectManager.CurrentVersion.ProductInfo.UseMultiLng.Value)
-            {
-                buildMode = BuildSettingsEntity.LanguageBuildModeEnum.CurrentOnly;
-            }
-            ShapeCompilerResult shapeCompilerResult = shapeCompiler.Compile(null, false, buildMode, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone, platformSupport, ShapeCompiler.WhatToCompileEnum.FullProject, projectManager.CurrentVersion.BuildSettings.AbsoluteDestinationFolder, new Object[0]);
+            ShapeCompilerResult shapeCompilerResult = shapeCompiler.CompileProject(null, false, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone);
             if (shapeCompilerResult.Messages.HasWarningsOrErrors)
             {
                 // Warnings fail the run as well as errors, so a script sees exit code -1 for

@@ -1,7 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jalsavik.Controls;
+using Jalsavik.Shape;
 using Jalsavik.Shape.Compiler;
+using Jalsavik.Shape.Ide;
 using Jalsavik.Shape.Ide.UI;
 using Jalsavik.Shape.Project;
 using Xunit;
@@ -95,6 +100,43 @@ namespace Jalsavik.Tests
 			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName.EndsWith("ServiceName"));
 			Assert.Empty(result.MsiFiles);
 			Assert.False(Directory.Exists(folder));
+		}
+
+		[Fact]
+		public void MainWindowBuild_MakesThePackagesOfTheBuildSettingsAndShowsThem()
+		{
+			using (new RegistryResourcesFileTypesTests.AsShapeProgram())
+			{
+				ProjectData pd = _Project();
+				string folder = Path.Combine(Path.GetTempPath(), "CompilerTests_" + Guid.NewGuid().ToString("N"));
+				pd.BuildSettings.DestinationFolder.SetValue(folder);
+				pd.BuildSettings.FilenamePrefix.SetValue("MyApp");
+				pd.ProductInfo.Platform64.SetValue(true);
+				_Add(pd.Properties, new PropertyEntity(E, pd.Properties, "MYPROP")).DefaultValue.SetValue("HelloBuild");
+				PM.Get.SetCurrentProject(pd.ParentProjectManager, true);
+				string shown = null;
+				Timer closer = new Timer { Interval = 200 };
+				closer.Tick += delegate {
+					foreach (ErrorDialog dialog in Application.OpenForms.OfType<ErrorDialog>().ToList()) {
+						shown = dialog.Configuration.Header + "\n" + dialog.Configuration.Description;
+						dialog.Close();
+					}
+				};
+				closer.Start();
+				using (MainForm form = new MainForm())
+				{
+					form.Show();
+					((ToolStripMenuItem)form.MainMenuStrip.Items["uxBuildMenu"]).DropDownItems["uxBuild"].PerformClick();
+				}
+				closer.Stop();
+
+				Assert.Contains("The setup was built", shown);
+				Assert.Contains("one package per platform", shown);
+				Assert.Equal(new[] { "MyApp_x64.msi", "MyApp_x86.msi" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+				Assert.Contains(Path.Combine(folder, "MyApp_x86.msi"), shown);
+				Assert.Contains("MYPROP\tHelloBuild", _Export(Path.Combine(folder, "MyApp_x86.msi"), "Property"));
+				Directory.Delete(folder, true);
+			}
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace Jalsavik.Tests
 		}
 
 		/// <summary>Lets a PM (options, the test program's localization) stand as the program while the test runs.</summary>
-		sealed class AsShapeProgram : IDisposable {
+		internal sealed class AsShapeProgram : IDisposable {
 			readonly ProgramManagerBase _previous;
 			public AsShapeProgram() {
 				LibraryTestProgram.Ensure();
@@ -37,6 +37,9 @@ namespace Jalsavik.Tests
 				_Set(typeof(ProgramManagerBase), pm, "_initialized", true);
 				_Set(typeof(PM), pm, "_programOptions", new ProgramOptions());
 				_Set(typeof(ProgramManagerAdvancedBase), pm, "_localization", ((ProgramManagerAdvancedBase)_previous).Localization);
+				_Set(typeof(ProgramManagerAdvancedBase), pm, "_progressDialogManager", new Jalsavik.Controls.ProgressDialogManager());
+				_Set(typeof(PM), pm, "_license", new ShapeLicense());
+				_Set(typeof(PM), pm, "_ideManager", new IdeManager());
 				_Set(typeof(ProgramManagerBase), null, "_staticProgramManagerBase", pm);
 			}
 			public void Dispose() {

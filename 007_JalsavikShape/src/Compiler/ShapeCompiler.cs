@@ -61,10 +61,39 @@ namespace Jalsavik.Shape.Compiler
 			}
 			else
 				platforms.Add(platform);
+			if (platformBuildMode == BuildSettingsEntity.PlatformBuildModeEnum.AllEmbedded && platforms.Count > 1)
+				_Message(MessageType.Info, "Platforms", "Platform packages are not embedded; one package per platform is made.");
 			_Build(task, result, languages, platforms, folder, whatToCompile, whatToCompileArgs, _projectData.BuildSettings.FilenamePrefix.Value);
 			if (startAfterBuild && !_messages.HasErrors)
 				result.StartMSIFile();
 			return result;
+		}
+
+		/// <summary>Compiles the full project into the build settings' destination folder (the command line and the IDE's build).</summary>
+		public ShapeCompilerResult CompileProject(ProgressTask task, bool startAfterBuild, BuildSettingsEntity.PlatformBuildModeEnum platformBuildMode)
+		{
+			// Both platform flags set gives intel64and86, only 64-bit gives x64, and anything
+			// else, including neither flag, gives x86.
+			ComponentEntity.PlatformSupport platformSupport = ComponentEntity.PlatformSupport.x86;
+			if (_projectData.ProductInfo.Platform64.Value && _projectData.ProductInfo.Platform86.Value)
+			{
+				platformSupport = ComponentEntity.PlatformSupport.intel64and86;
+			}
+			else
+			{
+				if (_projectData.ProductInfo.Platform64.Value)
+				{
+					platformSupport = ComponentEntity.PlatformSupport.x64;
+				}
+			}
+			BuildSettingsEntity.LanguageBuildModeEnum buildMode = _projectData.BuildSettings.LanguageBuildMode.Value;
+			// A project without multiple languages always builds the current language only,
+			// whatever the build setting says.
+			if (!_projectData.ProductInfo.UseMultiLng.Value)
+			{
+				buildMode = BuildSettingsEntity.LanguageBuildModeEnum.CurrentOnly;
+			}
+			return Compile(task, startAfterBuild, buildMode, platformBuildMode, platformSupport, WhatToCompileEnum.FullProject, _projectData.BuildSettings.AbsoluteDestinationFolder, new Object[0]);
 		}
 
 		/// <summary>Makes a test package (e.g. of a single dialog) in the temp folder, in the current language.</summary>

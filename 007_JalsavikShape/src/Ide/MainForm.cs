@@ -8,6 +8,7 @@ using Jalsavik.Controls.DebugWindows;
 using Jalsavik.Feedback;
 using Jalsavik.Misc;
 using Jalsavik.Project;
+using Jalsavik.Shape.Compiler;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.Properties;
 
@@ -34,11 +35,12 @@ namespace Jalsavik.Shape.Ide
         private MenuStrip uxMenu;
         private ToolStripMenuItem uxFile, uxNew, uxOpen, uxSave, uxSaveAs, uxRecent, uxCloseProject, uxExit;
         private ToolStripMenuItem uxEdit, uxUndo, uxRedo, uxCut, uxCopy, uxPaste, uxRename, uxDelete, uxSelectAll;
+        private ToolStripMenuItem uxBuildMenu, uxBuild, uxBuildAndStart;
         private ToolStripMenuItem uxTools, uxOptions;
         private ToolStripMenuItem uxHelp, uxHelpContents, uxContextHelp, uxCheckForUpdates, uxFeedback, uxLicenseCode, uxAbout;
         private ToolStripMenuItem uxInternal, uxLogWindow, uxCommandWindow, uxTestException;
         private ToolStripEx uxToolBar;
-        private ToolStripButton uxTbNew, uxTbOpen, uxTbSave, uxTbHelp;
+        private ToolStripButton uxTbNew, uxTbOpen, uxTbSave, uxTbBuild, uxTbHelp;
         private ToolStripSplitButton uxTbUndo, uxTbRedo;
         private CategoryToolStrip uxNavigation;
         private Panel uxContent;
@@ -223,6 +225,7 @@ namespace Jalsavik.Shape.Ide
         {
             bool hasProject = PM.Get.CurrentProject != null;
             uxSave.Enabled = uxSaveAs.Enabled = uxCloseProject.Enabled = uxTbSave.Enabled = hasProject;
+            uxBuild.Enabled = uxBuildAndStart.Enabled = uxTbBuild.Enabled = hasProject;
             uxCommandWindow.Enabled = hasProject;
             _commandController_CanUndoRedoHasChanged(_commandController);
         }
@@ -311,6 +314,33 @@ namespace Jalsavik.Shape.Ide
             if (_commandController != null) new UndoRedoPopup().ShowPopup(uxTbRedo, _commandController, UndoRedoPopup.Type.Redo);
         }
 
+        /// <summary>
+        /// Compiles the open project as the command line does, but with the build settings' platform mode, under a
+        /// progress task; the compiler's messages (the packages made among them) are shown in the end.
+        /// </summary>
+        private void _Build(bool startAfterBuild)
+        {
+            ProjectManager project = PM.Get.CurrentProject;
+            if (project == null) return;
+            SaveCurrentSection();
+            // A relative destination lies next to the project file: an untitled project is saved first.
+            if (!Path.IsPathRooted(project.CurrentVersion.BuildSettings.DestinationFolder.Value) && string.IsNullOrEmpty(project.ProjectFilename) && !PM.Get.IdeManager.SaveProject(false)) return;
+            ShapeCompilerResult result;
+            ProgressTask task = PM.Get.ProgressDialogManager.StartTask(new LocString("MainForm.Building"));
+            try
+            {
+                result = new ShapeCompiler(project.CurrentVersion).CompileProject(task, startAfterBuild, project.CurrentVersion.BuildSettings.PlatformBuildMode.Value);
+            }
+            finally
+            {
+                task.Finished();
+            }
+            List<string> messages = new List<string>();
+            foreach (MessageBase message in result.Messages.Messages) messages.Add(message.ToString());
+            ErrorDialog.Type type = result.Messages.HasErrors ? ErrorDialog.Type.Error : result.Messages.HasWarningsOrErrors ? ErrorDialog.Type.Warning : ErrorDialog.Type.Info;
+            ErrorDialog.Show(this, type, result.Messages.HasErrors ? "MainForm.BuildFailed" : "MainForm.BuildSucceeded", string.Join(Environment.NewLine, messages));
+        }
+
         private void uxContextHelp_Click(object sender, EventArgs e)
         {
             SectionBase section = _content as SectionBase;
@@ -390,6 +420,11 @@ namespace Jalsavik.Shape.Ide
             uxEdit = _Item("uxEdit", "&Edit", null, Keys.None, null);
             uxEdit.DropDownItems.AddRange(new ToolStripItem[] { uxUndo, uxRedo, new ToolStripSeparator(), uxCut, uxCopy, uxPaste, uxRename, uxDelete, new ToolStripSeparator(), uxSelectAll });
 
+            uxBuild = _Item("uxBuild", "&Build", null, Keys.None, delegate { _Build(false); });
+            uxBuildAndStart = _Item("uxBuildAndStart", "Build and &Start", null, Keys.None, delegate { _Build(true); });
+            uxBuildMenu = _Item("uxBuildMenu", "&Build", null, Keys.None, null);
+            uxBuildMenu.DropDownItems.AddRange(new ToolStripItem[] { uxBuild, uxBuildAndStart });
+
             uxOptions = _Item("uxOptions", "&Options...", null, Keys.None, delegate { using (OptionsForm f = new OptionsForm()) f.ShowDialog(this); });
             uxTools = _Item("uxTools", "&Tools", null, Keys.None, null);
             uxTools.DropDownItems.Add(uxOptions);
@@ -411,7 +446,7 @@ namespace Jalsavik.Shape.Ide
 
             uxMenu = new MenuStrip();
             uxMenu.Name = "uxMenu";
-            uxMenu.Items.AddRange(new ToolStripItem[] { uxFile, uxEdit, uxTools, uxHelp, uxInternal });
+            uxMenu.Items.AddRange(new ToolStripItem[] { uxFile, uxEdit, uxBuildMenu, uxTools, uxHelp, uxInternal });
 
             uxTbNew = new ToolStripButton("New", Resources.Add24, new EventHandler(uxTbNew_Click), "uxTbNew");
             uxTbOpen = new ToolStripButton("Open", Resources.Folder32, delegate { ide.OpenProject(); }, "uxTbOpen");
@@ -422,11 +457,12 @@ namespace Jalsavik.Shape.Ide
             uxTbRedo = new ToolStripSplitButton("Redo", null, null, "uxTbRedo");
             uxTbRedo.ButtonClick += new EventHandler(uxRedo_Click); // Click would also fire for the arrow
             uxTbRedo.DropDownOpening += new EventHandler(uxTbRedo_DropDownOpening);
+            uxTbBuild = new ToolStripButton("Build", ShapeResources.MsiExec32, delegate { _Build(false); }, "uxTbBuild");
             uxTbHelp = new ToolStripButton("Help", Resources.Help24, new EventHandler(uxContextHelp_Click), "uxTbHelp");
             uxToolBar = new ToolStripEx();
             uxToolBar.Name = "uxToolBar";
             uxToolBar.ImageScalingSize = new Size(24, 24);
-            uxToolBar.Items.AddRange(new ToolStripItem[] { uxTbNew, uxTbOpen, uxTbSave, new ToolStripSeparator(), uxTbUndo, uxTbRedo, new ToolStripSeparator(), uxTbHelp });
+            uxToolBar.Items.AddRange(new ToolStripItem[] { uxTbNew, uxTbOpen, uxTbSave, new ToolStripSeparator(), uxTbUndo, uxTbRedo, new ToolStripSeparator(), uxTbBuild, new ToolStripSeparator(), uxTbHelp });
 
             uxNavigation = new CategoryToolStrip();
             uxNavigation.Name = "uxNavigation";
