@@ -21,7 +21,7 @@ namespace Jalsavik.Tests
 			return e;
 		}
 
-		static ProjectData _Project()
+		internal static ProjectData _Project()
 		{
 			LibraryTestProgram.Ensure();
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -31,13 +31,13 @@ namespace Jalsavik.Tests
 			return ProjectManager.NewBlank().CurrentVersion;
 		}
 
-		static ShapeCompilerResult _Compile(ProjectData pd, string folder)
+		internal static ShapeCompilerResult _Compile(ProjectData pd, string folder)
 		{
 			return new ShapeCompiler(pd).Compile(null, false, BuildSettingsEntity.LanguageBuildModeEnum.CurrentOnly, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone,
 				ComponentEntity.PlatformSupport.x86, ShapeCompiler.WhatToCompileEnum.FullProject, folder, new object[0]);
 		}
 
-		static string _Export(string msi, string table)
+		internal static string _Export(string msi, string table)
 		{
 			Process p = Process.Start(new ProcessStartInfo("msiinfo", "export \"" + msi + "\" " + table) { UseShellExecute = false, RedirectStandardOutput = true });
 			string output = p.StandardOutput.ReadToEnd();

@@ -31,6 +31,19 @@ namespace Jalsavik.Tests
 			return dialogs.Single();
 		}
 
+		static UIDialogDesignerSubsection _ShowDesigner(UIDialogEntity dialog, Form form)
+		{
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
+			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context);
+			designer.Dock = DockStyle.Fill;
+			form.Controls.Add(designer);
+			form.Show();
+			designer.ActivateSection();
+			Application.DoEvents();
+			return designer;
+		}
+
 		[Fact]
 		public void Template_AddsDialogWithItsControlsAndEvents()
 		{
@@ -52,16 +65,9 @@ namespace Jalsavik.Tests
 			ProjectData pd = _NewProject();
 			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
 			CommandController cc = pd.ParentProjectManager.CommandController;
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
-			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context);
 			using (Form form = new Form { Size = new Size(1000, 700) })
 			{
-				designer.Dock = DockStyle.Fill;
-				form.Controls.Add(designer);
-				form.Show();
-				designer.ActivateSection();
-				Application.DoEvents();
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
 
 				UIControlEntity edit = designer.AddNewControl(UIControlTypesEnum.Edit, new Point(20, 30));
 				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
@@ -159,6 +165,48 @@ namespace Jalsavik.Tests
 			Assert.Equal("MODE = \"a\"", next.Publish.Single().Condition.Value);
 			Assert.Equal("NOT PICK", next.Condition.Single().Condition.Value);
 			Assert.Null(choice.GetControlById("Odd"));
+		}
+
+		[Fact]
+		public void BitmapImage_PickedOnItsPage_Undone_Redone_ReachesPackageAsBinary()
+		{
+			ProjectData pd = CompilerTests._Project();
+			string folder = Path.Combine(Path.GetTempPath(), "DialogDesignerTests_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string png = Path.Combine(folder, "logo.png");
+			using (Bitmap bmp = new Bitmap(8, 8))
+				bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			ImageResourceEntity logo = (ImageResourceEntity)ResourceSelectorControl.ParseResourceSelectorResult(new ResourceSelectorResultFile(png),
+				pd.Resources, typeof(ImageResourceEntity), null);
+			UIDialogEntity dialog = _FromTemplate(pd, "WelcomeDlg");
+			CommandController cc = pd.ParentProjectManager.CommandController;
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
+				UIControlEntity bitmap = designer.AddNewControl(UIControlTypesEnum.Bitmap, new Point(10, 10));
+				bitmap.Setting.ChangeBoxed("Commands.UI.Modify.Setting", UIControlEntity.SettingEnum.Image, "test");
+				Application.RaiseIdle(EventArgs.Empty);
+				Application.DoEvents();
+
+				ResourceSelectorComboBox combo = (ResourceSelectorComboBox)designer.Controls.Find("uxImage", true).Single();
+				combo.SelectedIndex = 1;
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(combo, new object[] { EventArgs.Empty });
+				Assert.Equal("logo", bitmap.Text);
+				cc.UndoLastCommandList();
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Equal("", bitmap.Text);
+				Assert.Null(combo.SelectedResource);
+				cc.RedoNextCommandList();
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Same(logo, combo.SelectedResource);
+				designer.DeactivateSection();
+			}
+
+			string msi = Assert.Single(CompilerTests._Compile(pd, folder).MsiFiles);
+			Assert.Contains("bin_logo", CompilerTests._Export(msi, "Binary"));
+			Assert.Contains("WelcomeDlg\tBitmap\tBitmap\t10\t10\t60\t40\t1\t\tbin_logo", CompilerTests._Export(msi, "Control"));
+			Directory.Delete(folder, true);
 		}
 	}
 }

@@ -93,13 +93,19 @@ namespace Jalsavik.Shape.Ide
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                // the filter is a constant of the resource type; no entity is made for it
-                dialog.Filter = _resourceType != null && !_resourceType.IsAbstract && typeof(ResourceEntityBase).IsAssignableFrom(_resourceType)
-                    ? ((ResourceEntityBase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(_resourceType)).ResourceFileExtensionFilter
-                    : "All files (*.*)|*.*";
+                dialog.Filter = FileFilter(_resourceType);
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
                     _Finish(new ResourceSelectorResultFile(dialog.FileName));
             }
+        }
+
+        /// <summary>The file dialog filter of a resource type.</summary>
+        public static string FileFilter(Type resourceType)
+        {
+            // the filter is a constant of the resource type; no entity is made for it
+            return resourceType != null && !resourceType.IsAbstract && typeof(ResourceEntityBase).IsAssignableFrom(resourceType)
+                ? ((ResourceEntityBase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(resourceType)).ResourceFileExtensionFilter
+                : "All files (*.*)|*.*";
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

@@ -290,6 +290,10 @@ namespace Jalsavik.Shape.Ide
 				case UIControlEntity.SettingEnum.RTF:
 					_AddPage(new UISettingsRTF(control, context));
 					break;
+				case UIControlEntity.SettingEnum.Image:
+				case UIControlEntity.SettingEnum.GlobalImage:
+					_AddPage(new UISettingsImage(control, context));
+					break;
 				case UIControlEntity.SettingEnum.ShellExecute:
 					_AddPage(new UISettingsShellExecute(control, context));
 					break;

@@ -7,8 +7,8 @@ using Jalsavik.Shape.Project;
 namespace Jalsavik.Shape.Ide
 {
     /// <summary>
-    /// Settings panel of a control showing a resource (e.g. RTF text): the resource named by the control's
-    /// text is <see cref="_resEntityBase"/>; <see cref="uxOpen"/> loads a file into it (creating it when missing).
+    /// Settings panel of a control showing a resource (RTF text, an image): the resource of <see cref="_ResourceType"/>
+    /// named by the control's text is <see cref="_resEntityBase"/>; <see cref="uxOpen"/> loads a file into it (creating it when missing).
     /// </summary>
     internal class UISettingsResourceBase : UISettingsBase
     {
@@ -31,12 +31,18 @@ namespace Jalsavik.Shape.Ide
             get { return (UIControlEntity)_editingEntity; }
         }
 
+        /// <summary>The kind of resource the page shows and makes.</summary>
+        protected virtual Type _ResourceType
+        {
+            get { return typeof(RTFResourceEntity); }
+        }
+
         protected override void _Load()
         {
             base._Load();
             _resEntityBase = null;
             foreach (EntityBase e in _control.ProjectData.Resources.SubEntitiesAsBase)
-                if (e is RTFResourceEntity && e.ElementName == _control.Text)
+                if (_ResourceType.IsInstanceOfType(e) && e.ElementName == _control.Text)
                     _resEntityBase = (ResourceEntityBase)e;
         }
 
@@ -44,7 +50,7 @@ namespace Jalsavik.Shape.Ide
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                dialog.Filter = "Rich Text (*.rtf)|*.rtf|All files (*.*)|*.*";
+                dialog.Filter = ResourceSelectorControl.FileFilter(_ResourceType);
                 if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
                     return;
                 if (_resEntityBase != null)
@@ -55,12 +61,18 @@ namespace Jalsavik.Shape.Ide
                     return;
                 }
                 ResourceEntityBase created = (ResourceEntityBase)ResourceSelectorControl.ParseResourceSelectorResult(new ResourceSelectorResultFile(dialog.FileName),
-                    _control.ProjectData.Resources, typeof(RTFResourceEntity), null);
-                Dictionary<string, object> attributes = new Dictionary<string, object>();
-                attributes.Add("Text", created.ResourceName.Value);
-                CommandController.ExecuteCommand(new ChangeUIControlAttributesCommand(_control, attributes,
-                    new LocString("Commands.UI.Modify.Attribute", created.ResourceName.Value), SectionContext.NewSubContext(uxOpen.Name)));
+                    _control.ProjectData.Resources, _ResourceType, null);
+                _ChangeText(created.ResourceName.Value, uxOpen.Name);
             }
+        }
+
+        /// <summary>Names another resource in the control's text (a command).</summary>
+        protected void _ChangeText(string text, string contextName)
+        {
+            Dictionary<string, object> attributes = new Dictionary<string, object>();
+            attributes.Add("Text", text);
+            CommandController.ExecuteCommand(new ChangeUIControlAttributesCommand(_control, attributes,
+                new LocString("Commands.UI.Modify.Attribute", text), SectionContext.NewSubContext(contextName)));
         }
     }
 }
