@@ -25,5 +25,14 @@ namespace Jalsavik.Shape.WixBase
 		// WixServiceArgument
 		//---------------------------------------------------------------------------
 		#endregion Constructor
+
+		/// <summary>
+		/// The argument is the text of the element.
+		/// </summary>
+		public string InnerText
+		{
+			get { return _xmlNode.InnerText; }
+			set { _xmlNode.InnerText = value; }
+		}
 	}
 }

@@ -5,11 +5,14 @@
 # `msibuild -i` (msitools), the tables wixl does not write: TextStyle, Dialog, Control, ControlEvent,
 # ControlCondition, EventMapping, RadioButton, ListBox, ComboBox, ListView, CheckBox, UIText, Error rows,
 # Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile;
-# it writes CustomAction (wixl drops Error/Script ones), Upgrade (wixl drops attributes) and util User/Group rows
-# itself. The util custom actions that create users are not added, so users are recorded but not created.
+# it writes CustomAction (wixl drops Error/Script ones), Upgrade (wixl drops attributes), util User/Group rows and the
+# registry rows of every file type verb (wixl takes only "open") itself, and corrects what wixl writes otherwise than
+# WiX: expandable registry values (#%), the vital bit of ServiceInstall.ErrorControl, the summary's Template languages.
+# A failed light leaves no package. The util custom actions that create users are not added, so users are recorded
+# but not created.
 # Usage as in WiX v3:  candle [-nologo] [-arch x86|x64] [-dName=Value] [-out file|dir/] file.wxs...
 #                      light [-nologo] [-loc file.wxl] [-b dir] -out file.msi file.wixobj...
-import os, re, subprocess, sys, tempfile
+import glob, hashlib, os, re, subprocess, sys, tempfile
 import xml.etree.ElementTree as ET
 
 NS = 'http://schemas.microsoft.com/wix/2006/wi'
@@ -95,11 +98,19 @@ class Tables:
         'User': ('User\tComponent_\tName\tDomain\tPassword\tAttributes', 's72\tS72\ts255\tS255\tS255\tI4', 'User'),
         'Group': ('Group\tComponent_\tName\tDomain', 's72\tS72\ts255\tS255', 'Group'),
         'UserGroup': ('User_\tGroup_', 's72\ts72', 'User_\tGroup_'),
+        'Registry': ('Registry\tRoot\tKey\tName\tValue\tComponent_', 's72\ti2\tl255\tL255\tL0\ts72', 'Registry'),
+        'ServiceInstall': ('ServiceInstall\tName\tDisplayName\tServiceType\tStartType\tErrorControl\tLoadOrderGroup\tDependencies'
+                           '\tStartName\tPassword\tArguments\tComponent_\tDescription',
+                           's72\ts255\tL255\ti4\ti4\ti4\tS255\tS255\tS255\tS255\tS255\ts72\tL255', 'ServiceInstall'),
     }
 
-    def __init__(self): self.rows = {}
+    def __init__(self): self.rows, self.fixes = {}, {}
 
     def add(self, table, *values): self.rows.setdefault(table, []).append(['' if v is None else str(v) for v in values])
+
+    def fix(self, table, key, column, change):
+        """Corrects a column of the row that wixl writes with this key."""
+        self.fixes.setdefault(table, {})[key] = (column, change)
 
 
 def text_of(e):
@@ -125,7 +136,7 @@ ON_EXIT = {'success': -1, 'cancel': -2, 'error': -3, 'suspend': -4}
 
 def items(t, parent_el, table, prop):
     """RadioButtonGroup/ListBox/ComboBox/ListView with their RadioButton/ListItem children."""
-    prop = parent_el.get('Property') or prop
+    prop = parent_el.get('Property') or (prop if table == 'RadioButton' else None)   # WiX: only RadioButtonGroup falls back
     for n, it in enumerate(list(parent_el), 1):
         if table == 'RadioButton':
             t.add(table, prop, n, it.get('Value'), i(it.get('X')), i(it.get('Y')), i(it.get('Width')), i(it.get('Height')),
@@ -205,6 +216,10 @@ def parent_dir(chain):
     return 'TARGETDIR'
 
 
+def reg_id(comp, key, name=None):
+    return 'reg' + hashlib.md5(('%s|%s|%s' % (comp.get('Id'), key, name)).encode('utf-8')).hexdigest().upper()
+
+
 def component_items(t, root):
     """Environment, RemoveFile, CopyFile under components: collected and removed from the tree."""
     def walk(e, chain):
@@ -225,6 +240,19 @@ def component_items(t, root):
                 t.add('RemoveFile', ch.get('Id'), comp.get('Id'), ch.get('Name'),
                       ch.get('Property') or ch.get('Directory') or parent_dir(chain + [e]),
                       {'install': 1, 'uninstall': 2, 'both': 3}[ch.get('On')])
+            elif comp is not None and tag == 'Verb':               # as WiX writes an unadvertised verb
+                e.remove(ch)
+                prog = next((p for p in reversed(chain) if p.tag == W + 'ProgId'), None)
+                key = (prog.get('Id') if prog is not None else '.' + e.get('Id')) + '\\shell\\' + ch.get('Id')
+                target = '"[#%s]"' % ch.get('TargetFile') if ch.get('TargetFile') else '"[%s]"' % ch.get('TargetProperty') if ch.get('TargetProperty') else ''
+                if ch.get('Argument') is not None: target += ' ' + ch.get('Argument')
+                if ch.get('Command') is not None: t.add('Registry', reg_id(comp, key), 0, key, None, ch.get('Command'), comp.get('Id'))
+                t.add('Registry', reg_id(comp, key + '\\command'), 0, key + '\\command', None, target, comp.get('Id'))
+            elif comp is not None and tag == 'RegistryValue' and ch.get('Type') == 'expandable':
+                ch.set('Id', ch.get('Id') or reg_id(comp, ch.get('Key'), ch.get('Name')))
+                t.fix('Registry', ch.get('Id'), 4, lambda v: '#%' + v)
+            elif comp is not None and tag == 'ServiceInstall' and yes(ch, 'Vital'):
+                t.fix('ServiceInstall', ch.get('Id'), 5, lambda v: str(int(v) | 0x8000))
             elif comp is not None and tag == 'CopyFile':
                 e.remove(ch)
                 dest = ch.get('DestinationProperty') or ch.get('DestinationDirectory') or parent_dir(chain + [e])
@@ -317,9 +345,11 @@ def msi_rows(msi, table):
 def enc(v): return v.replace('\r', '\x11').replace('\n', '\x19').replace('\t', '\x15')
 
 
-def import_table(msi, tmp, table, rows, cols=None):
+def import_table(msi, tmp, table, rows, cols=None, fixes={}):
     names, types, keys = Tables.SCHEMA[table] if cols is None else cols
     old = [] if table in REPLACED else msi_rows(msi, table) or []
+    for r in old:
+        if r[0] in fixes: r[fixes[r[0]][0]] = fixes[r[0]][1](r[fixes[r[0]][0]])
     path = os.path.join(tmp, table[:8] + '.idt')
     with open(path, 'w', encoding='utf-8') as f:
         f.write('%s\n%s\n%s\t%s\n' % (names, types, table, keys))
@@ -365,7 +395,8 @@ def light(args):
     for l in locs:
         for s in ET.parse(l).getroot().iter():
             if s.tag.endswith('String'): strings[s.get('Id')] = s.text or ''
-    t, seqs, arch = Tables(), {}, 'x86'
+    t, seqs, arch, langs = Tables(), {}, 'x86', None
+    PARTIAL[:] = [os.path.abspath(out), set(glob.glob(os.path.join(os.path.dirname(os.path.abspath(out)), '.gsf-save-*')))]
     with tempfile.TemporaryDirectory() as tmp:
         srcs = []
         for n, f in enumerate(files):
@@ -382,6 +413,7 @@ def light(args):
                     cands = [os.path.join(b, src) for b in [base] + binds]
                     src = next((c for c in cands if os.path.exists(c)), cands[0])
                 if src: fe.set(attr, os.path.relpath(os.path.abspath(src), tmp))   # wixl takes relative paths only
+            for pkg in root.iter(W + 'Package'): langs = pkg.get('Languages') or langs
             for prod in list(root.iter(W + 'Product')) + list(root.iter(W + 'Fragment')):
                 for ui in prod.findall(W + 'UI'):
                     prod.remove(ui)
@@ -421,7 +453,8 @@ def light(args):
         p = subprocess.run(['wixl', '-a', arch, '-o', out] + srcs, capture_output=True, text=True, cwd=tmp)
         if p.returncode != 0 or not os.path.exists(out):
             fail('light', 'wixl: ' + (p.stderr or p.stdout).strip().replace('\n', ' | '))
-        for table, rows in t.rows.items(): import_table(out, tmp, table, rows)
+        for table in list(t.rows) + [f for f in t.fixes if f not in t.rows]:
+            import_table(out, tmp, table, t.rows.get(table, []), fixes=t.fixes.get(table, {}))
         for table, acts in STANDARD_ACTIONS.items():
             for sname, action, number in (acts if table in t.rows else []):
                 if action not in {r[0] for r in msi_rows(out, sname) or []} | {r[0] for r in seqs.get(sname, [])}:
@@ -431,9 +464,38 @@ def light(args):
             work = list(existing)
             for row in rows: place(work, *row)
             import_table(out, tmp, sname, work[len(existing):], ('Action\tCondition\tSequence', 's72\tS255\tI2', sname + '\tAction'))
+        if langs: summary_languages(out, langs)
+
+
+def summary_languages(msi, langs):
+    """wixl writes 1033 into the summary's Template whatever Package/@Languages says; WiX writes the languages."""
+    p = subprocess.run(['msiinfo', 'suminfo', msi], capture_output=True, text=True)
+    info = dict(l.split(': ', 1) for l in p.stdout.splitlines() if ': ' in l)
+    template = info.get('Template', 'Intel;').split(';')[0] + ';' + langs
+    if template == info.get('Template'): return
+    p = subprocess.run(['msibuild', msi, '-s', info.get('Subject', ''), info.get('Author', ''), template,
+                        info.get('Revision number (UUID)', '')], capture_output=True, text=True)
+    if p.returncode != 0: fail('light', 'summary information: %s' % (p.stderr or p.stdout).strip())
+
+
+PARTIAL = []   # the package light writes and the libgsf save files that were there before
+
+
+def remove_partial():
+    """A failed light leaves no package, nor the temporary .gsf-save-* files msibuild leaves beside it."""
+    if not PARTIAL: return
+    out, before = PARTIAL
+    for f in [out] + sorted(set(glob.glob(os.path.join(os.path.dirname(out), '.gsf-save-*'))) - before):
+        if os.path.exists(f): os.remove(f)
+
 
 if __name__ == '__main__':
     tool = sys.argv[1] if len(sys.argv) > 1 else ''
     if tool == 'candle': candle(sys.argv[2:])
-    elif tool == 'light': light(sys.argv[2:])
+    elif tool == 'light':
+        try:
+            light(sys.argv[2:])
+        except BaseException:
+            remove_partial()
+            raise
     else: fail('wix', 'first argument must be candle or light')

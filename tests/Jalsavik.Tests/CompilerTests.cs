@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
+using Jalsavik.Project;
 using Jalsavik.Shape.Compiler;
+using Jalsavik.Shape.Ide;
 using Jalsavik.Shape.Ide.UI;
 using Jalsavik.Shape.Project;
 using Xunit;
@@ -39,10 +43,7 @@ namespace Jalsavik.Tests
 
 		static string _Export(string msi, string table)
 		{
-			Process p = Process.Start(new ProcessStartInfo("msiinfo", "export \"" + msi + "\" " + table) { UseShellExecute = false, RedirectStandardOutput = true });
-			string output = p.StandardOutput.ReadToEnd();
-			p.WaitForExit();
-			return output;
+			return _Run("msiinfo", "export \"" + msi + "\" " + table);
 		}
 
 		[Fact]
@@ -95,6 +96,168 @@ namespace Jalsavik.Tests
 			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName.EndsWith("ServiceName"));
 			Assert.Empty(result.MsiFiles);
 			Assert.False(Directory.Exists(folder));
+		}
+
+		// Issue 15: what the project holds reaches the package. One project holds the cases 1-4 and 6, compiled once.
+		static readonly Lazy<string> _casesMsi = new Lazy<string>(_CompileCases);
+
+		static string _NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "CompilerTests_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		static string _CompileCases()
+		{
+			ProjectData pd = _Project();
+			string folder = _NewFolder();
+			_Add(pd.Variables, new StaticVariableEntity(E, pd.Variables)).VariableName.SetValue("CompanyUrl");
+			((StaticVariableEntity)pd.Variables.GetSubEntityById("CompanyUrl")).StaticValue.SetValue("http://acme.test");
+			_Add(pd.Variables, new StaticVariableEntity(E, pd.Variables)).VariableName.SetValue("BuildTag");
+			((StaticVariableEntity)pd.Variables.GetSubEntityById("BuildTag")).StaticValue.SetValue("b42");
+			_Add(pd.Properties, new PropertyEntity(E, pd.Properties, "HOMEPAGE")).DefaultValue.SetValue("{CompanyUrl}|{Other}|{6F9619FF-8B86-D011-B42D-00C04FC964FF}");
+			EnvironmentEntity env = _Add(pd.Environments, new EnvironmentEntity(E, pd.Environments));
+			env.EnvironmentVariable.SetValue("ACME_TAG");
+			env.Value.SetValue("{BuildTag}");
+			// services: an installed (vital) one and a controlled one with arguments
+			File.WriteAllText(Path.Combine(folder, "svc.exe"), "x");
+			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
+			FileInstallEntity exe = _Add(appDir, new FileInstallEntity(E, appDir, "svc.exe"));
+			exe.SourceFilepath.SetValue(Path.Combine(folder, "svc.exe"));
+			_Add(pd.Services, new InstallServiceEntity(E, pd.Services, "AcmeSvc")).File.SetValue(exe);
+			_Add(pd.Services, new ControlServiceEntity(E, pd.Services, "AcmeCtl")).Arguments.SetValue("/quiet");
+			// a file type with two verbs
+			ProgIdEntity progId = _Add(pd.FileExtensions, new ProgIdEntity(E, pd.FileExtensions, "Acme.Doc"));
+			progId.Icon.SetValue(exe);
+			_Add(progId.Extensions[0], new VerbEntity(E, progId.Extensions[0], "open"));
+			_Add(progId.Extensions[0], new VerbEntity(E, progId.Extensions[0], "print"));
+			// an expandable registry value
+			RegistryKeyEntity hklm = pd.Registry.RootRegistry.GetSubKey("HKEY_LOCAL_MACHINE");
+			RegistryKeyEntity key = _Add(hklm, new RegistryKeyEntity(E, hklm, "Acme", false, null));
+			_Add(key, new RegistryValueEntity(E, key, "Home", @"%USERPROFILE%\alpha")).ValueType.SetValue(RegistryValueEntity.RegValueType.ExString);
+			// a dialog: its title, an RTF text, a combo box, a push button whose ShellExecute setting was reset
+			UIDialogEntity dlg = _Add(pd.UI, new UIDialogEntity(E, pd.UI));
+			UIControlEntity title = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.Dialog));
+			title.SetAttributeDirectly("Text", "Acme Setup");
+			title.Setting.SetValue(UIControlEntity.SettingEnum.Text);
+			RTFResourceEntity rtf = _Add(pd.Resources, new RTFResourceEntity(E, pd.Resources));
+			rtf.StaticResourceData.SetValue(Encoding.ASCII.GetBytes("{\\rtf1\\ansi Licence terms\\par\r\n}"));
+			UIControlEntity licence = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.ScrollableText));
+			licence.SetAttributeDirectly("Text", rtf.ResourceName.Value);
+			licence.Setting.SetValue(UIControlEntity.SettingEnum.RTF);
+			UIControlEntity combo = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.ComboBox));
+			combo.Property.SetValue(_Add(pd.Properties, new PropertyEntity(E, pd.Properties, "MODE")));
+			_Add(combo, new UIControlListData(E, "a", "First", null, combo));
+			UIControlEntity button = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.PushButton));
+			button.Setting.SetValue(UIControlEntity.SettingEnum.ShellExecute);
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
+			using (UISettingsShellExecute page = new UISettingsShellExecute(button, context))
+				typeof(UISettingsShellExecute).GetMethod("uxReset_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, null });
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.False(result.Messages.HasErrors, string.Join("\n", result.Messages.Messages));
+			return Assert.Single(result.MsiFiles);
+		}
+
+		[Fact]
+		public void Variables_StandForTheirValuesInPropertyAndEnvironment()
+		{
+			Assert.Contains("HOMEPAGE\thttp://acme.test|{Other}|{6F9619FF-8B86-D011-B42D-00C04FC964FF}", _Export(_casesMsi.Value, "Property"));
+			Assert.Contains("ACME_TAG\tb42\t", _Export(_casesMsi.Value, "Environment"));
+		}
+
+		[Fact]
+		public void Services_ControlArgumentsAndVitalInstall_ReachTheirTables()
+		{
+			Assert.Matches(@"\tAcmeCtl\t\d+\t/quiet\t", _Export(_casesMsi.Value, "ServiceControl"));
+			Assert.Matches(@"\tAcmeSvc\t[^\t]*\t\d+\t\d+\t" + (1 | 0x8000) + @"\t", _Export(_casesMsi.Value, "ServiceInstall"));
+		}
+
+		[Fact]
+		public void FileType_EachVerbOfTheExtensionIsWritten()
+		{
+			string registry = _Export(_casesMsi.Value, "Registry");
+			Assert.Contains(@"Acme.Doc\shell\open\command", registry);
+			Assert.Contains(@"Acme.Doc\shell\print\command", registry);
+		}
+
+		[Fact]
+		public void ExpandableRegistryValue_KeepsItsPrefix()
+		{
+			Assert.Contains("Acme\tHome\t#%%USERPROFILE%\\alpha\t", _Export(_casesMsi.Value, "Registry"));
+		}
+
+		[Fact]
+		public void Dialog_TitleRtfTextComboBoxProperty_AndResetShellExecuteButton_ReachThePackage()
+		{
+			Assert.Contains("\tAcme Setup\t", _Export(_casesMsi.Value, "Dialog"));
+			string controls = _Export(_casesMsi.Value, "Control");
+			Assert.Contains("{\\rtf1\\ansi Licence terms\\par\r\n}", controls);
+			Assert.Contains("\tComboBox\t", controls);
+			Assert.Contains("MODE\t1\ta\tFirst", _Export(_casesMsi.Value, "ComboBox"));
+			Assert.Contains("PUSHBUTTON_CA", _Export(_casesMsi.Value, "ControlEvent"));
+		}
+
+		[Fact]
+		public void SeveralLanguages_EachPackageNamesItsLanguageInTheSummary()
+		{
+			ProjectData pd = _Project();
+			pd.Language.AvailableLanguages.Clear();
+			pd.Language.AvailableLanguages.AddRange(new[] { "de-de", "fr-fr" });
+			string folder = _NewFolder();
+
+			ShapeCompilerResult result = new ShapeCompiler(pd).Compile(null, false, BuildSettingsEntity.LanguageBuildModeEnum.AllStandalone, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone,
+				ComponentEntity.PlatformSupport.x86, ShapeCompiler.WhatToCompileEnum.FullProject, folder, new object[0]);
+
+			Assert.Equal(2, result.MsiFiles.Count);
+			Assert.Contains("Template: Intel;1031", _Run("msiinfo", "suminfo \"" + result.MsiFiles[0] + "\""));
+			Assert.Contains("Template: Intel;1036", _Run("msiinfo", "suminfo \"" + result.MsiFiles[1] + "\""));
+		}
+
+		[Fact]
+		public void ImportedDialogWithDanglingSetPropertyTarget_IsACompilerErrorAndNoPackage()
+		{
+			ProjectData source = _Project();
+			UIDialogEntity dlg = _Add(source.UI, new UIDialogEntity(E, source.UI));
+			UIControlEntity button = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.PushButton));
+			_Add(button, new UIControlPublish(E, button, UIControlEntity.EventType.SetProperty)).Argument.SetValue(_Add(source.Properties, new PropertyEntity(E, source.Properties, "CHOICE")));
+			string folder = _NewFolder(), sc = Path.Combine(folder, "dialogs.sc");
+			ImportExportUIDialogs.ExportDialogsToFile(new List<UIDialogEntity> { dlg }, new List<ShowSequenceEntity>(), source, sc);
+			ProjectData pd = _Project();
+			pd.ParentProjectManager.CommandController.AddCommandsToList(ImportExportUIDialogs.ImportDialogsFromFile(sc, pd, null));
+			pd.ParentProjectManager.CommandController.ExecuteCommandList("import");
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.Message.Contains("SetProperty"));
+			Assert.Empty(Directory.GetFiles(folder, "*.msi"));
+		}
+
+		[Fact]
+		public void FailedLink_LeavesNoPackage()
+		{
+			// a combo box without a property: its list items have no key, which light refuses
+			ProjectData pd = _Project();
+			UIDialogEntity dlg = _Add(pd.UI, new UIDialogEntity(E, pd.UI));
+			UIControlEntity combo = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.ComboBox));
+			_Add(combo, new UIControlListData(E, "a", "First", null, combo));
+			string folder = _NewFolder();
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName == "light");
+			Assert.Empty(Directory.GetFiles(folder));
+		}
+
+		static string _Run(string program, string arguments)
+		{
+			Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return output;
 		}
 	}
 }

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using Jalsavik.Shape.Ide.UI;
 using Jalsavik.Shape.Project;
 using Jalsavik.Shape.WixBase;
@@ -447,6 +448,7 @@ namespace Jalsavik.Shape.Compiler
 			_Set(_StartStopRemove(control.Stop.Value), v => sc.AStop = v);
 			_Set(_StartStopRemove(control.Remove.Value), v => sc.ARemove = v);
 			sc.AWait = control.Wait.Value;
+			_Set(control.Arguments.Value, v => sc.ServiceArgument.New().InnerText = v);
 		}
 
 		private static string _StartStopRemove(ControlServiceEntity.StartStopRemoveEnum value)
@@ -665,7 +667,9 @@ namespace Jalsavik.Shape.Compiler
 			WixDialog wd = _ui.Dialog.New(dialog.Id);
 			wd.AWidth = dialog.Size.Width;
 			wd.AHeight = dialog.Size.Height;
-			wd.ATitle = _PropertyValue("ProductName") != null ? "[ProductName]" : dialog.Id;
+			UIControlEntity dialogControl = dialog.Controls.Find(c => c.Type == UIControlTypesEnum.Dialog);
+			string title = dialogControl == null ? null : _ControlText(dialogControl);
+			wd.ATitle = !string.IsNullOrEmpty(title) ? title : _PropertyValue("ProductName") != null ? "[ProductName]" : dialog.Id;
 			if (dialog.Controls.Count == 0)
 				_Error(dialog.Id, "A dialog needs at least one control.");
 			foreach (UIControlEntity control in dialog.Controls)
@@ -694,9 +698,11 @@ namespace Jalsavik.Shape.Compiler
 					_ListItems(control, wc, property);
 				foreach (UIControlCondition condition in control.Condition)
 				{
+					if (string.IsNullOrEmpty(condition.Condition.Value))
+						continue;
 					WixCondition wcond = wc.Condition.New();
 					wcond.AAction = WixAET_Condition_Action.GetWixString(condition.Action.Value);
-					wcond.InnerText = condition.Condition.Value ?? "";
+					wcond.InnerText = condition.Condition.Value;
 				}
 				int order = 0;
 				foreach (UIControlPublish publish in control.Publish)
@@ -716,6 +722,10 @@ namespace Jalsavik.Shape.Compiler
 			if (control.Setting.Value == UIControlEntity.SettingEnum.GlobalText && control.Text != null
 				&& _pd.Language.UiText.TryGetValue(control.Text, out globalText))
 				return _L(globalText);
+			RTFResourceEntity rtf = control.Setting.Value == UIControlEntity.SettingEnum.RTF ? _pd.Resources.GetSubEntityById(control.Text) as RTFResourceEntity : null;
+			if (rtf != null)
+				using (StreamReader reader = new StreamReader(rtf.GetResourceData()))
+					return reader.ReadToEnd();
 			return control.Text;
 		}
 
@@ -743,6 +753,7 @@ namespace Jalsavik.Shape.Compiler
 			if (control.Type == UIControlTypesEnum.ComboBox)
 			{
 				wc.ComboBox.New();
+				_Set(property, v => wc.ComboBox.AProperty = v);
 				items = wc.ComboBox.ListItem;
 			}
 			else if (control.Type == UIControlTypesEnum.ListView)
@@ -776,6 +787,12 @@ namespace Jalsavik.Shape.Compiler
 				case UIControlEntity.EventType._Unspecified:
 					return;
 				case UIControlEntity.EventType.SetProperty:
+					if (!(argument is PropertyEntity))
+					{
+						if (!_singleDialog)
+							_Error(dialog.Id, "Control event SetProperty names no property of the project.");
+						return;
+					}
 					property = ((PropertyEntity)argument).MSIPropertyName.Value;
 					value = _L(publish.PropertyValue) ?? "{}";
 					break;
@@ -882,10 +899,19 @@ namespace Jalsavik.Shape.Compiler
 			return id;
 		}
 
+		/// <summary>The value in the build's language; a {Name} of a project variable stands for its (localized) static value.</summary>
 		private string _L(LocBoxed<string> boxed)
 		{
-			if (boxed == null)
-				return null;
+			string value = boxed == null ? null : _Localized(boxed);
+			return value == null ? null : Regex.Replace(value, @"\{([^\{\}]*)\}", m =>
+			{
+				StaticVariableEntity variable = _pd.Variables.GetSubEntityById(m.Groups[1].Value) as StaticVariableEntity;
+				return variable == null ? m.Value : _Localized(variable.StaticValue);
+			});
+		}
+
+		private string _Localized(LocBoxed<string> boxed)
+		{
 			string value = boxed.GetValue(_lang);
 			return string.IsNullOrEmpty(value) ? boxed.Value : value;
 		}
