@@ -267,7 +267,8 @@ namespace Jalsavik.Controls
 
         private void _Parent_Resize(object sender, EventArgs e)
         {
-            if (_applying || !_IsRelative || DesignTime.InDesignTime)
+            // A parent that sizes itself to its controls (SequencesSubSection) has no space to share.
+            if (_applying || !_IsRelative || DesignTime.InDesignTime || _parent.AutoSize)
                 return;
 
             // The first resize only takes the share from the designed sizes.

@@ -162,5 +162,132 @@ namespace Jalsavik.Tests
 				Assert.Equal(1, committed);
 			}
 		}
+
+		/// <summary>Adds an error message action of each name, each scheduled once (as the custom actions section does); the entries.</summary>
+		static CustomSequenceEntity[] _Schedule(ProjectData pd, params string[] names) {
+			foreach (string name in names) {
+				ErrorMsgCustomActionEntity action = new ErrorMsgCustomActionEntity(SerializationContext.Empty, pd.CustomActions, name);
+				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<CustomActionsEntity, ErrorMsgCustomActionEntity>(action, pd.CustomActions, "add", null));
+				CustomSequenceEntity entry = new CustomSequenceEntity(SerializationContext.Empty, pd.Sequences);
+				entry.CustomAction.SetValue(action);
+				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, CustomSequenceEntity>(entry, pd.Sequences, "add", null));
+			}
+			Application.RaiseIdle(EventArgs.Empty);
+			return pd.Sequences.SubEntities.Cast<CustomSequenceEntity>().ToArray();
+		}
+
+		static CustomActionsSection _CustomActionsSection(ProjectData pd) {
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(CustomActionsSection);
+			return new CustomActionsSection(pd.CustomActions, context);
+		}
+
+		[Fact]
+		public void Navigation_OffersTheSequencesSection_ListingEntriesUnderTheirSequenceList() {
+			ProjectData pd = _NewProject();
+			_Schedule(pd, "CheckOS");
+			System.Collections.Generic.List<SectionEntry> sections = new System.Collections.Generic.List<SectionEntry>();
+			MainSections.Register(sections);
+			SectionEntry entry = sections.Single(s => s.SectionType == typeof(SequencesSection));
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			SectionBase section = entry.Create(pd, context);
+			((SequencesSection)section).Load();
+			ListViewItem item = ((ListView)section.Controls.Find("uxSubEntityList", true)[0]).Items.Cast<ListViewItem>().Single();
+			Assert.Equal("CheckOS", item.Text);
+			Assert.Equal("InstallExecuteSequence", item.Group.Name);
+		}
+
+		/// <summary>Picks the row of the text in the drop-down of the named box, as the mouse does.</summary>
+		static void _Pick(Control section, string box, string text) {
+			Jalsavik.Controls.ListViewComboBox combo = (Jalsavik.Controls.ListViewComboBox)section.Controls.Find(box, true)[0];
+			combo.DroppedDown = true;
+			Application.DoEvents();
+			combo.ListView.Items.Cast<ListViewItem>().Single(i => i.Text == text).Selected = true;
+			combo.ListView.FindForm().Close();
+		}
+
+		[Fact]
+		public void ActionSequenceList_ShowsTheEntryEditorInView_WhichEditsConditionAndPosition() {
+			ProjectData pd = _NewProject();
+			CustomSequenceEntity entry = _Schedule(pd, "CheckOS")[0];
+			CustomActionsSection section = _CustomActionsSection(pd);
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				Application.DoEvents();
+				// the action's entry is opened below the entry list: its editor has a height and lies in the window
+				ShapeTextBox condition = (ShapeTextBox)section.Controls.Find("uxCondition", true)[0];
+				for (Control c = condition; c != form; c = c.Parent)
+					Assert.True(c.Height > 0, c.Name);
+				Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(condition.RectangleToScreen(condition.ClientRectangle))));
+
+				condition.Text = "NOT Installed AND VersionNT >= 601";
+				condition.DoManualValidate();
+				Assert.Equal("NOT Installed AND VersionNT >= 601", entry.Condition.Value);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Equal("", entry.Condition.Value);
+				Assert.Equal("", condition.Text);
+
+				// picked in the drop-downs: the kind, then the action (the box is refilled for the kind)
+				_Pick(section, "uxType", "Before");
+				Assert.Equal(SequenceEntity.ExecuteTypesEnum.Before, entry.ExecuteType.Value);
+				_Pick(section, "uxScheduleValue", "InstallFinalize");
+				Assert.Equal(SequenceEntity.StandardActionsEnum.InstallFinalize, entry.BeforeAfter_Standard.Value);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void ActionSequenceList_FollowsTheShownActionAndItsName() {
+			ProjectData pd = _NewProject();
+			CustomSequenceEntity[] entries = _Schedule(pd, "First", "Second");
+			CustomActionsSection section = _CustomActionsSection(pd);
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				Context chain = Context.CreateRootContext().NewSubContext("");
+				chain.Data[SectionBase.SECTIONTYPE] = typeof(CustomActionsSection);
+				chain = chain.NewSubContext("");
+				chain.Data[SectionBase.SUBENTITY] = entries[1].CustomAction.Value;
+				Assert.True(SectionBase.NavigateChain(chain, t => section));
+
+				// the entry editor now edits the second action's entry
+				ShapeTextBox condition = (ShapeTextBox)section.Controls.Find("uxCondition", true)[0];
+				condition.Text = "Installed";
+				condition.DoManualValidate();
+				Assert.Equal("Installed", entries[1].Condition.Value);
+				Assert.Equal("", entries[0].Condition.Value);
+				Application.RaiseIdle(EventArgs.Empty);
+
+				ShapeTextBox name = (ShapeTextBox)section.Controls.Find("uxCustomActionName", true)[0];
+				name.Text = "Renamed";
+				name.DoManualValidate();
+				Application.RaiseIdle(EventArgs.Empty);
+				ListView list = section.Controls.Find("uxSubEntityList", true).Cast<ListView>().Single(l => l.Parent.Parent is SequencesSubSection);
+				Assert.Equal("Renamed", list.Items[0].Text);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void RemovingAScheduledAction_TakesItsEntry_OneUndoBringsBothBack() {
+			ProjectData pd = _NewProject();
+			CustomSequenceEntity entry = _Schedule(pd, "CheckOS")[0];
+			CustomActionBaseEntity action = entry.CustomAction.Value;
+			CustomActionsSection section = _CustomActionsSection(pd);
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				section.DoEditMenuAction(Jalsavik.Controls.EditMenuType.Delete); // the shown action is the selected one
+				Assert.Empty(pd.CustomActions.SubEntities);
+				Assert.Empty(pd.Sequences.SubEntities);
+
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.Same(action, Assert.Single(pd.CustomActions.SubEntities));
+				Assert.Same(entry, Assert.Single(pd.Sequences.SubEntities));
+				Assert.Same(action, entry.CustomAction.Value);
+				Application.RaiseIdle(EventArgs.Empty);
+				section.DeactivateSection();
+			}
+		}
 	}
 }

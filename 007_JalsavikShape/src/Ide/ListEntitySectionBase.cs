@@ -275,7 +275,8 @@ namespace Jalsavik.Shape.Ide
                     Context context = SectionContext.NewSubContext("");
                     context.Data[SUBENTITY] = subEntity;
                     EntitySectionBase section = (EntitySectionBase)Activator.CreateInstance(sectionType, subEntity, context);
-                    section.Dock = DockStyle.Fill;
+                    // a panel that sizes itself to its content (SequencesSubSection) takes the section at its own height
+                    section.Dock = uxSubSectionPanel.AutoSize ? DockStyle.Top : DockStyle.Fill;
                     uxSubSectionPanel.Controls.Add(section);
                     _currentSubSection = section;
                     if (IsSectionActivated)

@@ -20,6 +20,7 @@ namespace Jalsavik.Shape.Ide
             _Add<UIDialogsSection>(sections, "MainSections.Dialogs", ShapeResources.MsiExec32, (pd, c) => new UIDialogsSection(pd.UI, c));
             _Add<LanguageSection>(sections, "MainSections.Languages", ShapeResources.Language32, (pd, c) => new LanguageSection(pd.Language, c));
             _Add<CustomActionsSection>(sections, "MainSections.CustomActions", ShapeResources.CustomActions32, (pd, c) => new CustomActionsSection(pd.CustomActions, c));
+            _Add<SequencesSection>(sections, "MainSections.Sequences", ShapeResources.Sequence32, (pd, c) => new SequencesSection(pd.Sequences, c));
             _Add<EnvironmentsSection>(sections, "MainSections.Environments", ShapeResources.Environment32, (pd, c) => new EnvironmentsSection(pd.Environments, c));
             _Add<FeaturesSection>(sections, "MainSections.Features", ShapeResources.Features32, (pd, c) => new FeaturesSection(pd.Features, c));
             _Add<FilesSection>(sections, "MainSections.Files", ShapeResources.FolderAdd32, (pd, c) => new FilesSection(pd.FileSystem, c));

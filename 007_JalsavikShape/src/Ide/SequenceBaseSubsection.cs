@@ -129,10 +129,11 @@ namespace Jalsavik.Shape.Ide {
             ChangeBoxedHelper.ChangeBoxed("Commands.Sequences.Modify.SequenceList",
                             _entity.SequenceList, val, (Context)uxList.Name);
 
-            // The mode is cleared before the rebuild, and the rebuild runs after the change is
-            // recorded because the schedule box's contents depend on the new value.
-            _currentMode = Mode.Unspecified;
+            // The rebuild runs after the change is recorded because the schedule box's contents
+            // depend on the new value; its selection (which raises the commit event under Mono)
+            // records nothing, so the mode is cleared after it.
             _UpdateScheduleValues();
+            _currentMode = Mode.Unspecified;
         }
 
         /// <summary>
@@ -151,8 +152,8 @@ namespace Jalsavik.Shape.Ide {
             ChangeBoxedHelper.ChangeBoxed("Commands.Sequences.Modify.ExecuteType",
                                   _entity.ExecuteType, val, (Context)uxType.Name);
 
-            _currentMode = Mode.Unspecified;
             _UpdateScheduleValues();
+            _currentMode = Mode.Unspecified;
         }
 
         /// <summary>

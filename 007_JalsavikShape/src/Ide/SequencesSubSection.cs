@@ -64,6 +64,32 @@ namespace Jalsavik.Shape.Ide
         public delegate void ConfigureSubSectionLayoutHandler(SequenceBaseSubsection subSection);
         public event ConfigureSubSectionLayoutHandler ConfigureSubSectionLayout;
 
+        public override void ActivateSection()
+        {
+            base.ActivateSection();
+            // the entries are named after their actions: a renamed action renames them
+            _editingEntity.ProjectData.CustomActions.HasChanged += _CustomActions_HasChanged;
+        }
+
+        public override void DeactivateSection()
+        {
+            _editingEntity.ProjectData.CustomActions.HasChanged -= _CustomActions_HasChanged;
+            base.DeactivateSection();
+        }
+
+        protected override void _LoadSubEntityList()
+        {
+            // the entry shown belongs to another action now (the host shows another one): its editor goes
+            if (_currentSubEntity != null && !OnAllowEntityInList(_currentSubEntity))
+                _ChangeSubEntityAndSubSection(null);
+            base._LoadSubEntityList();
+        }
+
+        private void _CustomActions_HasChanged(EntityBase sender)
+        {
+            _LoadSubEntityList();
+        }
+
         protected override string _CommandPrefix
         {
             get { return "Commands.Sequences."; }

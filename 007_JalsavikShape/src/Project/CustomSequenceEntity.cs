@@ -30,8 +30,9 @@ namespace Jalsavik.Shape.Project {
 		}
 
 		public override Jalsavik.Project.CommandBase CreateCommand_ChangeReference(EntityBase referencedEntity, EntityBase newReference) {
+			// an entry without its action is removed (CreateCommand_RemoveThisEntity), not left pointing at null
 			if (referencedEntity == _customAction.Value)
-				return new ChangeBoxedValueCommand<CustomActionBaseEntity>(_customAction, newReference as CustomActionBaseEntity, "change sequence action ref");
+				return newReference == null ? null : new ChangeBoxedValueCommand<CustomActionBaseEntity>(_customAction, newReference as CustomActionBaseEntity, "change sequence action ref");
 			return base.CreateCommand_ChangeReference(referencedEntity, newReference);
 		}
 	}
