@@ -293,6 +293,24 @@ namespace Jalsavik.Tests
 			Assert.Empty(Directory.GetFiles(folder));
 		}
 
+		[Fact]
+		public void EntryScheduledBeforeARemovedAction_IsACompilerErrorAndNoPackage()
+		{
+			ProjectData pd = _Project();
+			ErrorMsgCustomActionEntity action = _Add(pd.CustomActions, new ErrorMsgCustomActionEntity(E, pd.CustomActions, "CheckOS"));
+			CustomSequenceEntity entry = _Add(pd.Sequences, new CustomSequenceEntity(E, pd.Sequences));
+			entry.CustomAction.SetValue(action);
+			entry.ExecuteType.SetValue(SequenceEntity.ExecuteTypesEnum.Before);
+			// BeforeAfter_Custom stays null: the reference handling cleared it when the action it named was removed
+			entry.BeforeAfterType.SetValue(SequenceEntity.BeforeAfterTypeEnum.Custom);
+			string folder = _NewFolder();
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.Message.Contains("no longer exists"));
+			Assert.Empty(Directory.GetFiles(folder));
+		}
+
 		static string _Run(string program, string arguments)
 		{
 			Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });

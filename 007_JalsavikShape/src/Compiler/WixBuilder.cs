@@ -603,6 +603,11 @@ namespace Jalsavik.Shape.Compiler
 				case SequenceEntity.ExecuteTypesEnum.Sequence: entry.ASequence = entity.Sequence.Value; break;
 				case SequenceEntity.ExecuteTypesEnum.OnExit: break;
 				default:
+					if (entity.BeforeAfterType.Value == SequenceEntity.BeforeAfterTypeEnum.Custom && entity.BeforeAfter_Custom.Value == null)
+					{
+						_Error(entity.DisplayName, "Scheduled before or after a custom action that no longer exists.");
+						break;
+					}
 					string action = entity.BeforeAfterType.Value == SequenceEntity.BeforeAfterTypeEnum.Custom
 						? entity.BeforeAfter_Custom.Value.CustomActionName.Value : entity.BeforeAfter_Standard.Value.ToString();
 					if (entity.ExecuteType.Value.ToString().StartsWith("Before"))
