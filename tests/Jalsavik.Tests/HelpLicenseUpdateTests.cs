@@ -78,7 +78,7 @@ namespace Jalsavik.Tests
 			Assert.Equal(0, license.UniqueKeyId);
 		}
 
-		static string _RepositoryFolder() {
+		internal static string _RepositoryFolder() {
 			string folder = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(folder, "stubs"))) {
 				folder = Path.GetDirectoryName(folder);

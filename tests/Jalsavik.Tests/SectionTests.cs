@@ -32,16 +32,20 @@ namespace Jalsavik.Tests
 			return form;
 		}
 
+		/// <summary>Adds the environment variable to the project and makes its section with a context naming the section type, as the main window does.</summary>
+		static EnvironmentsSection _NewEnvironmentsSection(ProjectData pd, EnvironmentEntity env) {
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(env, pd.Environments, "add", null));
+			Context sectionContext = Context.CreateRootContext().NewSubContext("");
+			sectionContext.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
+			return new EnvironmentsSection(pd.Environments, sectionContext);
+		}
+
 		[Fact]
 		public void ListSection_OpensSubEntity_SavesEditThroughCommand_UndoReloadsAndNavigatesBack() {
 			ProjectData pd = _NewProject();
 			EnvironmentEntity env = new EnvironmentEntity(SerializationContext.Empty, pd.Environments);
 			env.EnvironmentVariable.SetValue("OLDNAME");
-			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(env, pd.Environments, "add", null));
-
-			Context sectionContext = Context.CreateRootContext().NewSubContext("");
-			sectionContext.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
-			EnvironmentsSection section = new EnvironmentsSection(pd.Environments, sectionContext);
+			EnvironmentsSection section = _NewEnvironmentsSection(pd, env);
 			using (Form form = _Show(section)) {
 				section.ActivateSection();
 				// the list's first entry is opened in its sub-section
@@ -160,6 +164,44 @@ namespace Jalsavik.Tests
 				popup.Close();
 				Assert.Equal("nl-NL", combo.SelectedLanguage.Name);
 				Assert.Equal(1, committed);
+			}
+		}
+
+		[Fact]
+		public void Undo_OfAChangeNamedByItsControlAlone_GoesBackToItsSection() {
+			ProjectData pd = _NewProject();
+			EnvironmentEntity env = new EnvironmentEntity(SerializationContext.Empty, pd.Environments);
+			// shown as the main window shows a section; its sub-section's commands carry the control's bare name
+			EnvironmentsSection section = _NewEnvironmentsSection(pd, env);
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				section.Controls.Find("uxEnvVariable", true)[0].Text = "NEWNAME";
+				section.DeactivateSection(); // another section is opened: the edit is saved
+
+				Context undone = pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Type shown = null;
+				Assert.True(SectionBase.NavigateChain(undone, t => { shown = t; section.ActivateSection(); return section; }));
+				Assert.Equal(typeof(EnvironmentsSection), shown);
+				Assert.True(section.Controls.Find("uxEnvVariable", true)[0].Focused);
+				section.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void LanguageSection_KeepsEnglishListedWhenGermanAndFrenchAreAdded() {
+			ProjectData pd = _NewProject();
+			LanguageSection section = new LanguageSection(pd.Language, Context.CreateRootContext());
+			using (Form form = _Show(section)) {
+				LanguageImporter importer = new LanguageImporter(section.SectionContext);
+				foreach (string ietf in new[] { "de-de", "fr-fr" })
+					pd.ParentProjectManager.CommandController.AddCommandsToList(importer.Import(pd.Language, new System.Collections.Generic.List<string>(), ietf));
+				pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
+				section.Load(); // as on the change, once shown (activating it needs the main window for its menu)
+
+				ListView list = (ListView)section.Controls.Find("uxAllLngs", true)[0];
+				Assert.Equal(new[] { "English (United States)", "German (Germany)", "French (France)" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+				// no other language is drawn over English
+				Assert.All(list.Items.Cast<ListViewItem>().Skip(1), i => Assert.False(i.Bounds.IntersectsWith(list.Items[0].Bounds), i.Text));
 			}
 		}
 	}

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using Jalsavik.Feedback;
 using Jalsavik.Help;
 using Jalsavik.Shape;
@@ -85,10 +87,15 @@ namespace Jalsavik.Tests
 		[Fact]
 		public void HelpFile_HoldsEveryDocumentTheIdeAsksFor() {
 			HelpFile help = new HelpFile(Path.Combine(ProgramOptions.ShapeAppExeFolder, "Help", "Shape.help.xml"));
-			foreach (string id in new[] { "/welcome", "/trademarks", "/reference/general/arp", "/reference/general/versions", "/reference/general/prerequisites",
-				"/reference/installation/features", "/reference/installation/files", "/reference/installation/registry", "/reference/setupdesign/languages",
-				"/reference/setupdesign/dialogeditor", "/reference/advanced/ca", "/reference/advanced/env", "/reference/advanced/services",
-				"/reference/advanced/filetypes", "/reference/advanced/users", "/reference/details/sequences" }) {
+			// every help path the IDE's code names: the sections' (their HelpButtons and F1 ask for it), the main window's, the about box's
+			List<string> ids = new List<string>();
+			foreach (string file in Directory.GetFiles(Path.Combine(HelpLicenseUpdateTests._RepositoryFolder(), "007_JalsavikShape", "src"), "*.cs", SearchOption.AllDirectories)) {
+				foreach (Match path in Regex.Matches(File.ReadAllText(file), "\"(/[a-z]+(?:/[a-z]+)*)\"")) {
+					ids.Add(path.Groups[1].Value);
+				}
+			}
+			Assert.Contains("/welcome", ids);
+			foreach (string id in ids) {
 				Assert.True(help.GetDocument(id) != null && help.GetDocument(id).FullId == id, id);
 			}
 		}

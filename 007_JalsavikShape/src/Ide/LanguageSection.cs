@@ -128,6 +128,9 @@ namespace Jalsavik.Shape.Ide
 			uxAllLngs.Items.Clear();
 			uxAllLngs.Items.AddRange(itemlist.ToArray());
 			uxAllLngs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+			// Mono keeps the "fit the content" mark (-1) as the width, and its list then lays the next column of languages over the first
+			if (uxAllLngs.Columns[0].Width < 0 && itemlist.Count > 0)
+				uxAllLngs.Columns[0].Width = itemlist[0].Bounds.Width;
 		}
 
 		protected override void _Save()

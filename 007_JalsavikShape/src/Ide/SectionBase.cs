@@ -21,6 +21,8 @@ namespace Jalsavik.Shape.Ide
         public const string SECTIONTYPE = "SECTIONTYPE";
         /// <summary>Key of a context's Data entry naming the sub-entity a sub-section was opened for.</summary>
         public const string SUBENTITY = "SUBENTITY";
+        /// <summary>Key of a bare context's Data entry (a command made with a control's name alone) holding the chain of the section that made it.</summary>
+        public const string MADEIN = "MADEIN";
 
         protected string _helpPath;
         private Context _sectionContext;
@@ -111,6 +113,8 @@ namespace Jalsavik.Shape.Ide
         public static bool NavigateChain(Context anyContextOfChain, Func<Type, SectionBase> showSection)
         {
             if (anyContextOfChain == null) return false;
+            object madeIn;
+            if (anyContextOfChain.Data.TryGetValue(MADEIN, out madeIn)) anyContextOfChain = (Context)madeIn;
             for (Context c = anyContextOfChain.RootContext; c != null; c = c.SubContext)
             {
                 object type;
@@ -127,6 +131,29 @@ namespace Jalsavik.Shape.Ide
                 }
             }
             return false;
+        }
+
+        /// <summary>True for a section the main window shows itself (its owner's context names the section type).</summary>
+        protected bool _IsTopLevel
+        {
+            get { return _sectionContext.ParentContext != null && _sectionContext.ParentContext.Data.ContainsKey(SECTIONTYPE); }
+        }
+
+        /// <summary>
+        /// Hooked to the command controller while a top-level section is shown. A command list whose context is a control's
+        /// bare name names no section: it gets the chain it stands for, the control's name below the (sub-)section holding it.
+        /// </summary>
+        protected void _KeepSectionOfBareContext(object sender, bool majorAction, CommandController.ActionType type, object details)
+        {
+            CommandList list = details as CommandList;
+            Context bare = list == null ? null : list.Context;
+            if (type != CommandController.ActionType.ExecuteCommandList || bare == null || bare.ParentContext != null || bare.SubContext != null)
+                return;
+            SectionBase section = this;
+            Control[] found = Controls.Find(bare.Name, true);
+            for (Control c = found.Length > 0 ? found[0].Parent : null; c != null && c != this; c = c.Parent)
+                if (c is SectionBase) { section = (SectionBase)c; break; }
+            bare.Data[MADEIN] = section.SectionContext.NewSubContext(bare.Name);
         }
 
         /// <summary>Makes the given sub-entity the shown one; returns the sub-section now showing it, or null.</summary>
