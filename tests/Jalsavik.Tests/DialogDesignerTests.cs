@@ -31,6 +31,19 @@ namespace Jalsavik.Tests
 			return dialogs.Single();
 		}
 
+		/// <summary>The dialog's designer, shown in the form and activated.</summary>
+		static UIDialogDesignerSubsection _ShowDesigner(Form form, UIDialogEntity dialog)
+		{
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
+			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context) { Dock = DockStyle.Fill };
+			form.Controls.Add(designer);
+			form.Show();
+			designer.ActivateSection();
+			Application.DoEvents();
+			return designer;
+		}
+
 		[Fact]
 		public void Template_AddsDialogWithItsControlsAndEvents()
 		{
@@ -52,16 +65,9 @@ namespace Jalsavik.Tests
 			ProjectData pd = _NewProject();
 			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
 			CommandController cc = pd.ParentProjectManager.CommandController;
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
-			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context);
 			using (Form form = new Form { Size = new Size(1000, 700) })
 			{
-				designer.Dock = DockStyle.Fill;
-				form.Controls.Add(designer);
-				form.Show();
-				designer.ActivateSection();
-				Application.DoEvents();
+				UIDialogDesignerSubsection designer = _ShowDesigner(form, dialog);
 
 				UIControlEntity edit = designer.AddNewControl(UIControlTypesEnum.Edit, new Point(20, 30));
 				Application.RaiseIdle(EventArgs.Empty); // the model tells of changes on idle
@@ -159,6 +165,37 @@ namespace Jalsavik.Tests
 			Assert.Equal("MODE = \"a\"", next.Publish.Single().Condition.Value);
 			Assert.Equal("NOT PICK", next.Condition.Single().Condition.Value);
 			Assert.Null(choice.GetControlById("Odd"));
+		}
+
+		// Issue 17: items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
+		[Fact]
+		public void Designer_ComboBoxItemsTypedIntoTheGrid_AreTaken_AndUndone()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(form, dialog);
+				UIControlEntity combo = designer.AddNewControl(UIControlTypesEnum.ComboBox, new Point(20, 30));
+				Application.RaiseIdle(EventArgs.Empty);
+				Application.DoEvents(); // the pages of the selected control are built after the event
+				DataGridView grid = (DataGridView)designer.Controls.Find("uxValues", true).Single(c => c.Parent is UIPropertyListSubsection);
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxGridValue"];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "a";
+				grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["uxGridText"];
+				Application.RaiseIdle(EventArgs.Empty); // the rows are built again: the edit goes on in the text cell
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "Alpha";
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxGridValue"];
+				Application.RaiseIdle(EventArgs.Empty);
+				UIControlListData item = combo.ControlListData.Single();
+				Assert.Equal("a", item.Value.Value);
+				Assert.Equal("Alpha", item.Text.Value);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList(2);
+				Assert.Empty(combo.ControlListData);
+				designer.DeactivateSection();
+			}
 		}
 	}
 }

@@ -38,14 +38,19 @@ namespace Jalsavik.Tests
 			return ProjectManager.Load(file, false).CurrentVersion;
 		}
 
-		[Fact]
-		public void Prerequisites_ShippedLibraryEntryIsImportedInOneUndoableStep_AndSaved() {
+		/// <summary>The shipped library's "Windows version" prerequisite, imported into the project (not yet added).</summary>
+		static PrerequisiteEntityBase _ImportWindowsVersion(ProjectData pd, out System.Collections.Generic.List<PropertyEntity> newProperties) {
 			LibraryTestProgram.Ensure();
-			ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
 			string file = new FileListHelper().GetFileListFromFolders(new ProgramOptions().PrerequisiteFolderList, "*.iyReq ; *.xml")
 				.Single(f => new PrerequisiteImport(f).PrerequisiteDisplayName == "Windows version");
+			return new PrerequisiteImport(file).ImportFromXML(pd.Prerequisites, out newProperties);
+		}
+
+		[Fact]
+		public void Prerequisites_ShippedLibraryEntryIsImportedInOneUndoableStep_AndSaved() {
+			ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
 			System.Collections.Generic.List<PropertyEntity> newProperties;
-			PrerequisiteEntityBase prereq = new PrerequisiteImport(file).ImportFromXML(pd.Prerequisites, out newProperties);
+			PrerequisiteEntityBase prereq = _ImportWindowsVersion(pd, out newProperties);
 
 			PrerequisitesSection section = new PrerequisitesSection(pd.Prerequisites, _SectionContext(typeof(PrerequisitesSection)));
 			using (Form form = _Show(section)) {
@@ -125,6 +130,59 @@ namespace Jalsavik.Tests
 			closer.Stop();
 			Assert.Contains("self-registration", message);
 			Assert.Equal(registryCount, pd.Registry.RootRegistry.SubKeys.Sum(k => k.SubKeys.Count + k.Values.Count));
+		}
+
+		// Issue 17: the condition cell is edited with the project's ShapeTextBox (Mono's text box cell put its own
+		// editing control in), and a row typed under Mono (which raises no RowValidated) becomes a condition.
+		[Fact]
+		public void Prerequisites_ConditionTypedIntoTheGrid_BecomesACondition_TheEditStaysInItsRow() {
+			ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+			System.Collections.Generic.List<PropertyEntity> newProperties;
+			StandardPrerequisiteEntity prereq = (StandardPrerequisiteEntity)_ImportWindowsVersion(pd, out newProperties);
+			pd.Prerequisites.AddSubEntityAsBase(prereq);
+			StandardPrerequisiteSubSection section = new StandardPrerequisiteSubSection(prereq, _SectionContext(typeof(PrerequisitesSection)));
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				((IyPanel)section.Controls.Find("uxEditConditionsP", true)[0]).Expand();
+				DataGridView grid = (DataGridView)section.Controls.Find("uxValues", true)[0];
+				int row = grid.NewRowIndex;
+				grid.CurrentCell = grid.Rows[row].Cells["uxGridCondition"];
+				grid.BeginEdit(true);
+				Assert.True(grid.EditingControl.Focused);
+				((ShapeTextBox)grid.EditingControl).Text = "VersionNT >= 600";
+				grid.CurrentCell = grid.Rows[row].Cells["uxGridText"];
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Equal("VersionNT >= 600", prereq.PossibleConditions.Last().Condition.Value);
+				// the rows are built again: the edit goes on in the row of the new condition
+				Assert.Equal(row, grid.CurrentCell.RowIndex);
+				section.DeactivateSection();
+			}
+		}
+
+		// Issue 17: the shortcut's target drop-down opens a list of its items (its designer set a height of 1), and a
+		// target chosen with the keys is saved (Mono commits only a choice clicked in the list).
+		[Fact]
+		public void Files_ShortcutTargetChosenWithTheKeys_IsSaved() {
+			LibraryTestProgram.Ensure();
+			FolderEntityBase appDir = ProjectManager.NewBlank().CurrentVersion.FileSystem.RootFolder.SubFolders[0];
+			FileInstallEntity app = new FileInstallEntity(SerializationContext.Empty, appDir, "app.exe");
+			FileShortcutEntity shortcut = new FileShortcutEntity(SerializationContext.Empty, appDir, "App");
+			appDir.AddSubEntityAsBase(app);
+			appDir.AddSubEntityAsBase(shortcut);
+			shortcut.Linked = true;
+			FileShortcutSubSection section = new FileShortcutSubSection(shortcut, _SectionContext(typeof(FilesSection)));
+			using (Form form = _Show(section)) {
+				section.ActivateSection();
+				TargetFileComboBox target = (TargetFileComboBox)section.Controls.Find("uxTargetFile", true)[0];
+				Assert.True(target.DropDownHeight > 2 * target.ItemHeight);
+				int index = target.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("app.exe"));
+				target.SelectedIndex = index - 1;
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(target, new object[] { new KeyEventArgs(Keys.Down) });
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Same(app, shortcut.TargetFileOrFolder.Value);
+				section.DeactivateSection();
+			}
 		}
 	}
 }

@@ -40,7 +40,9 @@ namespace Jalsavik.Shape.Ide
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts its own text box in as the editing control (disposing this one)
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             ShapeTextBoxEditingControl control = (ShapeTextBoxEditingControl)DataGridView.EditingControl;
             ShapeTextBoxDGColumn column = OwningColumn as ShapeTextBoxDGColumn;
             if (column != null && column.ProjectData != null)
@@ -112,6 +114,9 @@ namespace Jalsavik.Shape.Ide
 
         public void PrepareEditingControlForEdit(bool selectAll)
         {
+            // Mono's grid does not focus the editing control (its own text box focuses itself here)
+            if (Type.GetType("Mono.Runtime") != null)
+                Focus();
             if (selectAll)
                 SelectAll();
             else

@@ -178,6 +178,12 @@ namespace Jalsavik.Shape.Ide
          this.uxValues.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.uxValues_UserDeletingRow);
          this.uxValues.UserMovedRow += new Jalsavik.Controls.DataGridMove.UserMovedRowEventHandler(this.uxValues_UserMovedRow);
          this.uxValues.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.uxConditionGrid_RowValidated);
+         // Mono raises no RowValidated: there a row is taken when it is left and when the edit of one of its cells ends
+         if (System.Type.GetType("Mono.Runtime") != null)
+         {
+             this.uxValues.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.uxConditionGrid_RowValidated);
+             this.uxValues.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.uxConditionGrid_RowValidated);
+         }
          // 
          // uxGridText
          // 

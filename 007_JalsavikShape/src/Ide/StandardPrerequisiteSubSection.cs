@@ -104,6 +104,8 @@ namespace Jalsavik.Shape.Ide
                 && this.uxValues.ColumnCount > currentSelectedCell.X)
             {
                 this.uxValues.Rows[currentSelectedCell.Y].Cells[currentSelectedCell.X].Selected = true;
+                // Mono makes the first cell current (and edits it) when rows are added: the reselected cell is made current instead
+                if (System.Type.GetType("Mono.Runtime") != null) this.uxValues.CurrentCell = this.uxValues.Rows[currentSelectedCell.Y].Cells[currentSelectedCell.X];
             }
 
             this.uxValues.ResumeLayout();

@@ -24,6 +24,7 @@ namespace Jalsavik.Shape.Ide
 
         public void Init(EntitySectionBase owner)
         {
+            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
             _owner = owner;
             _Fill();
         }
@@ -64,6 +65,15 @@ namespace Jalsavik.Shape.Ide
             base.OnSelectionChangeCommitted(e);
             if (SelectedFileHasChanged != null)
                 SelectedFileHasChanged(this, EventArgs.Empty);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            object before = SelectedItem;
+            base.OnKeyDown(e);
+            // Mono commits only a choice clicked in the list; a choice made with the keys is committed here
+            if (Type.GetType("Mono.Runtime") != null && SelectedItem != before)
+                OnSelectionChangeCommitted(e);
         }
     }
 }

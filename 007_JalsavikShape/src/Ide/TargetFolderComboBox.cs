@@ -33,6 +33,7 @@ namespace Jalsavik.Shape.Ide
         /// <summary>The folders come from the owner's project; allowNone adds an empty entry.</summary>
         public void Init(EntitySectionBase owner, bool allowNone)
         {
+            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
             _owner = owner;
             _allowNone = allowNone;
             _Fill();

@@ -63,6 +63,8 @@ namespace Jalsavik.Shape.Ide
             if (this.uxValues.RowCount > selectedCell.Y && this.uxValues.ColumnCount > selectedCell.X)
             {
                 this.uxValues.Rows[selectedCell.Y].Cells[selectedCell.X].Selected = true;
+                // Mono makes the first cell current (and edits it) when rows are added: the reselected cell is made current instead
+                if (System.Type.GetType("Mono.Runtime") != null) this.uxValues.CurrentCell = this.uxValues.Rows[selectedCell.Y].Cells[selectedCell.X];
             }
             this.uxValues.ResumeLayout();
         }
@@ -186,6 +188,12 @@ namespace Jalsavik.Shape.Ide
             this.uxValues.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.uxValues_UserDeletingRow);
             this.uxValues.UserMovedRow += new DataGridMove.UserMovedRowEventHandler(this.uxValues_UserMovedRow);
             this.uxValues.RowValidated += new DataGridViewCellEventHandler(this.uxValues_RowValidated);
+            // Mono raises no RowValidated: there a row is taken when it is left and when the edit of one of its cells ends
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                this.uxValues.RowLeave += new DataGridViewCellEventHandler(this.uxValues_RowValidated);
+                this.uxValues.CellEndEdit += new DataGridViewCellEventHandler(this.uxValues_RowValidated);
+            }
             this.uxGridValue.FillWeight = 50f;
             this.uxGridValue.HeaderText = "Value";
             this.uxGridValue.Name = "uxGridValue";
