@@ -4,7 +4,8 @@
 # `light` makes the real .msi with `wixl` from everything wixl understands and then imports, with
 # `msibuild -i` (msitools), the tables wixl does not write: TextStyle, Dialog, Control, ControlEvent,
 # ControlCondition, EventMapping, RadioButton, ListBox, ComboBox, ListView, CheckBox, UIText, Error rows,
-# Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile;
+# Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile,
+# the DefaultIcon registry row of a ProgId's icon;
 # it writes CustomAction (wixl drops Error/Script ones), Upgrade (wixl drops attributes) and util User/Group rows
 # itself. The util custom actions that create users are not added, so users are recorded but not created.
 # Usage as in WiX v3:  candle [-nologo] [-arch x86|x64] [-dName=Value] [-out file|dir/] file.wxs...
@@ -89,6 +90,7 @@ class Tables:
         'MoveFile': ('FileKey\tComponent_\tSourceName\tDestName\tSourceFolder\tDestFolder\tOptions',
                      's72\ts72\tL255\tL255\tS72\ts72\ti2', 'FileKey'),
         'Property': ('Property\tValue', 's72\tl0', 'Property'),
+        'Registry': ('Registry\tRoot\tKey\tName\tValue\tComponent_', 's72\ti2\tl255\tL255\tL0\ts72', 'Registry'),
         'Upgrade': ('UpgradeCode\tVersionMin\tVersionMax\tLanguage\tAttributes\tRemove\tActionProperty',
                     's38\tS20\tS20\tS255\ti4\tS255\ts72', 'UpgradeCode\tVersionMin\tVersionMax\tLanguage\tAttributes'),
         'CustomAction': ('Action\tType\tSource\tTarget\tExtendedType', 's72\ti2\tS72\tS255\tI4', 'Action'),
@@ -234,6 +236,9 @@ def component_items(t, root):
                 else:
                     t.add('MoveFile', ch.get('Id'), comp.get('Id'), ch.get('SourceName'), ch.get('DestinationName'),
                           ch.get('SourceProperty') or ch.get('SourceDirectory'), dest, 1 if yes(ch, 'Delete') else 0)
+            elif comp is not None and tag == 'ProgId' and ch.get('Icon'):    # wixl drops the icon; WiX writes it as DefaultIcon
+                icon = '[#%s]' % ch.get('Icon') + (',' + ch.get('IconIndex') if ch.get('IconIndex') else '')
+                t.add('Registry', 'DefaultIcon.' + ch.get('Id'), 0, ch.get('Id') + '\\DefaultIcon', None, icon, comp.get('Id'))
             else:
                 walk(ch, chain + [e])
     walk(root, [])

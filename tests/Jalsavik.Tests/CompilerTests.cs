@@ -31,6 +31,18 @@ namespace Jalsavik.Tests
 			return ProjectManager.NewBlank().CurrentVersion;
 		}
 
+		/// <summary>A file written into the (new) folder and installed into APPDIR.</summary>
+		static FileInstallEntity _File(ProjectData pd, string folder, string name)
+		{
+			Directory.CreateDirectory(folder);
+			string source = Path.Combine(folder, name);
+			File.WriteAllText(source, "hello");
+			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
+			FileInstallEntity file = _Add(appDir, new FileInstallEntity(E, appDir, name));
+			file.SourceFilepath.SetValue(source);
+			return file;
+		}
+
 		static ShapeCompilerResult _Compile(ProjectData pd, string folder)
 		{
 			return new ShapeCompiler(pd).Compile(null, false, BuildSettingsEntity.LanguageBuildModeEnum.CurrentOnly, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone,
@@ -50,11 +62,7 @@ namespace Jalsavik.Tests
 		{
 			ProjectData pd = _Project();
 			string folder = Path.Combine(Path.GetTempPath(), "CompilerTests_" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
-			string source = Path.Combine(folder, "readme.txt");
-			File.WriteAllText(source, "hello");
-			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
-			_Add(appDir, new FileInstallEntity(E, appDir, "readme.txt")).SourceFilepath.SetValue(source);
+			_File(pd, folder, "readme.txt");
 			EnvironmentEntity env = _Add(pd.Environments, new EnvironmentEntity(E, pd.Environments));
 			env.EnvironmentVariable.SetValue("SHAPE_HOME");
 			env.Value.SetValue("[APPDIR]");
@@ -95,6 +103,23 @@ namespace Jalsavik.Tests
 			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName.EndsWith("ServiceName"));
 			Assert.Empty(result.MsiFiles);
 			Assert.False(Directory.Exists(folder));
+		}
+
+		// Issue 17: a file type's icon reaches the package (the WiX stand-in writes the DefaultIcon row WiX makes of it).
+		[Fact]
+		public void ProgIdIcon_BecomesTheDefaultIconOfTheFileType()
+		{
+			ProjectData pd = _Project();
+			string folder = Path.Combine(Path.GetTempPath(), "CompilerTests_" + Guid.NewGuid().ToString("N"));
+			FileInstallEntity icon = _File(pd, folder, "app.ico");
+			ProgIdEntity progId = _Add(pd.FileExtensions, new ProgIdEntity(E, pd.FileExtensions, "Acme.Doc"));
+			progId.Icon.SetValue(icon);
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.False(result.Messages.HasErrors, string.Join("\n", result.Messages.Messages));
+			Assert.Contains("Acme.Doc\\DefaultIcon\t\t[#" + icon.WixFileId + "],0", _Export(Assert.Single(result.MsiFiles), "Registry"));
+			Directory.Delete(folder, true);
 		}
 	}
 }

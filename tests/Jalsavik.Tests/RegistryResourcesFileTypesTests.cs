@@ -197,5 +197,28 @@ namespace Jalsavik.Tests
 				}
 			}
 		}
+
+		// Issue 17: the file type's icon drop-down opens a list of the setup's files (its designer set a height of 1).
+		[Fact]
+		public void FileTypes_IconChosenFromTheDropDownList_IsTheProgIdIcon() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
+				FileInstallEntity icon = new FileInstallEntity(SerializationContext.Empty, appDir, "app.ico");
+				appDir.AddSubEntityAsBase(icon);
+				FileTypesSection section = new FileTypesSection(pd.FileExtensions, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					ResourceSelectorComboBox box = _Find<ResourceSelectorComboBox>(section, "uxProgIDIcon");
+					Assert.True(box.DropDownHeight > 2 * box.ItemHeight);
+					box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "app.ico");
+					typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", _any).Invoke(box, new object[] { EventArgs.Empty });
+					Application.RaiseIdle(EventArgs.Empty);
+					Assert.Same(icon, pd.FileExtensions.SubEntities.Single().Icon.Value);
+					section.DeactivateSection();
+				}
+			}
+		}
 	}
 }

@@ -65,6 +65,7 @@ namespace Jalsavik.Shape.Ide
 
         public void Init(Type resourceType, ProjectData projectData)
         {
+            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
             _resourceType = resourceType;
             _projectData = projectData;
             _Fill();
