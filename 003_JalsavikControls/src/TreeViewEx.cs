@@ -40,8 +40,8 @@ namespace Jalsavik.Controls
         {
             base.OnBeforeLabelEdit(e);
 
-            // Set after the base call, so BeforeLabelEdit handlers still read false.
-            _inLabelEdit = true;
+            // Set after the base call, so BeforeLabelEdit handlers still read false; an edit they cancel does not begin.
+            _inLabelEdit = !e.CancelEdit;
         }
 
         protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)

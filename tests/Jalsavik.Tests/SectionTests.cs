@@ -122,11 +122,15 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		static ShapeTextBox _ConditionBox() {
+			ShapeTextBox box = new ShapeTextBox { Mode = ShapeTextBoxMode.ConditionBuilder };
+			box.SetProjectData(_NewProject());
+			return box;
+		}
+
 		[Fact]
 		public void ConditionBuilder_UnderlinesTheErrorOfABrokenCondition() {
-			ProjectData pd = _NewProject();
-			ShapeTextBox box = new ShapeTextBox { Mode = ShapeTextBoxMode.ConditionBuilder };
-			box.SetProjectData(pd);
+			ShapeTextBox box = _ConditionBox();
 			using (Form form = _Show(box)) {
 				box.Text = "VersionNT = ) OR A";
 				Condition condition = new Condition(box.Text);
@@ -160,6 +164,66 @@ namespace Jalsavik.Tests
 				popup.Close();
 				Assert.Equal("nl-NL", combo.SelectedLanguage.Name);
 				Assert.Equal(1, committed);
+			}
+		}
+
+		// Issue 17: with several languages, a localized box that fills its parent's width shows its language button
+		// inside the parent (it was put beyond the box's right edge), and the button opens the values per language.
+		[Fact]
+		public void ShapeTextBox_LanguageButtonOfAFullWidthBox_IsShown_OpensTheValuesPerLanguage() {
+			ProjectData pd = _NewProject();
+			pd.Language.AvailableLanguages.Add("af-za");
+			PropertyEntity prop = new PropertyEntity(SerializationContext.Empty, pd.Properties, "MYPROP");
+			prop.DefaultValue.SetValue("en-us", "hello");
+			prop.DefaultValue.SetValue("af-za", "hallo");
+			Panel panel = new Panel();
+			ShapeTextBox box = new ShapeTextBox { Dock = DockStyle.Top };
+			box.SetProjectData(pd);
+			panel.Controls.Add(box);
+			using (Form form = _Show(panel)) {
+				box.SetLocBoxed("hello", prop.DefaultValue, null);
+				Assert.True(box.uxExtender.Visible);
+				Assert.True(panel.ClientRectangle.Contains(box.uxExtender.Bounds));
+				typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(box.uxExtender, new object[] { EventArgs.Empty });
+				ShapeTextBoxLanguagePopup popup = Application.OpenForms.OfType<ShapeTextBoxLanguagePopup>().Single();
+				DataGridView values = (DataGridView)popup.Controls.Find("uxValues2", true)[0];
+				Assert.Equal(new[] { "hello", "hallo" }, values.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+				popup.Close();
+			}
+		}
+
+		// Issue 17: Mono draws no underline of a font, so the error of a condition is underlined in red by the box.
+		[Fact]
+		public void ConditionBuilder_ErrorUnderlineIsSeenOnTheScreen() {
+			ShapeTextBox box = _ConditionBox();
+			using (Form form = _Show(box)) {
+				box.Text = "INSTALLMODE AND";
+				box.Refresh();
+				Application.DoEvents();
+				System.Drawing.Point and = box.GetPositionFromCharIndex(12);
+				using (System.Drawing.Bitmap screen = new System.Drawing.Bitmap(box.Width, box.Height)) {
+					using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(screen))
+						g.CopyFromScreen(box.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, box.Size);
+					Assert.Equal(System.Drawing.Color.Red.ToArgb(), screen.GetPixel(and.X + 4, and.Y + box.Font.Height - 1).ToArgb());
+				}
+			}
+		}
+
+		// Issue 17: a label edit of the root feature that the features section refuses does not begin, so the tree
+		// still shows the features added afterwards.
+		[Fact]
+		public void FeaturesTree_AfterARefusedLabelEditOfTheRoot_ShowsNewFeatures() {
+			ProjectData pd = _NewProject();
+			FeaturesTreeView tree = new FeaturesTreeView { LabelEdit = true };
+			tree.Init(pd.Features);
+			tree.BeforeLabelEdit += (sender, e) => e.CancelEdit = e.Node.Parent == null; // as the features section does
+			using (Form form = _Show(tree)) {
+				tree.Nodes[0].BeginEdit();
+				FeatureEntity feature = new FeatureEntity(SerializationContext.Empty, pd, pd.Features);
+				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddFeatureCommand(feature, pd.Features, 0, null));
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Same(feature, tree.Nodes[0].Nodes.Cast<TreeNode>().Single().Tag);
 			}
 		}
 	}

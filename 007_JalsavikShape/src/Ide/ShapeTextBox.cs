@@ -107,7 +107,7 @@ namespace Jalsavik.Shape.Ide
                     Parent.Controls.Add(uxExtender);
                 uxExtender.AssignedRichTextBoxEx = this;
                 uxExtender.Anchor = (Anchor & AnchorStyles.Right) != 0 ? AnchorStyles.Top | AnchorStyles.Right : AnchorStyles.Top | AnchorStyles.Left;
-                uxExtender.Location = new Point(Right, Top);
+                uxExtender.Location = new Point(Right - uxExtender.Width, Top);
                 uxExtender.Image = _associatedLocBoxed.Status == ILocBoxedStatus.Localized
                     ? (Image)ShapeResources.FlagOrange16
                     : Jalsavik.Misc.ImageHelper.MakeDisable(ShapeResources.FlagOrange16);
@@ -136,13 +136,13 @@ namespace Jalsavik.Shape.Ide
         protected override void OnLocationChanged(EventArgs e)
         {
             base.OnLocationChanged(e);
-            if (uxExtender != null && uxExtender.Visible) uxExtender.Location = new Point(Right, Top);
+            if (uxExtender != null && uxExtender.Visible) uxExtender.Location = new Point(Right - uxExtender.Width, Top);
         }
 
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            if (uxExtender != null && uxExtender.Visible) uxExtender.Location = new Point(Right, Top);
+            if (uxExtender != null && uxExtender.Visible) uxExtender.Location = new Point(Right - uxExtender.Width, Top);
         }
 
         protected override void OnVisibleChanged(EventArgs e)

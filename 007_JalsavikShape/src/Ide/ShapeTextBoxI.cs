@@ -259,6 +259,7 @@ namespace Jalsavik.Shape.Ide
 			_RegexColorCheck();
 
 			// Condition error coloring
+			_errorStart = _errorStop = 0;
 			if (_mode == ShapeTextBoxMode.ConditionBuilder)
 			{
 				MSICondition.Condition condition = new MSICondition.Condition(oldText);
@@ -269,6 +270,8 @@ namespace Jalsavik.Shape.Ide
 					this.SelectionLength = Math.Max(condition.ErrorPosStop - condition.ErrorPosStart, 1);
 					this.SelectionUnderlineColor = UnderlineColor.Red;
 					this.SelectionUnderlineStyle = UnderlineStyle.SingleWave;
+					_errorStart = this.SelectionStart;
+					_errorStop = this.SelectionStart + this.SelectionLength;
 				}
 			}
 
@@ -281,6 +284,21 @@ namespace Jalsavik.Shape.Ide
 
 			_ignoreTextChanges = false;
 			_ignoreSelectionChanges = false;
+		}
+
+		/// <summary>The span underlined as the condition's error (none while both are equal).</summary>
+		int _errorStart, _errorStop;
+
+		protected override void WndProc(ref Message m)
+		{
+			base.WndProc(ref m);
+			// WM_PAINT: Mono draws no underline of a font, so the error's red line is drawn here
+			if (m.Msg == 0x000F && _errorStop > _errorStart && _errorStop <= this.TextLength && Type.GetType("Mono.Runtime") != null)
+				using (Graphics g = this.CreateGraphics())
+				{
+					Point start = this.GetPositionFromCharIndex(_errorStart), stop = this.GetPositionFromCharIndex(_errorStop);
+					g.DrawLine(Pens.Red, start.X, start.Y + this.Font.Height - 1, stop.X, stop.Y + this.Font.Height - 1);
+				}
 		}
 
 		#endregion Formatting
