@@ -225,6 +225,13 @@ namespace Jalsavik.Tests
 			Assert.Contains(@"Acme.Doc\shell\print\command", registry);
 		}
 
+		// Issue 17: a file type's icon reaches the package (the WiX stand-in writes the DefaultIcon row WiX makes of it).
+		[Fact]
+		public void ProgIdIcon_BecomesTheDefaultIconOfTheFileType()
+		{
+			Assert.Matches(@"Acme\.Doc\\DefaultIcon\t\t\[#[^\]]+\],0", _Export(_casesMsi.Value, "Registry"));
+		}
+
 		[Fact]
 		public void ExpandableRegistryValue_KeepsItsPrefix()
 		{

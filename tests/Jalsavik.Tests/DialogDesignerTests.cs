@@ -208,5 +208,36 @@ namespace Jalsavik.Tests
 			Assert.Contains("WelcomeDlg\tBitmap\tBitmap\t10\t10\t60\t40\t1\t\tbin_logo", CompilerTests._Export(msi, "Control"));
 			Directory.Delete(folder, true);
 		}
+
+		// Issue 17: items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
+		[Fact]
+		public void Designer_ComboBoxItemsTypedIntoTheGrid_AreTaken_AndUndone()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
+				UIControlEntity combo = designer.AddNewControl(UIControlTypesEnum.ComboBox, new Point(20, 30));
+				Application.RaiseIdle(EventArgs.Empty);
+				Application.DoEvents(); // the pages of the selected control are built after the event
+				DataGridView grid = (DataGridView)designer.Controls.Find("uxValues", true).Single(c => c.Parent is UIPropertyListSubsection);
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxGridValue"];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "a";
+				grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["uxGridText"];
+				Application.RaiseIdle(EventArgs.Empty); // the rows are built again: the edit goes on in the text cell
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = "Alpha";
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxGridValue"];
+				Application.RaiseIdle(EventArgs.Empty);
+				UIControlListData item = combo.ControlListData.Single();
+				Assert.Equal("a", item.Value.Value);
+				Assert.Equal("Alpha", item.Text.Value);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList(2);
+				Assert.Empty(combo.ControlListData);
+				designer.DeactivateSection();
+			}
+		}
 	}
 }
