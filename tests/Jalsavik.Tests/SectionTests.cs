@@ -395,5 +395,31 @@ namespace Jalsavik.Tests
 				Assert.Same(feature, tree.Nodes[0].Nodes.Cast<TreeNode>().Single().Tag);
 			}
 		}
+
+		// Issue 13: a dialog picked in a show entry's dialog list is taken under Mono too (it raises no RowValidated).
+		[Fact]
+		public void ShowEntry_DialogPickedInItsList_IsTaken() {
+			ProjectData pd = _NewProject();
+			System.Collections.Generic.List<UIDialogEntity> dialogs;
+			pd.ParentProjectManager.CommandController.AddCommandsToList(NewDialogPopup.CreateFromTemplate(pd, "WelcomeDlg", out dialogs));
+			pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
+			ShowSequenceEntity entry = new ShowSequenceEntity(SerializationContext.Empty, pd.Sequences);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, ShowSequenceEntity>(entry, pd.Sequences, "add", null));
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			ShowSequenceSubsection sub = new ShowSequenceSubsection(entry, context.NewSubContext(""));
+			using (Form form = _Show(sub)) {
+				sub.ActivateSection();
+				Application.DoEvents();
+				DataGridView grid = (DataGridView)sub.Controls.Find("uxDialogList", true)[0];
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+				grid.BeginEdit(true);
+				((ComboBox)grid.EditingControl).SelectedItem = "WelcomeDlg";
+				grid.EndEdit();
+				Application.RaiseIdle(EventArgs.Empty);
+				Assert.Same(dialogs[0], Assert.Single(entry.Dialogs.Value));
+				sub.DeactivateSection();
+			}
+		}
 	}
 }

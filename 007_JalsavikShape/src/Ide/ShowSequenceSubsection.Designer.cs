@@ -121,6 +121,12 @@ namespace Jalsavik.Shape.Ide
             this.uxDialogList.UserMovedRow += uxDialogList_UserMovedRow;
             this.uxDialogList.UserDeletedRow += uxDialogList_UserDeletedRow;
             this.uxDialogList.RowValidated += uxDialogList_RowValidated;
+            // Mono raises no RowValidated: there a row is taken when it is left and when the edit of one of its cells ends
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                this.uxDialogList.RowLeave += uxDialogList_RowValidated;
+                this.uxDialogList.CellEndEdit += uxDialogList_RowValidated;
+            }
             // 
             // uxGridDialogCol
             // 
