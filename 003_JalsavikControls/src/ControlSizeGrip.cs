@@ -267,7 +267,7 @@ namespace Jalsavik.Controls
 
         private void _Parent_Resize(object sender, EventArgs e)
         {
-            // A parent that sizes itself to its controls (SequencesSubSection) has no space to share.
+            // A parent that sizes itself to its controls has no space to share.
             if (_applying || !_IsRelative || DesignTime.InDesignTime || _parent.AutoSize)
                 return;
 

@@ -379,9 +379,7 @@ namespace Jalsavik.Update
 
         void _webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            // Progress events that arrive after AbortUpdate has reset to Idle, or (raised on the thread pool, as Mono
-            // does without a synchronization context) after the download completed, are ignored rather than treated
-            // as an error.
+            // Progress events after AbortUpdate or after the download completed (Mono raises them on the thread pool) are ignored.
             if(_status == StatusEnum._1_Idle || _status == StatusEnum._4_ReadyToInstall || _status == StatusEnum._5_Installing) return;
 
             if (_status != StatusEnum._3_Downloading) throw new ProgrammingException("must be in StatusEnum._3_Downloading to be called");

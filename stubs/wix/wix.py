@@ -350,11 +350,11 @@ def msi_rows(msi, table):
 def enc(v): return v.replace('\r', '\x11').replace('\n', '\x19').replace('\t', '\x15')
 
 
-def import_table(msi, tmp, table, rows, cols=None, fixes={}):
+def import_table(msi, tmp, table, rows, cols=None, fixes=None):
     names, types, keys = Tables.SCHEMA[table] if cols is None else cols
     old = [] if table in REPLACED else msi_rows(msi, table) or []
     for r in old:
-        if r[0] in fixes: r[fixes[r[0]][0]] = fixes[r[0]][1](r[fixes[r[0]][0]])
+        if fixes and r[0] in fixes: r[fixes[r[0]][0]] = fixes[r[0]][1](r[fixes[r[0]][0]])
     path = os.path.join(tmp, table[:8] + '.idt')
     with open(path, 'w', encoding='utf-8') as f:
         f.write('%s\n%s\n%s\t%s\n' % (names, types, table, keys))

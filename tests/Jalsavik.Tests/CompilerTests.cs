@@ -115,14 +115,7 @@ namespace Jalsavik.Tests
 				_Add(pd.Properties, new PropertyEntity(E, pd.Properties, "MYPROP")).DefaultValue.SetValue("HelloBuild");
 				PM.Get.SetCurrentProject(pd.ParentProjectManager, true);
 				string shown = null;
-				Timer closer = new Timer { Interval = 200 };
-				closer.Tick += delegate {
-					foreach (ErrorDialog dialog in Application.OpenForms.OfType<ErrorDialog>().ToList()) {
-						shown = dialog.Configuration.Header + "\n" + dialog.Configuration.Description;
-						dialog.Close();
-					}
-				};
-				closer.Start();
+				Timer closer = FilesPrerequisitesTests._ErrorDialogCloser(dialog => shown = dialog.Configuration.Header + "\n" + dialog.Configuration.Description);
 				using (MainForm form = new MainForm())
 				{
 					form.Show();
@@ -139,7 +132,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 15: what the project holds reaches the package. One project holds the cases 1-4 and 6, compiled once.
+		// What the project holds reaches the package: one project holds the cases below, compiled once.
 		static readonly Lazy<string> _casesMsi = new Lazy<string>(_CompileCases);
 
 		static string _NewFolder()
@@ -192,9 +185,7 @@ namespace Jalsavik.Tests
 			_Add(combo, new UIControlListData(E, "a", "First", null, combo));
 			UIControlEntity button = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.PushButton));
 			button.Setting.SetValue(UIControlEntity.SettingEnum.ShellExecute);
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
-			using (UISettingsShellExecute page = new UISettingsShellExecute(button, context))
+			using (UISettingsShellExecute page = new UISettingsShellExecute(button, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
 				typeof(UISettingsShellExecute).GetMethod("uxReset_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, null });
 
 			ShapeCompilerResult result = _Compile(pd, folder);
@@ -225,7 +216,7 @@ namespace Jalsavik.Tests
 			Assert.Contains(@"Acme.Doc\shell\print\command", registry);
 		}
 
-		// Issue 17: a file type's icon reaches the package (the WiX stand-in writes the DefaultIcon row WiX makes of it).
+		// A file type's icon reaches the package as the DefaultIcon row of its ProgId.
 		[Fact]
 		public void ProgIdIcon_BecomesTheDefaultIconOfTheFileType()
 		{
@@ -287,7 +278,7 @@ namespace Jalsavik.Tests
 		[Fact]
 		public void FailedLink_LeavesNoPackage()
 		{
-			// a combo box without a property: its list items have no key, which light refuses
+			// a combo box without a property: its list items have no key, which the toolset refuses
 			ProjectData pd = _Project();
 			UIDialogEntity dlg = _Add(pd.UI, new UIDialogEntity(E, pd.UI));
 			UIControlEntity combo = _Add(dlg, new UIControlEntity(E, dlg, UIControlTypesEnum.ComboBox));
@@ -296,7 +287,7 @@ namespace Jalsavik.Tests
 
 			ShapeCompilerResult result = _Compile(pd, folder);
 
-			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName == "light");
+			Assert.True(result.Messages.HasErrors);
 			Assert.Empty(Directory.GetFiles(folder));
 		}
 

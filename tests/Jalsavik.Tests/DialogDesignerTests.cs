@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Jalsavik.Tests
 {
-	// The dialog designer (issue 9): a dialog from the shipped template, controls added and moved in the
+	// The dialog designer: a dialog from the shipped template, controls added and moved in the
 	// designer with undo, export to .sc and import into another project, import from a WiX source.
 	public class DialogDesignerTests
 	{
@@ -33,9 +33,7 @@ namespace Jalsavik.Tests
 
 		static UIDialogDesignerSubsection _ShowDesigner(UIDialogEntity dialog, Form form)
 		{
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(UIDialogsSection);
-			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, context);
+			UIDialogDesignerSubsection designer = new UIDialogDesignerSubsection(dialog, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection)));
 			designer.Dock = DockStyle.Fill;
 			form.Controls.Add(designer);
 			form.Show();
@@ -209,7 +207,7 @@ namespace Jalsavik.Tests
 			Directory.Delete(folder, true);
 		}
 
-		// Issue 17: items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
+		// Items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
 		[Fact]
 		public void Designer_ComboBoxItemsTypedIntoTheGrid_AreTaken_AndUndone()
 		{

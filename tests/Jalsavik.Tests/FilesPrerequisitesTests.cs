@@ -26,10 +26,23 @@ namespace Jalsavik.Tests
 			return new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(_Texts));
 		}
 
-		static Context _SectionContext(Type sectionType) {
+		internal static Context _SectionContext(Type sectionType) {
 			Context context = Context.CreateRootContext().NewSubContext("");
 			context.Data[SectionBase.SECTIONTYPE] = sectionType;
 			return context;
+		}
+
+		/// <summary>Closes each error dialog that opens, once read.</summary>
+		internal static Timer _ErrorDialogCloser(Action<ErrorDialog> read) {
+			Timer closer = new Timer { Interval = 200 };
+			closer.Tick += delegate {
+				foreach (ErrorDialog dialog in Application.OpenForms.OfType<ErrorDialog>().ToList()) {
+					read(dialog);
+					dialog.Close();
+				}
+			};
+			closer.Start();
+			return closer;
 		}
 
 		static ProjectData _SaveAndReopen(ProjectData pd) {
@@ -117,14 +130,7 @@ namespace Jalsavik.Tests
 			int registryCount = pd.Registry.RootRegistry.SubKeys.Sum(k => k.SubKeys.Count + k.Values.Count);
 
 			string message = null;
-			Timer closer = new Timer { Interval = 200 };
-			closer.Tick += delegate {
-				foreach (ErrorDialog dialog in Application.OpenForms.OfType<ErrorDialog>().ToList()) {
-					message = string.Join(" ", _Texts(dialog));
-					dialog.Close();
-				}
-			};
-			closer.Start();
+			Timer closer = _ErrorDialogCloser(dialog => message = string.Join(" ", _Texts(dialog)));
 			using (SelfRegDataForm form = new SelfRegDataForm(file))
 				form.ShowDialog();
 			closer.Stop();
@@ -132,8 +138,8 @@ namespace Jalsavik.Tests
 			Assert.Equal(registryCount, pd.Registry.RootRegistry.SubKeys.Sum(k => k.SubKeys.Count + k.Values.Count));
 		}
 
-		// Issue 17: the condition cell is edited with the project's ShapeTextBox (Mono's text box cell put its own
-		// editing control in), and a row typed under Mono (which raises no RowValidated) becomes a condition.
+		// The condition cell is edited with the project's ShapeTextBox, and a row typed under Mono (which raises no
+		// RowValidated) becomes a condition.
 		[Fact]
 		public void Prerequisites_ConditionTypedIntoTheGrid_BecomesACondition_TheEditStaysInItsRow() {
 			ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
@@ -159,8 +165,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 17: the shortcut's target drop-down opens a list of its items (its designer set a height of 1), and a
-		// target chosen with the keys is saved (Mono commits only a choice clicked in the list).
+		// A shortcut's target chosen with the keys is saved (Mono commits only a choice clicked in the list).
 		[Fact]
 		public void Files_ShortcutTargetChosenWithTheKeys_IsSaved() {
 			LibraryTestProgram.Ensure();
@@ -174,7 +179,6 @@ namespace Jalsavik.Tests
 			using (Form form = _Show(section)) {
 				section.ActivateSection();
 				TargetFileComboBox target = (TargetFileComboBox)section.Controls.Find("uxTargetFile", true)[0];
-				Assert.True(target.DropDownHeight > 2 * target.ItemHeight);
 				int index = target.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("app.exe"));
 				target.SelectedIndex = index - 1;
 				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

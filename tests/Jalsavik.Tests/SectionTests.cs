@@ -35,9 +35,7 @@ namespace Jalsavik.Tests
 		/// <summary>Adds the environment variable to the project and makes its section with a context naming the section type, as the main window does.</summary>
 		static EnvironmentsSection _NewEnvironmentsSection(ProjectData pd, EnvironmentEntity env) {
 			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(env, pd.Environments, "add", null));
-			Context sectionContext = Context.CreateRootContext().NewSubContext("");
-			sectionContext.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
-			return new EnvironmentsSection(pd.Environments, sectionContext);
+			return new EnvironmentsSection(pd.Environments, FilesPrerequisitesTests._SectionContext(typeof(EnvironmentsSection)));
 		}
 
 		[Fact]
@@ -70,9 +68,7 @@ namespace Jalsavik.Tests
 				other.EnvironmentVariable.SetValue("OTHER");
 				pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<EnvironmentsEntity, EnvironmentEntity>(other, pd.Environments, "add", null));
 				Application.RaiseIdle(EventArgs.Empty);
-				Context chain = Context.CreateRootContext().NewSubContext("");
-				chain.Data[SectionBase.SECTIONTYPE] = typeof(EnvironmentsSection);
-				chain = chain.NewSubContext("");
+				Context chain = FilesPrerequisitesTests._SectionContext(typeof(EnvironmentsSection)).NewSubContext("");
 				chain.Data[SectionBase.SUBENTITY] = other;
 				Type shown = null;
 				Assert.True(SectionBase.NavigateChain(chain, t => { shown = t; return section; }));
@@ -185,9 +181,7 @@ namespace Jalsavik.Tests
 		}
 
 		static CustomActionsSection _CustomActionsSection(ProjectData pd) {
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(CustomActionsSection);
-			return new CustomActionsSection(pd.CustomActions, context);
+			return new CustomActionsSection(pd.CustomActions, FilesPrerequisitesTests._SectionContext(typeof(CustomActionsSection)));
 		}
 
 		[Fact]
@@ -197,8 +191,7 @@ namespace Jalsavik.Tests
 			System.Collections.Generic.List<SectionEntry> sections = new System.Collections.Generic.List<SectionEntry>();
 			MainSections.Register(sections);
 			SectionEntry entry = sections.Single(s => s.SectionType == typeof(SequencesSection));
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			Context context = FilesPrerequisitesTests._SectionContext(typeof(SequencesSection));
 			SectionBase section = entry.Create(pd, context);
 			((SequencesSection)section).Load();
 			ListViewItem item = ((ListView)section.Controls.Find("uxSubEntityList", true)[0]).Items.Cast<ListViewItem>().Single();
@@ -253,9 +246,7 @@ namespace Jalsavik.Tests
 			CustomActionsSection section = _CustomActionsSection(pd);
 			using (Form form = _Show(section)) {
 				section.ActivateSection();
-				Context chain = Context.CreateRootContext().NewSubContext("");
-				chain.Data[SectionBase.SECTIONTYPE] = typeof(CustomActionsSection);
-				chain = chain.NewSubContext("");
+				Context chain = FilesPrerequisitesTests._SectionContext(typeof(CustomActionsSection)).NewSubContext("");
 				chain.Data[SectionBase.SUBENTITY] = entries[1].CustomAction.Value;
 				Assert.True(SectionBase.NavigateChain(chain, t => section));
 
@@ -336,8 +327,8 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 17: with several languages, a localized box that fills its parent's width shows its language button
-		// inside the parent (it was put beyond the box's right edge), and the button opens the values per language.
+		// With several languages, a localized box that fills its parent's width shows its language button inside the
+		// parent, and the button opens the values per language.
 		[Fact]
 		public void ShapeTextBox_LanguageButtonOfAFullWidthBox_IsShown_OpensTheValuesPerLanguage() {
 			ProjectData pd = _NewProject();
@@ -362,7 +353,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 17: Mono draws no underline of a font, so the error of a condition is underlined in red by the box.
+		// Mono draws no underline of a font, so the error of a condition is underlined in red by the box.
 		[Fact]
 		public void ConditionBuilder_ErrorUnderlineIsSeenOnTheScreen() {
 			ShapeTextBox box = _ConditionBox();
@@ -379,7 +370,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 17: a label edit of the root feature that the features section refuses does not begin, so the tree
+		// A label edit of the root feature that the features section refuses does not begin, so the tree
 		// still shows the features added afterwards.
 		[Fact]
 		public void FeaturesTree_AfterARefusedLabelEditOfTheRoot_ShowsNewFeatures() {
@@ -396,7 +387,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Issue 13: a dialog picked in a show entry's dialog list is taken under Mono too (it raises no RowValidated).
+		// A dialog picked in a show entry's dialog list is taken under Mono too (it raises no RowValidated).
 		[Fact]
 		public void ShowEntry_DialogPickedInItsList_IsTaken() {
 			ProjectData pd = _NewProject();
@@ -405,8 +396,7 @@ namespace Jalsavik.Tests
 			pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
 			ShowSequenceEntity entry = new ShowSequenceEntity(SerializationContext.Empty, pd.Sequences);
 			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, ShowSequenceEntity>(entry, pd.Sequences, "add", null));
-			Context context = Context.CreateRootContext().NewSubContext("");
-			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			Context context = FilesPrerequisitesTests._SectionContext(typeof(SequencesSection));
 			ShowSequenceSubsection sub = new ShowSequenceSubsection(entry, context.NewSubContext(""));
 			using (Form form = _Show(sub)) {
 				sub.ActivateSection();

@@ -689,7 +689,6 @@ namespace Jalsavik.Shape.Compiler
 				wc.AWidth = control.Size.Width;
 				wc.AHeight = control.Size.Height;
 				_Set(_ControlText(control), v => wc.AText = v);
-				_Set(_ControlImage(control), v => wc.AText = v);
 				if (!control.Visible)
 					wc.AHidden = true;
 				string property = control.Property.Value != null ? control.Property.Value.MSIPropertyName.Value : null;
@@ -728,10 +727,13 @@ namespace Jalsavik.Shape.Compiler
 			if (control.Setting.Value == UIControlEntity.SettingEnum.GlobalText && control.Text != null
 				&& _pd.Language.UiText.TryGetValue(control.Text, out globalText))
 				return _L(globalText);
-			RTFResourceEntity rtf = control.Setting.Value == UIControlEntity.SettingEnum.RTF ? _pd.Resources.GetSubEntityById(control.Text) as RTFResourceEntity : null;
-			if (rtf != null)
-				using (StreamReader reader = new StreamReader(rtf.GetResourceData()))
+			ResourceEntityBase resource = _pd.Resources.GetSubEntityById(control.Text);
+			if (resource is RTFResourceEntity && control.Setting.Value == UIControlEntity.SettingEnum.RTF)
+				using (StreamReader reader = new StreamReader(resource.GetResourceData()))
 					return reader.ReadToEnd();
+			// Image and GlobalImage name a project image (the project holds one image list, its resources, for both): its Binary
+			if (resource is ImageResourceEntity && (control.Setting.Value == UIControlEntity.SettingEnum.Image || control.Setting.Value == UIControlEntity.SettingEnum.GlobalImage))
+				return _Binary(resource);
 			return control.Text;
 		}
 
@@ -876,20 +878,6 @@ namespace Jalsavik.Shape.Compiler
 			if (string.IsNullOrEmpty(path) || Path.IsPathRooted(path) || _pd.ParentProjectManager.ProjectFilename == null)
 				return path ?? "";
 			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(_pd.ParentProjectManager.ProjectFilename), path));
-		}
-
-		/// <summary>
-		/// The Binary of the project image a control's Image or GlobalImage setting names in its text (the project
-		/// holds one image list, its resources, for both); null for another setting or an unknown name.
-		/// </summary>
-		private string _ControlImage(UIControlEntity control)
-		{
-			if (control.Setting.Value != UIControlEntity.SettingEnum.Image && control.Setting.Value != UIControlEntity.SettingEnum.GlobalImage)
-				return null;
-			foreach (EntityBase e in _pd.Resources.SubEntitiesAsBase)
-				if (e is ImageResourceEntity && e.ElementName == control.Text)
-					return _Binary((ResourceEntityBase)e);
-			return null;
 		}
 
 		private string _Binary(ResourceEntityBase resource)

@@ -127,7 +127,7 @@ namespace Jalsavik.Shape.Ide
             Load();
                         
             base.ActivateSection();
-            if (_IsTopLevel) CommandController.PerformAction += _KeepSectionOfBareContext;
+            if (_IsTopLevel) CommandController.PerformAction += new CommandController.PerformActionHandler(_KeepSectionOfBareContext);
 
             //subscribe to language switch and entity change
             _editingEntity.ProjectData.Language.CurrentLanguage.HasChanged += new Boxed<string>.HasChangedHandler(CurrentLanguage_HasChanged);
@@ -165,7 +165,7 @@ namespace Jalsavik.Shape.Ide
             _editingEntity.HasChanged -= new EntityBase.HasChangedHandler(OnEntityDataHasChanged);
 
             Save();
-            if (_IsTopLevel) CommandController.PerformAction -= _KeepSectionOfBareContext;
+            if (_IsTopLevel) CommandController.PerformAction -= new CommandController.PerformActionHandler(_KeepSectionOfBareContext);
             
             base.DeactivateSection();
         }

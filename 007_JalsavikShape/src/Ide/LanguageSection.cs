@@ -128,7 +128,7 @@ namespace Jalsavik.Shape.Ide
 			uxAllLngs.Items.Clear();
 			uxAllLngs.Items.AddRange(itemlist.ToArray());
 			uxAllLngs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
-			// Mono keeps the "fit the content" mark (-1) as the width, and its list then lays the next column of languages over the first
+			// Mono keeps -1 ("fit the content") as the width: the column gets its first item's width
 			if (uxAllLngs.Columns[0].Width < 0 && itemlist.Count > 0)
 				uxAllLngs.Columns[0].Width = itemlist[0].Bounds.Width;
 		}

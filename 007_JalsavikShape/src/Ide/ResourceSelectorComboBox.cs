@@ -65,7 +65,7 @@ namespace Jalsavik.Shape.Ide
 
         public void Init(Type resourceType, ProjectData projectData)
         {
-            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
+            DropDownHeight = TargetFolderComboBox.ListHeight;
             _resourceType = resourceType;
             _projectData = projectData;
             _Fill();

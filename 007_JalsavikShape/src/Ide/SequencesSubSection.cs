@@ -68,12 +68,12 @@ namespace Jalsavik.Shape.Ide
         {
             base.ActivateSection();
             // the entries are named after their actions: a renamed action renames them
-            _editingEntity.ProjectData.CustomActions.HasChanged += _CustomActions_HasChanged;
+            _editingEntity.ProjectData.CustomActions.HasChanged += new EntityBase.HasChangedHandler(_CustomActions_HasChanged);
         }
 
         public override void DeactivateSection()
         {
-            _editingEntity.ProjectData.CustomActions.HasChanged -= _CustomActions_HasChanged;
+            _editingEntity.ProjectData.CustomActions.HasChanged -= new EntityBase.HasChangedHandler(_CustomActions_HasChanged);
             base.DeactivateSection();
         }
 

@@ -24,7 +24,6 @@ namespace Jalsavik.Shape.Ide
 
         public void Init(EntitySectionBase owner)
         {
-            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
             _owner = owner;
             _Fill();
         }

@@ -21,6 +21,9 @@ namespace Jalsavik.Shape.Ide
             public override string ToString() { return Text; }
         }
 
+        /// <summary>Height of the native list that these boxes open (the designers' 1 was meant for a popup of the box's own).</summary>
+        internal const int ListHeight = 106;
+
         private EntitySectionBase _owner;
         private bool _allowNone;
         private FolderEntityBase _selectedFolder;
@@ -33,7 +36,6 @@ namespace Jalsavik.Shape.Ide
         /// <summary>The folders come from the owner's project; allowNone adds an empty entry.</summary>
         public void Init(EntitySectionBase owner, bool allowNone)
         {
-            DropDownHeight = 106; // the designers' 1 was meant for a popup of the box's own, but the native list opens: it gets the default height
             _owner = owner;
             _allowNone = allowNone;
             _Fill();
@@ -85,6 +87,7 @@ namespace Jalsavik.Shape.Ide
 
         internal static void _Show(ComboBox box, List<Entry> entries, EntityBase selected)
         {
+            box.DropDownHeight = ListHeight;
             box.BeginUpdate();
             box.Items.Clear();
             box.Items.AddRange(entries.ToArray());

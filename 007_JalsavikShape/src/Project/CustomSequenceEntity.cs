@@ -30,7 +30,7 @@ namespace Jalsavik.Shape.Project {
 		}
 
 		public override Jalsavik.Project.CommandBase CreateCommand_ChangeReference(EntityBase referencedEntity, EntityBase newReference) {
-			// an entry without its action is removed (CreateCommand_RemoveThisEntity), not left pointing at null
+			// an entry whose action is removed goes with it (CreateCommand_RemoveThisEntity)
 			if (referencedEntity == _customAction.Value)
 				return newReference == null ? null : new ChangeBoxedValueCommand<CustomActionBaseEntity>(_customAction, newReference as CustomActionBaseEntity, "change sequence action ref");
 			return base.CreateCommand_ChangeReference(referencedEntity, newReference);
