@@ -17,7 +17,7 @@ namespace Jalsavik.Shape.Ide
         private ToolStripButton uxRemTS;
 
         public ResourcesSection(ResourcesEntity resources, Context context)
-            : base(resources, "", _entityToSectionMap, context)
+            : base(resources, "/reference/advanced/images", _entityToSectionMap, context)
         {
             uxToolbar = new ToolStripEx() { Name = "uxToolbar", ImageScalingSize = new Size(24, 24) };
             uxAddTS = new ToolStripButton("Add image", Properties.Resources.Add24, new EventHandler(uxAddTS_Click)) { Name = "uxAddTS" };
