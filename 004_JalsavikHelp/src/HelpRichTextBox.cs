@@ -121,6 +121,8 @@ namespace Jalsavik.Help
                         _Add(c.Text, Color.Black, _textFont, false);
                         break;
                     case ContentText.StyleEnum.Bold:
+                        // Mono draws a bold run over the text after it: there bold text takes the regular font
+                        if (Type.GetType("Mono.Runtime") != null) goto case ContentText.StyleEnum.Normal;
                         _Add(c.Text, Color.Black, _textBoldFont, false);
                         break;
                     case ContentText.StyleEnum.Italic:

@@ -23,7 +23,7 @@ namespace Jalsavik.Tests
 			File.WriteAllText(file, @"<folder name='Test Help' id='root'>
   <folder name='Start' id='start'>
     <document name='Welcome' id='welcome' controls='uxMain'>
-      Intro <b>bold</b><br/>
+      <b>Intro</b> and <b>bold</b> words<br/>
       <block id='b1' type='Warning' controls='uxPanel'>Careful <block id='sub' inline='yes'>inner</block></block>
       <list id='l'><block>one</block><block>two</block></list>
       <image ref='pic.png'/>
@@ -58,6 +58,16 @@ namespace Jalsavik.Tests
 			using (HelpRichTextBox box = new HelpRichTextBox()) {
 				box.Render(doc);
 				Assert.Contains("two", box.Text);
+			}
+		}
+
+		[Fact]
+		public void HelpRichTextBox_KeepsTheWordsAfterABoldRunInTheRegularFont() {
+			HelpDocument doc = _LoadHelp().GetDocument("/start/welcome");
+			using (HelpRichTextBox box = new HelpRichTextBox()) {
+				box.Render(doc);
+				box.Select(box.Text.IndexOf("and"), 3);
+				Assert.False(box.SelectionFont.Bold);
 			}
 		}
 

@@ -147,6 +147,19 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void ConditionBuilder_PlacesEachCharacterBehindTheOneBefore() {
+			ShapeTextBox box = _ConditionBox();
+			using (Form form = _Show(box)) {
+				box.Text = "VersionNT >= 603 OR VersionNT64";
+				for (int i = 1; i < box.TextLength; i++) {
+					Assert.True(box.GetPositionFromCharIndex(i).X > box.GetPositionFromCharIndex(i - 1).X, box.Text.Substring(0, i + 1));
+				}
+				box.Select(17, 2);
+				Assert.Equal(System.Drawing.Color.Blue, box.SelectionColor);
+			}
+		}
+
+		[Fact]
 		public void LanguageComboBox_PopupShowsEveryRow_FreesTheMouse_PickedRowSetsTheLanguage() {
 			LibraryTestProgram.Ensure();
 			Jalsavik.Controls.LanguageComboBox combo = new Jalsavik.Controls.LanguageComboBox();

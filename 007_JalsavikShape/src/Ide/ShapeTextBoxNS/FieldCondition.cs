@@ -27,7 +27,8 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
             if (_element is ConditionElementOperator)
             {
                 shapeTextBox.SelectionColor = Color.Blue;
-                shapeTextBox.SelectionFont = shapeTextBox.BoldFont;
+                // Mono draws a bold run over the text after it: there operators keep the regular font
+                if (System.Type.GetType("Mono.Runtime") == null) shapeTextBox.SelectionFont = shapeTextBox.BoldFont;
             }
             else if (_element is ConditionElementSymbol)
                 shapeTextBox.SelectionColor = ((ConditionElementSymbol)_element).Type == SymbolType.Property ? Color.DarkGreen : Color.DarkCyan;
