@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using Jalsavik.Feedback;
 using Jalsavik.Help;
 using Jalsavik.Shape;
+using Jalsavik.Shape.Ide;
 using Jalsavik.Shape.Project;
 using Jalsavik.Update;
 using Xunit;
@@ -82,6 +83,22 @@ namespace Jalsavik.Tests
 			string file = Path.Combine(_NewTempFolder(), "broken" + GlobalConsts.ProjectFileExtension);
 			File.WriteAllText(file, "this is not a project");
 			Assert.ThrowsAny<Exception>(() => ProjectManager.Load(file, false));
+		}
+
+		[Fact]
+		public void MainWindowTitle_MarksAChangeAfterASave() {
+			using (new RegistryResourcesFileTypesTests.AsShapeProgram()) {
+				ProjectManager project = ProjectManager.NewBlank();
+				PM.Get.SetCurrentProject(project, true);
+				using (MainForm form = new MainForm()) {
+					project.CommandController.ExecuteCommand(new ChangeBoxedValueCommand<string>(project.CurrentVersion.BuildSettings.FilenamePrefix, "A", "first"));
+					project.Save(Path.Combine(_NewTempFolder(), "p" + GlobalConsts.ProjectFileExtension));
+					form.UpdateTitle(); // as the save menu does
+					Assert.DoesNotContain("*", form.Text);
+					project.CommandController.ExecuteCommand(new ChangeBoxedValueCommand<string>(project.CurrentVersion.BuildSettings.FilenamePrefix, "B", "second"));
+					Assert.Contains("*", form.Text);
+				}
+			}
 		}
 
 		[Fact]

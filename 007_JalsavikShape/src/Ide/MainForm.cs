@@ -82,12 +82,14 @@ namespace Jalsavik.Shape.Ide
             if (_commandController != null)
             {
                 _commandController.CanUndoRedoHasChanged -= new CommandController.CanUndoRedoHasChangedHandler(_commandController_CanUndoRedoHasChanged);
+                _commandController.PerformAction -= new CommandController.PerformActionHandler(_commandController_PerformAction);
             }
             ProjectManager project = PM.Get.CurrentProject;
             _commandController = project != null ? project.CommandController : null;
             if (_commandController != null)
             {
                 _commandController.CanUndoRedoHasChanged += new CommandController.CanUndoRedoHasChangedHandler(_commandController_CanUndoRedoHasChanged);
+                _commandController.PerformAction += new CommandController.PerformActionHandler(_commandController_PerformAction);
             }
 
             uxNavigation.Items.Clear();
@@ -237,6 +239,12 @@ namespace Jalsavik.Shape.Ide
             uxUndo.Enabled = uxTbUndo.Enabled = canUndo;
             uxRedo.Enabled = uxTbRedo.Enabled = canRedo;
             UpdateTitle();
+        }
+
+        /// <summary>After each command, undo or redo the title shows whether the project has unsaved changes.</summary>
+        private void _commandController_PerformAction(object sender, bool majorAction, CommandController.ActionType type, object details)
+        {
+            if (type == CommandController.ActionType.AfterAction) UpdateTitle();
         }
 
         #endregion
