@@ -147,6 +147,31 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void ConditionBuilder_HelperPopupCloses_WhenTheBoxLosesTheFocusOrIsDisposed() {
+			ShapeTextBox box = _ConditionBox();
+			TextBox other = new TextBox { Dock = DockStyle.Bottom };
+			IFieldSelector selector = box.ShapeTextBoxManager.FieldManagerCondition.FieldSelector;
+			using (Form form = _Show(box)) {
+				form.Controls.Add(other);
+				form.Activate();
+				box.Focus();
+				box.Text = "NOT ";
+				box.SelectionStart = 4;
+				Application.DoEvents();
+				Assert.True(selector.IsSelectorVisible);
+				other.Focus();
+				Application.DoEvents();
+				Assert.False(selector.IsSelectorVisible);
+				box.Focus();
+				box.SelectionStart = 0;
+				Application.DoEvents();
+				Assert.True(selector.IsSelectorVisible);
+				box.Dispose();
+				Assert.False(selector.IsSelectorVisible);
+			}
+		}
+
+		[Fact]
 		public void LanguageComboBox_PopupShowsEveryRow_FreesTheMouse_PickedRowSetsTheLanguage() {
 			LibraryTestProgram.Ensure();
 			Jalsavik.Controls.LanguageComboBox combo = new Jalsavik.Controls.LanguageComboBox();

@@ -53,6 +53,9 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
                 if (_assignedShapeTextBox != null)
                     RemoveSelector(_assignedShapeTextBox);
                 _assignedShapeTextBox = shapeTextBox;
+                shapeTextBox.LostFocus += _assignedShapeTextBox_Left;
+                shapeTextBox.VisibleChanged += _assignedShapeTextBox_Left;
+                shapeTextBox.Disposed += _assignedShapeTextBox_Left;
                 _OnSubscribeEvents();
             }
             _assignedField = field;
@@ -85,10 +88,21 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
             if (shapeTextBox == null || !ReferenceEquals(shapeTextBox, _assignedShapeTextBox))
                 return;
             _OnUnsubscribeEvents();
+            shapeTextBox.LostFocus -= _assignedShapeTextBox_Left;
+            shapeTextBox.VisibleChanged -= _assignedShapeTextBox_Left;
+            shapeTextBox.Disposed -= _assignedShapeTextBox_Left;
             Hide();
             _assignedShapeTextBox = null;
             _assignedField = null;
             shapeTextBox._OnFieldSelectorAfterRemoved(this);
+        }
+
+        /// <summary>Closes the popup when neither the box nor the popup holds the focus, or the box is hidden or disposed.</summary>
+        private void _assignedShapeTextBox_Left(object sender, EventArgs e)
+        {
+            ShapeTextBox shapeTextBox = (ShapeTextBox)sender;
+            if (!(shapeTextBox.Focused || ContainsFocus) || !shapeTextBox.Visible)
+                RemoveSelector(shapeTextBox);
         }
 
         /// <summary>Attach to the assigned box's events.</summary>
