@@ -446,5 +446,34 @@ namespace Jalsavik.Tests
 				sub.DeactivateSection();
 			}
 		}
+
+		[Fact]
+		public void ShowEntry_OneDialogPicked_IsOneUndoStep() {
+			ProjectData pd = _NewProject();
+			System.Collections.Generic.List<UIDialogEntity> dialogs;
+			pd.ParentProjectManager.CommandController.AddCommandsToList(NewDialogPopup.CreateFromTemplate(pd, "WelcomeDlg", out dialogs));
+			pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
+			ShowSequenceEntity entry = new ShowSequenceEntity(SerializationContext.Empty, pd.Sequences);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, ShowSequenceEntity>(entry, pd.Sequences, "add", null));
+			int steps = pd.ParentProjectManager.CommandController.GetUndoCommandDescriptions().Count;
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			ShowSequenceSubsection sub = new ShowSequenceSubsection(entry, context.NewSubContext(""));
+			using (Form form = _Show(sub)) {
+				sub.ActivateSection();
+				Application.DoEvents();
+				DataGridView grid = (DataGridView)sub.Controls.Find("uxDialogList", true)[0];
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+				grid.BeginEdit(true);
+				((ComboBox)grid.EditingControl).SelectedItem = "WelcomeDlg";
+				grid.EndEdit();
+				Application.RaiseIdle(EventArgs.Empty);
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0]; // the picked row is left
+				grid.CurrentCell = grid.Rows[0].Cells[0];
+				Application.RaiseIdle(EventArgs.Empty);
+				sub.DeactivateSection();
+				Assert.Equal(steps + 1, pd.ParentProjectManager.CommandController.GetUndoCommandDescriptions().Count);
+			}
+		}
 	}
 }

@@ -160,7 +160,7 @@ namespace Jalsavik.Shape.Ide
             _currentMode = Mode.SavingData;
 
             // Only tagged rows count. Their grid order becomes the saved dialog order, and the
-            // whole list is replaced as one undoable command.
+            // whole list is replaced as one undoable command, only when its dialogs or their order differ.
             List<UIDialogEntity> diags = new List<UIDialogEntity>();
             foreach (DataGridViewRow dgvr in uxDialogList.Rows)
                 {
@@ -168,7 +168,8 @@ namespace Jalsavik.Shape.Ide
                     diags.Add((UIDialogEntity)dgvr.Tag);
             }
 
-            ChangeBoxedHelper.ChangeBoxed("Commands.Sequences.Modify.Dialog", _entity.Dialogs, diags, uxDialogList.Name);
+            if (!System.Linq.Enumerable.SequenceEqual(diags, _entity.Dialogs.Value))
+                ChangeBoxedHelper.ChangeBoxed("Commands.Sequences.Modify.Dialog", _entity.Dialogs, diags, uxDialogList.Name);
 
             _currentMode = Mode.Unspecified;
         }
