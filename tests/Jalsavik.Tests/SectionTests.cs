@@ -475,5 +475,27 @@ namespace Jalsavik.Tests
 				Assert.Equal(steps + 1, pd.ParentProjectManager.CommandController.GetUndoCommandDescriptions().Count);
 			}
 		}
+
+		[Fact]
+		public void NewCustomEntry_TakesTheActionOfThePreviouslyShownEntry_PickedFirstTime() {
+			ProjectData pd = _NewProject();
+			CustomSequenceEntity shown = _Schedule(pd, "CheckOS")[0];
+			CustomSequenceEntity entry = new CustomSequenceEntity(SerializationContext.Empty, pd.Sequences);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, CustomSequenceEntity>(entry, pd.Sequences, "add", null));
+			Application.RaiseIdle(EventArgs.Empty);
+			Context context = Context.CreateRootContext().NewSubContext("");
+			context.Data[SectionBase.SECTIONTYPE] = typeof(SequencesSection);
+			CustomSequenceSubsection sub = new CustomSequenceSubsection(shown, context.NewSubContext(""));
+			using (Form form = _Show(sub)) {
+				sub.ActivateSection();
+				// the next entry of the same kind is shown in the same sub-section, as the sequences section does
+				sub.DeactivateSection();
+				sub.ChangeEntity(entry);
+				sub.ActivateSection();
+				_Pick(sub, "uxAction", "CheckOS");
+				sub.DeactivateSection();
+				Assert.Same(shown.CustomAction.Value, entry.CustomAction.Value);
+			}
+		}
 	}
 }

@@ -144,6 +144,8 @@ namespace Jalsavik.Controls
             }
 
 			//Not Found
+			if (_selectedItem != null)
+				_selectedItem.Selected = false;
 			_selectedItem = null;
 			// When no tag matches, both the selection and the displayed text are cleared.
 			// LanguageComboBox.SelectedLanguage relies on this.
