@@ -156,6 +156,31 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void ConditionBuilder_HelperPopupCloses_WhenTheBoxLosesTheFocusOrIsDisposed() {
+			ShapeTextBox box = _ConditionBox();
+			TextBox other = new TextBox { Dock = DockStyle.Bottom };
+			IFieldSelector selector = box.ShapeTextBoxManager.FieldManagerCondition.FieldSelector;
+			using (Form form = _Show(box)) {
+				form.Controls.Add(other);
+				form.Activate();
+				box.Focus();
+				box.Text = "NOT ";
+				box.SelectionStart = 4;
+				Application.DoEvents();
+				Assert.True(selector.IsSelectorVisible);
+				other.Focus();
+				Application.DoEvents();
+				Assert.False(selector.IsSelectorVisible);
+				box.Focus();
+				box.SelectionStart = 0;
+				Application.DoEvents();
+				Assert.True(selector.IsSelectorVisible);
+				box.Dispose();
+				Assert.False(selector.IsSelectorVisible);
+			}
+		}
+
+		[Fact]
 		public void LanguageComboBox_PopupShowsEveryRow_FreesTheMouse_PickedRowSetsTheLanguage() {
 			LibraryTestProgram.Ensure();
 			Jalsavik.Controls.LanguageComboBox combo = new Jalsavik.Controls.LanguageComboBox();
@@ -400,15 +425,16 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// A dialog picked in a show entry's dialog list is taken under Mono too (it raises no RowValidated).
+		// A dialog picked in a show entry's dialog list is taken under Mono too (it raises no RowValidated), as one undo step.
 		[Fact]
-		public void ShowEntry_DialogPickedInItsList_IsTaken() {
+		public void ShowEntry_DialogPickedInItsList_IsTaken_AsOneUndoStep() {
 			ProjectData pd = _NewProject();
 			System.Collections.Generic.List<UIDialogEntity> dialogs;
 			pd.ParentProjectManager.CommandController.AddCommandsToList(NewDialogPopup.CreateFromTemplate(pd, "WelcomeDlg", out dialogs));
 			pd.ParentProjectManager.CommandController.ExecuteCommandList("add");
 			ShowSequenceEntity entry = new ShowSequenceEntity(SerializationContext.Empty, pd.Sequences);
 			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, ShowSequenceEntity>(entry, pd.Sequences, "add", null));
+			int steps = pd.ParentProjectManager.CommandController.GetUndoCommandDescriptions().Count;
 			Context context = FilesPrerequisitesTests._SectionContext(typeof(SequencesSection));
 			ShowSequenceSubsection sub = new ShowSequenceSubsection(entry, context.NewSubContext(""));
 			using (Form form = _Show(sub)) {
@@ -421,7 +447,32 @@ namespace Jalsavik.Tests
 				grid.EndEdit();
 				Application.RaiseIdle(EventArgs.Empty);
 				Assert.Same(dialogs[0], Assert.Single(entry.Dialogs.Value));
+				grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0]; // the picked row is left
+				grid.CurrentCell = grid.Rows[0].Cells[0];
+				Application.RaiseIdle(EventArgs.Empty);
 				sub.DeactivateSection();
+				Assert.Equal(steps + 1, pd.ParentProjectManager.CommandController.GetUndoCommandDescriptions().Count);
+			}
+		}
+
+		[Fact]
+		public void NewCustomEntry_TakesTheActionOfThePreviouslyShownEntry_PickedFirstTime() {
+			ProjectData pd = _NewProject();
+			CustomSequenceEntity shown = _Schedule(pd, "CheckOS")[0];
+			CustomSequenceEntity entry = new CustomSequenceEntity(SerializationContext.Empty, pd.Sequences);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddSubEntityCommand<SequencesEntity, CustomSequenceEntity>(entry, pd.Sequences, "add", null));
+			Application.RaiseIdle(EventArgs.Empty);
+			Context context = FilesPrerequisitesTests._SectionContext(typeof(SequencesSection));
+			CustomSequenceSubsection sub = new CustomSequenceSubsection(shown, context.NewSubContext(""));
+			using (Form form = _Show(sub)) {
+				sub.ActivateSection();
+				// the next entry of the same kind is shown in the same sub-section, as the sequences section does
+				sub.DeactivateSection();
+				sub.ChangeEntity(entry);
+				sub.ActivateSection();
+				_Pick(sub, "uxAction", "CheckOS");
+				sub.DeactivateSection();
+				Assert.Same(shown.CustomAction.Value, entry.CustomAction.Value);
 			}
 		}
 	}
