@@ -209,6 +209,27 @@ namespace Jalsavik.Tests
 			Directory.Delete(folder, true);
 		}
 
+		[Fact]
+		public void Designer_DialogItselfSelected_ShowsItsTitleOnTheTextPage_ChangedUndoably()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "WelcomeDlg");
+			UIControlEntity title = dialog.Controls.Single(c => c.Type == UIControlTypesEnum.Dialog);
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
+				Assert.DoesNotContain(designer.uxUIDesigner.uiDesignerDialog.UIControls, c => c.AssociatedEntity == title);
+				ShapeTextBox text = (ShapeTextBox)designer.Controls.Find("uxText", true).Single();
+				Assert.Equal("[ProductName]", text.Text);
+				text.Text = "My Setup for [ProductName]";
+				text.DoManualValidate();
+				Assert.Equal("My Setup for [ProductName]", title.Text);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.Equal("[ProductName]", title.Text);
+				designer.DeactivateSection();
+			}
+		}
+
 		// Issue 17: items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
 		[Fact]
 		public void Designer_ComboBoxItemsTypedIntoTheGrid_AreTaken_AndUndone()

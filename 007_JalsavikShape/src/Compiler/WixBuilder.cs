@@ -675,7 +675,7 @@ namespace Jalsavik.Shape.Compiler
 			UIControlEntity dialogControl = dialog.Controls.Find(c => c.Type == UIControlTypesEnum.Dialog);
 			string title = dialogControl == null ? null : _ControlText(dialogControl);
 			wd.ATitle = !string.IsNullOrEmpty(title) ? title : _PropertyValue("ProductName") != null ? "[ProductName]" : dialog.Id;
-			if (dialog.Controls.Count == 0)
+			if (dialog.Controls.Count == (dialogControl == null ? 0 : 1))
 				_Error(dialog.Id, "A dialog needs at least one control.");
 			foreach (UIControlEntity control in dialog.Controls)
 			{

@@ -237,7 +237,7 @@ namespace Jalsavik.Shape.Ide
 			get
 			{
 				List<SelectedControlInfo> infos = uxUIDesigner.SelectedControlsManager.SelectedControlsInfos;
-				return infos.Count == 1 ? infos[0].Entity : null;
+				return infos.Count == 1 ? infos[0].Entity : infos.Count == 0 ? _entity.Controls.Find(c => c.Type == UIControlTypesEnum.Dialog) : null;
 			}
 		}
 
@@ -250,9 +250,9 @@ namespace Jalsavik.Shape.Ide
 		{
 			UIControlEntity control = _SelectedControl;
 			string signature = control == null ? "" : control.GetHashCode() + "|" + control.Setting.Value + "|" + (control.Property.Value == null ? 0 : control.Property.Value.GetHashCode());
-			uxControlL.Text = control == null ? (uxUIDesigner.SelectedControlsManager.IsRootDialogSelected ? "Dialog " + _entity.Id + " (" + _entity.Size.Width + " × " + _entity.Size.Height + ")"
+			uxControlL.Text = control == null || control.Type == UIControlTypesEnum.Dialog ? (uxUIDesigner.SelectedControlsManager.IsRootDialogSelected ? "Dialog " + _entity.Id + " (" + _entity.Size.Width + " × " + _entity.Size.Height + ")"
 				: uxUIDesigner.SelectedControlsManager.SelectedControlsInfos.Count + " controls selected") : control.Id + " (" + control.Type + ")";
-			uxActionWizard.Visible = control != null;
+			uxActionWizard.Visible = control != null && control.Type != UIControlTypesEnum.Dialog;
 			if (signature == _pagesSignature)
 				return;
 			_pagesSignature = signature;
@@ -323,7 +323,8 @@ namespace Jalsavik.Shape.Ide
 					_AddPage(new UIPropertySubsection(control, context));
 					break;
 			}
-			_AddPage(new UIAdvancedSubsection(control, context));
+			if (control.Type != UIControlTypesEnum.Dialog)
+				_AddPage(new UIAdvancedSubsection(control, context));
 			if (IsSectionActivated)
 				foreach (EntitySectionBase page in _pages)
 					page.ActivateSection();

@@ -68,6 +68,8 @@ namespace Jalsavik.Shape.Project
 			dialog.SetAttributeDirectly("Id", (string)wd.AId);
 			dialog.SetAttributeDirectly("Size", new Size(wd.AWidth, wd.AHeight));
 			_dialogsById[wd.AId] = dialog;
+			// the dialog's own control holds its title as text
+			_Control(dialog, UIControlTypesEnum.Dialog, null, 0, 0, dialog.Size.Width, dialog.Size.Height, wd.ATitle).Setting.SetValue(UIControlEntity.SettingEnum.Text);
 			foreach (WixControl wc in wd.Control)
 			{
 				UIControlTypesEnum type = _Type(wc.AType);

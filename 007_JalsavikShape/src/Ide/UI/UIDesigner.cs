@@ -378,6 +378,9 @@ namespace Jalsavik.Shape.Ide.UI
 			uiDesignerDialog.Size = ToPixels(dialog.Size);
 			foreach (UIControlEntity entity in dialog.Controls)
 			{
+				// the dialog's own control is the face itself
+				if (entity.Type == UIControlTypesEnum.Dialog)
+					continue;
 				IUIControl preview = CreatePreview(entity, _scale);
 				preview.AssociatedEntity = entity;
 				preview.ApplyUIProperties();
