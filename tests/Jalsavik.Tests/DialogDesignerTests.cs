@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Jalsavik.Project;
 using Jalsavik.Shape.Ide;
@@ -227,6 +228,32 @@ namespace Jalsavik.Tests
 				pd.ParentProjectManager.CommandController.UndoLastCommandList();
 				Assert.Equal("[ProductName]", title.Text);
 				designer.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference()
+		{
+			ProjectData pd = _NewProject();
+			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
+			FileInstallEntity exe = new FileInstallEntity(SerializationContext.Empty, appDir, "svc.exe");
+			appDir.AddSubEntityAsBase(exe);
+			exe.Linked = true;
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			UIControlEntity button = dialog.GetControlById("Back");
+			button.Setting.SetValue(UIControlEntity.SettingEnum.ShellExecute);
+			using (Form form = new Form())
+			using (UISettingsShellExecute page = new UISettingsShellExecute(button, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.ActivateSection();
+				typeof(UISettingsShellExecute).GetMethod("uxReset_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+				TargetFileComboBox target = (TargetFileComboBox)page.Controls.Find("uxTargetFile", true).Single();
+				target.SelectedIndex = target.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("svc.exe"));
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { EventArgs.Empty });
+				Assert.Equal("[#" + exe.WixFileId + "]", button.Publish.Single(p => p.Event.Value == UIControlEntity.EventType.SetProperty).PropertyValue.Value);
+				page.DeactivateSection();
 			}
 		}
 

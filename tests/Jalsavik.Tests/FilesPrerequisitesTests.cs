@@ -26,7 +26,7 @@ namespace Jalsavik.Tests
 			return new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(_Texts));
 		}
 
-		static Context _SectionContext(Type sectionType) {
+		internal static Context _SectionContext(Type sectionType) {
 			Context context = Context.CreateRootContext().NewSubContext("");
 			context.Data[SectionBase.SECTIONTYPE] = sectionType;
 			return context;

@@ -244,10 +244,11 @@ namespace Jalsavik.Shape.Ide
                 CommandController.AddCommandToList(new ChangeUIControlAttributesCommand(this._entity, attr, new LocString("Commands.UI.Modify.Attribute", this.uxText.Text), SectionContext));
 
             // The file chosen in the combo box is stored as the value of the Next button's
-            // SetProperty event, not on the custom action.
-            if (_nextBtnPublishSetProperty!=null && _nextBtnPublishSetProperty.PropertyValue.Value != uxTargetFile.Text)
+            // SetProperty event, not on the custom action: the installed file's reference [#<file id>].
+            string targetFile = uxTargetFile.SelectedFile is FileEntityBase ? "[#" + ((FileEntityBase)uxTargetFile.SelectedFile).WixFileId + "]" : uxTargetFile.Text;
+            if (_nextBtnPublishSetProperty!=null && _nextBtnPublishSetProperty.PropertyValue.Value != targetFile)
             {
-                CommandController.AddCommandToList(new ChangeBoxedValueCommand<string>(_nextBtnPublishSetProperty.PropertyValue, uxTargetFile.Text, "change target file in property"));
+                CommandController.AddCommandToList(new ChangeBoxedValueCommand<string>(_nextBtnPublishSetProperty.PropertyValue, targetFile, "change target file in property"));
             }
 
             // The text of the arguments field is stored as the custom action's Target.
