@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the WiX v3 toolset's compile and link programs (candle, light), which need Windows.
-# `candle` preprocesses .wxs into a .wixobj (here: the preprocessed WiX source, via Debian's `wixl -E`);
+# `candle` preprocesses .wxs into a .wixobj (here: the preprocessed WiX source, via Debian's `wixl -E`) and refuses, as WiX does, a verb with nothing to run;
 # `light` makes the real .msi with `wixl` from everything wixl understands and then imports, with
 # `msibuild -i` (msitools), the tables wixl does not write: TextStyle, Dialog, Control, ControlEvent,
 # ControlCondition, EventMapping, RadioButton, ListBox, ComboBox, ListView, CheckBox, UIText, Error rows,
@@ -53,9 +53,13 @@ def candle(args):
         p = subprocess.run(['wixl', '-E'] + defines + [f], capture_output=True, text=True)
         if p.returncode != 0: fail('candle', '%s: %s' % (f, (p.stderr or p.stdout).strip()))
         try:
-            ET.fromstring(p.stdout)
+            root = ET.fromstring(p.stdout)
         except ET.ParseError as e:
             fail('candle', '%s: %s' % (f, e))
+        for ext in root.iter(W + 'Extension'):             # as WiX refuses a registry verb with nothing to run
+            for v in ext.findall(W + 'Verb'):
+                if not yes(ext, 'Advertise') and not (v.get('Target') or v.get('TargetFile') or v.get('TargetProperty')):
+                    fail('candle', "%s: The Verb element's Target, TargetFile, or TargetProperty attribute was not found; one of these is required." % f)
         src = re.sub(r'^<\?xml[^>]*\?>\s*', '', p.stdout)
         with open(target, 'w', encoding='utf-8') as o:
             o.write('<?xml version="1.0" encoding="utf-8"?>\n<?wixstub arch="%s" src="%s"?>\n%s' % (arch, os.path.abspath(f), src))
@@ -264,7 +268,7 @@ def component_items(t, root):
                     t.add('MoveFile', ch.get('Id'), comp.get('Id'), ch.get('SourceName'), ch.get('DestinationName'),
                           ch.get('SourceProperty') or ch.get('SourceDirectory'), dest, 1 if yes(ch, 'Delete') else 0)
             elif comp is not None and tag == 'ProgId' and ch.get('Icon'):    # wixl drops the icon; WiX writes it as DefaultIcon
-                icon = '[#%s]' % ch.get('Icon') + (',' + ch.get('IconIndex') if ch.get('IconIndex') else '')
+                icon = '"[#%s]"' % ch.get('Icon') + (',' + ch.get('IconIndex') if ch.get('IconIndex') else '')
                 t.add('Registry', 'DefaultIcon.' + ch.get('Id'), 0, ch.get('Id') + '\\DefaultIcon', None, icon, comp.get('Id'))
                 walk(ch, chain + [e])
             else:

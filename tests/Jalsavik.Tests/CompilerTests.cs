@@ -229,7 +229,21 @@ namespace Jalsavik.Tests
 		[Fact]
 		public void ProgIdIcon_BecomesTheDefaultIconOfTheFileType()
 		{
-			Assert.Matches(@"Acme\.Doc\\DefaultIcon\t\t\[#[^\]]+\],0", _Export(_casesMsi.Value, "Registry"));
+			Assert.Matches(@"Acme\.Doc\\DefaultIcon\t\t""\[#[^\]]+\]"",0", _Export(_casesMsi.Value, "Registry"));
+		}
+
+		[Fact]
+		public void FileTypeVerbWithoutIconFile_IsTheToolsetsErrorAndNoPackage()
+		{
+			ProjectData pd = _Project();
+			ProgIdEntity progId = _Add(pd.FileExtensions, new ProgIdEntity(E, pd.FileExtensions, "Acme.Txt"));
+			_Add(progId.Extensions[0], new VerbEntity(E, progId.Extensions[0], "open"));
+			string folder = _NewFolder();
+
+			ShapeCompilerResult result = _Compile(pd, folder);
+
+			Assert.Contains(result.Messages.Messages, m => m.MessageType == MessageType.Error && m.SubName == "candle" && m.Message.Contains("Verb"));
+			Assert.Empty(Directory.GetFiles(folder));
 		}
 
 		[Fact]
