@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Jalsavik.Project;
 using Jalsavik.Shape.Ide;
@@ -205,6 +206,53 @@ namespace Jalsavik.Tests
 			Assert.Contains("bin_logo", CompilerTests._Export(msi, "Binary"));
 			Assert.Contains("WelcomeDlg\tBitmap\tBitmap\t10\t10\t60\t40\t1\t\tbin_logo", CompilerTests._Export(msi, "Control"));
 			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void Designer_DialogItselfSelected_ShowsItsTitleOnTheTextPage_ChangedUndoably()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "WelcomeDlg");
+			UIControlEntity title = dialog.Controls.Single(c => c.Type == UIControlTypesEnum.Dialog);
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
+				Assert.DoesNotContain(designer.uxUIDesigner.uiDesignerDialog.UIControls, c => c.AssociatedEntity == title);
+				ShapeTextBox text = (ShapeTextBox)designer.Controls.Find("uxText", true).Single();
+				Assert.Equal("[ProductName]", text.Text);
+				text.Text = "My Setup for [ProductName]";
+				text.DoManualValidate();
+				Assert.Equal("My Setup for [ProductName]", title.Text);
+				pd.ParentProjectManager.CommandController.UndoLastCommandList();
+				Assert.Equal("[ProductName]", title.Text);
+				designer.DeactivateSection();
+			}
+		}
+
+		[Fact]
+		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference()
+		{
+			ProjectData pd = _NewProject();
+			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
+			FileInstallEntity exe = new FileInstallEntity(SerializationContext.Empty, appDir, "svc.exe");
+			appDir.AddSubEntityAsBase(exe);
+			exe.Linked = true;
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			UIControlEntity button = dialog.GetControlById("Back");
+			button.Setting.SetValue(UIControlEntity.SettingEnum.ShellExecute);
+			using (Form form = new Form())
+			using (UISettingsShellExecute page = new UISettingsShellExecute(button, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.ActivateSection();
+				typeof(UISettingsShellExecute).GetMethod("uxReset_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+				TargetFileComboBox target = (TargetFileComboBox)page.Controls.Find("uxTargetFile", true).Single();
+				target.SelectedIndex = target.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("svc.exe"));
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { EventArgs.Empty });
+				Assert.Equal("[#" + exe.WixFileId + "]", button.Publish.Single(p => p.Event.Value == UIControlEntity.EventType.SetProperty).PropertyValue.Value);
+				page.DeactivateSection();
+			}
 		}
 
 		// Items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
