@@ -4,11 +4,12 @@
 # `light` makes the real .msi with `wixl` from everything wixl understands and then imports, with
 # `msibuild -i` (msitools), the tables wixl does not write: TextStyle, Dialog, Control, ControlEvent,
 # ControlCondition, EventMapping, RadioButton, ListBox, ComboBox, ListView, CheckBox, UIText, Error rows,
-# Show/Custom rows of the sequences (wixl mis-sequences them), Environment, RemoveFile, DuplicateFile, MoveFile,
-# the DefaultIcon registry row of a ProgId's icon;
+# Show/Custom rows of the sequences (wixl mis-sequences them) with the standard action they are placed at,
+# Environment, RemoveFile, DuplicateFile, MoveFile, the DefaultIcon registry row of a ProgId's icon;
 # it writes CustomAction (wixl drops Error/Script ones), Upgrade (wixl drops attributes), util User/Group rows and the
 # registry rows of every file type verb (wixl takes only "open") itself, and corrects what wixl writes otherwise than
-# WiX: expandable registry values (#%), the vital bit of ServiceInstall.ErrorControl, the summary's Template languages.
+# WiX: expandable registry values (#%), the vital bit of ServiceInstall.ErrorControl, the summary's Template languages,
+# an extension's empty Content Type.
 # A failed light leaves no package. The util custom actions that create users are not added, so users are recorded
 # but not created.
 # Usage as in WiX v3:  candle [-nologo] [-arch x86|x64] [-dName=Value] [-out file|dir/] file.wxs...
@@ -267,6 +268,9 @@ def component_items(t, root):
                 else:
                     t.add('MoveFile', ch.get('Id'), comp.get('Id'), ch.get('SourceName'), ch.get('DestinationName'),
                           ch.get('SourceProperty') or ch.get('SourceDirectory'), dest, 1 if yes(ch, 'Delete') else 0)
+            elif comp is not None and tag == 'Extension' and not ch.get('ContentType'):
+                t.rows.setdefault('Registry', [])       # the Registry table is rewritten without wixl's empty Content Type
+                walk(ch, chain + [e])
             elif comp is not None and tag == 'ProgId' and ch.get('Icon'):    # wixl drops the icon; WiX writes it as DefaultIcon
                 icon = '"[#%s]"' % ch.get('Icon') + (',' + ch.get('IconIndex') if ch.get('IconIndex') else '')
                 t.add('Registry', 'DefaultIcon.' + ch.get('Id'), 0, ch.get('Id') + '\\DefaultIcon', None, icon, comp.get('Id'))
@@ -359,6 +363,8 @@ def import_table(msi, tmp, table, rows, cols=None, fixes=None):
     old = [] if table in REPLACED else msi_rows(msi, table) or []
     for r in old:
         if fixes and r[0] in fixes: r[fixes[r[0]][0]] = fixes[r[0]][1](r[fixes[r[0]][0]])
+    if table == 'Registry':    # wixl writes an empty Content Type for an extension without one; WiX writes none
+        old = [r for r in old if not (r[2].startswith('.') and r[3] == 'Content Type' and r[4] == '')]
     path = os.path.join(tmp, table[:8] + '.idt')
     with open(path, 'w', encoding='utf-8') as f:
         f.write('%s\n%s\n%s\t%s\n' % (names, types, table, keys))
@@ -367,11 +373,24 @@ def import_table(msi, tmp, table, rows, cols=None, fixes=None):
     if p.returncode != 0: fail('light', 'importing %s: %s' % (table, p.stderr.strip()))
 
 
+STANDARD_NUMBERS = dict(  # standard sequence numbers (as wixl gives them) of the actions the IDE offers to schedule at
+    FindRelatedProducts=25, AppSearch=50, LaunchConditions=100, ValidateProductID=700, CostInitialize=800, FileCost=900,
+    CostFinalize=1000, MigrateFeatureStates=1200, ExecuteAction=1300, InstallValidate=1400, InstallInitialize=1500,
+    ProcessComponents=1600, UnpublishFeatures=1800, StopServices=1900, DeleteServices=2000, SelfUnregModules=2200,
+    RemoveRegistryValues=2600, RemoveShortcuts=3200, RemoveEnvironmentStrings=3300, RemoveFiles=3500, RemoveFolders=3600,
+    CreateFolders=3700, MoveFiles=3800, InstallFiles=4000, DuplicateFiles=4210, CreateShortcuts=4500, WriteRegistryValues=5000,
+    WriteEnvironmentStrings=5200, SelfRegModules=5600, InstallServices=5800, StartServices=5900, RegisterUser=6000,
+    RegisterProduct=6100, PublishFeatures=6300, PublishProduct=6400, InstallExecute=6500, InstallFinalize=6600,
+    RemoveExistingProducts=6601, ScheduleReboot=6601, ForceReboot=6601)
+
+
 def place(existing, name, cond, seq, before, after):
+    ref = before or after
+    if seq is None and ref in STANDARD_NUMBERS and ref not in {r[0] for r in existing}:
+        existing.append([ref, '', str(STANDARD_NUMBERS[ref])])     # as WiX, the standard action named is scheduled too
     used = {int(r[2]) for r in existing if r[2]}
     pos = {r[0]: int(r[2]) for r in existing if r[2]}
     if seq is None:
-        ref = before or after
         if ref not in pos: fail('light', 'sequence action %s: unknown action %s' % (name, ref))
         step = -1 if before else 1
         seq = pos[ref] + step

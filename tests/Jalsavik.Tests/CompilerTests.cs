@@ -214,6 +214,7 @@ namespace Jalsavik.Tests
 			string registry = _Export(_casesMsi.Value, "Registry");
 			Assert.Contains(@"Acme.Doc\shell\open\command", registry);
 			Assert.Contains(@"Acme.Doc\shell\print\command", registry);
+			Assert.DoesNotContain("\tContent Type\t\t", registry);
 		}
 
 		// A file type's icon reaches the package as the DefaultIcon row of its ProgId.
@@ -221,6 +222,23 @@ namespace Jalsavik.Tests
 		public void ProgIdIcon_BecomesTheDefaultIconOfTheFileType()
 		{
 			Assert.Matches(@"Acme\.Doc\\DefaultIcon\t\t""\[#[^\]]+\]"",0", _Export(_casesMsi.Value, "Registry"));
+		}
+
+		[Fact]
+		public void CustomActionAfterInstallFiles_InAProjectWithoutFiles_FollowsTheStandardAction()
+		{
+			ProjectData pd = _Project();
+			SetPropertyCustomActionEntity ca = _Add(pd.CustomActions, new SetPropertyCustomActionEntity(E, pd.CustomActions, "SetMyProp"));
+			ca.PropertyToSet.SetValue(_Add(pd.Properties, new PropertyEntity(E, pd.Properties, "MYPROP")));
+			ca.ValueToSet.SetValue("1");
+			_Add(pd.Sequences, new CustomSequenceEntity(E, pd.Sequences)).CustomAction.SetValue(ca);
+
+			ShapeCompilerResult result = _Compile(pd, _NewFolder());
+
+			Assert.False(result.Messages.HasErrors, string.Join("\n", result.Messages.Messages));
+			string sequence = _Export(Assert.Single(result.MsiFiles), "InstallExecuteSequence");
+			Assert.Contains("InstallFiles\t\t4000", sequence);
+			Assert.Contains("SetMyProp\t\t4001", sequence);
 		}
 
 		[Fact]

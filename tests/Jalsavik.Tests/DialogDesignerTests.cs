@@ -230,7 +230,7 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
-		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference()
+		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference_AndShownChosenAgain()
 		{
 			ProjectData pd = _NewProject();
 			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
@@ -250,6 +250,20 @@ namespace Jalsavik.Tests
 				TargetFileComboBox target = (TargetFileComboBox)page.Controls.Find("uxTargetFile", true).Single();
 				target.SelectedIndex = target.Items.Cast<object>().ToList().FindIndex(i => i.ToString().EndsWith("svc.exe"));
 				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { EventArgs.Empty });
+				Assert.Equal("[#" + exe.WixFileId + "]", button.Publish.Single(p => p.Event.Value == UIControlEntity.EventType.SetProperty).PropertyValue.Value);
+				page.DeactivateSection();
+			}
+			// selected again, the page shows the file chosen, and a change of the arguments alone keeps it
+			using (Form form = new Form())
+			using (UISettingsShellExecute page = new UISettingsShellExecute(button, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.ActivateSection();
+				page.Load();
+				Assert.Same(exe, ((TargetFileComboBox)page.Controls.Find("uxTargetFile", true).Single()).SelectedFile);
+				page.Controls.Find("uxArgs", true).Single().Text = "/quiet";
+				page.Save();
 				Assert.Equal("[#" + exe.WixFileId + "]", button.Publish.Single(p => p.Event.Value == UIControlEntity.EventType.SetProperty).PropertyValue.Value);
 				page.DeactivateSection();
 			}

@@ -129,6 +129,20 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void ErrorDialog_WrapsALongDescriptionWithinItsPanel()
+		{
+			LibraryTestProgram.Ensure();
+			string message = string.Join(" ", Enumerable.Repeat("candle : error CANDLE0001 : The Verb element's Target was not found.", 6));
+			using (ErrorDialog dialog = new ErrorDialog(ErrorDialog.Type.Error, "Build", "The setup could not be built", message))
+			{
+				dialog.Show();
+				Control description = dialog.Controls.Find("uxDescription", true).Single();
+				Assert.True(description.Height > 2 * description.Font.Height);
+				Assert.True(description.Width <= description.Parent.ClientSize.Width && description.Height <= description.Parent.ClientSize.Height, description.Bounds + " in " + description.Parent.ClientSize);
+			}
+		}
+
+		[Fact]
 		public void Log_WritesFileAtSeverity_AndLogDebugWindowListsEntries()
 		{
 			LibraryTestProgram.Ensure();

@@ -181,6 +181,36 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
+		public void SetDirectoryValue_PropertyHelperOpensThoughItsShowTakesTheFocus_ReturnPicksBeforeTheBoxIsValidated() {
+			ProjectData pd = _NewProject();
+			SetDirectoryCustomActionEntity ca = new SetDirectoryCustomActionEntity(SerializationContext.Empty, pd.CustomActions, "SetD");
+			pd.CustomActions.AddSubEntityAsBase(ca);
+			ca.Linked = true;
+			TextBox other = new TextBox { Dock = DockStyle.Bottom };
+			Form selector = (Form)pd.ShapeTextBoxManager.FieldManagerProperties.FieldSelector;
+			using (SetDirectoryCustomActionSubsection page = new SetDirectoryCustomActionSubsection(ca, FilesPrerequisitesTests._SectionContext(typeof(CustomActionsSection))))
+			using (Form form = _Show(page)) {
+				form.Controls.Add(other);
+				page.ActivateSection();
+				ShapeTextBox box = (ShapeTextBox)page.Controls.Find("uxValue", true).Single();
+				selector.VisibleChanged += delegate { if (selector.Visible) other.Focus(); };
+				form.Activate();
+				box.Focus();
+				box.Text = "[";
+				box.SelectionStart = 1;
+				Application.DoEvents();
+				Assert.True(((IFieldSelector)selector).IsSelectorVisible);
+				int validated = 0;
+				box.Validated += delegate { validated++; };
+				typeof(ShapeTextBoxI).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { Keys.Return });
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+				Assert.Equal(0, validated);
+				Assert.Matches(@"^\[\w+\]$", box.Text);
+				page.DeactivateSection();
+			}
+		}
+
+		[Fact]
 		public void LanguageComboBox_PopupShowsEveryRow_FreesTheMouse_PickedRowSetsTheLanguage() {
 			LibraryTestProgram.Ensure();
 			Jalsavik.Controls.LanguageComboBox combo = new Jalsavik.Controls.LanguageComboBox();

@@ -128,6 +128,14 @@ namespace Jalsavik.Controls
 			this.AutoSize = false;
 			uxDescriptionPanel.AutoSize = false;
 			this.Size = s;
+
+			// Mono does not wrap an AutoSize label: it is wrapped here at the panel's width, and the dialog grows to show it.
+			if (System.Type.GetType("Mono.Runtime") != null)
+			{
+				uxDescription.AutoSize = false;
+				uxDescription.Size = TextRenderer.MeasureText(uxDescription.Text, uxDescription.Font, new Size(uxDescriptionPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth, 0), TextFormatFlags.WordBreak);
+				this.Height += Math.Max(0, Math.Min(uxDescription.Height, uxDescriptionPanel.MaximumSize.Height) - uxDescriptionPanel.ClientSize.Height);
+			}
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace Jalsavik.Shape.Ide
         {
             uxCANamePanel.Text = "Set Directory Custom Action";
             int y = SectionRows.Add(uxCANamePanel, 36, "Directory:", uxDirectory = new TargetFolderComboBox(), "uxDirectory");
-            y = SectionRows.Add(uxCANamePanel, y, "Value:", uxValue = new ShapeTextBox(), "uxValue");
+            y = SectionRows.Add(uxCANamePanel, y, "Value:", uxValue = new ShapeTextBox { DetectProperties = true }, "uxValue");
             SectionRows.Fit(uxCANamePanel, y);
             uxDirectory.Init(this, false);
         }

@@ -128,7 +128,9 @@ namespace Jalsavik.Shape.Ide
 		{
 			if (keyData == Keys.Return && !this.Multiline)
 			{
-				DoManualValidate();
+				// While a selector is shown, Return picks its entry; the box is validated when it is left or on the next Return.
+				if (!(_initialized && _shapeTextBoxManager.IsAnySelectorVisible()))
+					DoManualValidate();
 				return false; // don't close dialog
 			}
 

@@ -173,6 +173,12 @@ namespace Jalsavik.Shape.Ide
             return null;
         }
 
+        /// <summary>The installed file's reference [#&lt;file id&gt;], or null for anything else.</summary>
+        private static string _FileReference(EntityBase entity)
+        {
+            return entity is FileEntityBase ? "[#" + ((FileEntityBase)entity).WixFileId + "]" : null;
+        }
+
         protected override void _Load()
         {
             base._Load();
@@ -182,6 +188,13 @@ namespace Jalsavik.Shape.Ide
             if (_nextBtnPublishSetProperty != null)
             {
                 uxTargetFile.Text = _nextBtnPublishSetProperty.PropertyValue.Value;
+                // A chosen file is stored as its reference: its entry is chosen again.
+                foreach (TargetFolderComboBox.Entry entry in uxTargetFile.Items)
+                    if (_FileReference(entry.Entity) == _nextBtnPublishSetProperty.PropertyValue.Value)
+                    {
+                        uxTargetFile.SelectedFile = entry.Entity;
+                        break;
+                    }
             }
             if (_CustomAction != null)
             {
@@ -245,7 +258,7 @@ namespace Jalsavik.Shape.Ide
 
             // The file chosen in the combo box is stored as the value of the Next button's
             // SetProperty event, not on the custom action: the installed file's reference [#<file id>].
-            string targetFile = uxTargetFile.SelectedFile is FileEntityBase ? "[#" + ((FileEntityBase)uxTargetFile.SelectedFile).WixFileId + "]" : uxTargetFile.Text;
+            string targetFile = _FileReference(uxTargetFile.SelectedFile) ?? uxTargetFile.Text;
             if (_nextBtnPublishSetProperty!=null && _nextBtnPublishSetProperty.PropertyValue.Value != targetFile)
             {
                 CommandController.AddCommandToList(new ChangeBoxedValueCommand<string>(_nextBtnPublishSetProperty.PropertyValue, targetFile, "change target file in property"));

@@ -14,6 +14,8 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
         protected FieldBase _assignedField;
         protected FieldManager _parentFieldManager;
         private bool _created;
+        /// <summary>Set while Show() runs: under Mono it moves the focus into the popup for a moment, which is not the box being left.</summary>
+        private bool _showing;
 
         public FieldManager ParentFieldManager
         {
@@ -76,9 +78,11 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
                 Form owner = shapeTextBox.FindForm();
                 if (owner != null && !ReferenceEquals(Owner, owner))
                     Owner = owner;
+                _showing = true;
                 Show();
                 if (!shapeTextBox.Focused)
                     shapeTextBox.Focus();
+                _showing = false;
             }
             _OnEdit();
         }
@@ -101,7 +105,7 @@ namespace Jalsavik.Shape.Ide.ShapeTextBoxNS
         private void _assignedShapeTextBox_Left(object sender, EventArgs e)
         {
             ShapeTextBox shapeTextBox = (ShapeTextBox)sender;
-            if (!(shapeTextBox.Focused || ContainsFocus) || !shapeTextBox.Visible)
+            if ((!_showing && !(shapeTextBox.Focused || ContainsFocus)) || !shapeTextBox.Visible)
                 RemoveSelector(shapeTextBox);
         }
 
