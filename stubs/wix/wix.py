@@ -373,13 +373,14 @@ def import_table(msi, tmp, table, rows, cols=None, fixes=None):
     if p.returncode != 0: fail('light', 'importing %s: %s' % (table, p.stderr.strip()))
 
 
-STANDARD_NUMBERS = dict(  # standard sequence numbers (as wixl gives them) of the actions the IDE offers to schedule at
+STANDARD_NUMBERS = dict(  # standard sequence numbers (as wixl gives them) of the actions the IDE offers to schedule at and
+    # of those the added tables need
     FindRelatedProducts=25, AppSearch=50, LaunchConditions=100, ValidateProductID=700, CostInitialize=800, FileCost=900,
     CostFinalize=1000, MigrateFeatureStates=1200, ExecuteAction=1300, InstallValidate=1400, InstallInitialize=1500,
     ProcessComponents=1600, UnpublishFeatures=1800, StopServices=1900, DeleteServices=2000, SelfUnregModules=2200,
-    RemoveRegistryValues=2600, RemoveShortcuts=3200, RemoveEnvironmentStrings=3300, RemoveFiles=3500, RemoveFolders=3600,
-    CreateFolders=3700, MoveFiles=3800, InstallFiles=4000, DuplicateFiles=4210, CreateShortcuts=4500, WriteRegistryValues=5000,
-    WriteEnvironmentStrings=5200, SelfRegModules=5600, InstallServices=5800, StartServices=5900, RegisterUser=6000,
+    RemoveRegistryValues=2600, RemoveShortcuts=3200, RemoveEnvironmentStrings=3300, RemoveDuplicateFiles=3400,
+    RemoveFiles=3500, RemoveFolders=3600, CreateFolders=3700, MoveFiles=3800, InstallFiles=4000, DuplicateFiles=4210,
+    CreateShortcuts=4500, WriteRegistryValues=5000, WriteEnvironmentStrings=5200, SelfRegModules=5600, InstallServices=5800, StartServices=5900, RegisterUser=6000,
     RegisterProduct=6100, PublishFeatures=6300, PublishProduct=6400, InstallExecute=6500, InstallFinalize=6600,
     RemoveExistingProducts=6601, ScheduleReboot=6601, ForceReboot=6601)
 
@@ -398,11 +399,11 @@ def place(existing, name, cond, seq, before, after):
     existing.append([name, cond, str(seq)])
 
 
-STANDARD_ACTIONS = {  # standard actions the added tables need: table -> [(sequence, action, number)]
-    'Environment': [('InstallExecuteSequence', 'RemoveEnvironmentStrings', 3300), ('InstallExecuteSequence', 'WriteEnvironmentStrings', 5200)],
-    'RemoveFile': [('InstallExecuteSequence', 'RemoveFiles', 3500)], 'MoveFile': [('InstallExecuteSequence', 'MoveFiles', 3800)],
-    'DuplicateFile': [('InstallExecuteSequence', 'RemoveDuplicateFiles', 3400), ('InstallExecuteSequence', 'DuplicateFiles', 4210)],
-    'Upgrade': [(sq, a, n) for sq in ('InstallExecuteSequence', 'InstallUISequence') for a, n in (('FindRelatedProducts', 25), ('MigrateFeatureStates', 1200))]}
+STANDARD_ACTIONS = {  # standard actions the added tables need: table -> [(sequence, action)]
+    'Environment': [('InstallExecuteSequence', 'RemoveEnvironmentStrings'), ('InstallExecuteSequence', 'WriteEnvironmentStrings')],
+    'RemoveFile': [('InstallExecuteSequence', 'RemoveFiles')], 'MoveFile': [('InstallExecuteSequence', 'MoveFiles')],
+    'DuplicateFile': [('InstallExecuteSequence', 'RemoveDuplicateFiles'), ('InstallExecuteSequence', 'DuplicateFiles')],
+    'Upgrade': [(sq, a) for sq in ('InstallExecuteSequence', 'InstallUISequence') for a in ('FindRelatedProducts', 'MigrateFeatureStates')]}
 
 
 def light(args):
@@ -484,9 +485,9 @@ def light(args):
         for table in list(t.rows) + [f for f in t.fixes if f not in t.rows]:
             import_table(out, tmp, table, t.rows.get(table, []), fixes=t.fixes.get(table, {}))
         for table, acts in STANDARD_ACTIONS.items():
-            for sname, action, number in (acts if table in t.rows else []):
+            for sname, action in (acts if table in t.rows else []):
                 if action not in {r[0] for r in msi_rows(out, sname) or []} | {r[0] for r in seqs.get(sname, [])}:
-                    seqs.setdefault(sname, []).insert(0, (action, '', number, None, None))
+                    seqs.setdefault(sname, []).insert(0, (action, '', STANDARD_NUMBERS[action], None, None))
         for sname, rows in seqs.items():
             existing = msi_rows(out, sname) or []
             work = list(existing)
