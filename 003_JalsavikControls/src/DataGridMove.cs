@@ -238,6 +238,8 @@ namespace Jalsavik.Controls
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
+            // Under Mono the grid can hold the focus with no current cell.
+            if (CurrentCell == null) return;
 
             // The icon columns are read-only, so a key press there sends focus to the first cell
             // of the next row, or in the last row to the cell on the left.

@@ -201,6 +201,43 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		// Undo is shown where a section shows what another entity keeps: the ProgId of a file type, the texts grid of the languages.
+		[Fact]
+		public void Undo_OfAProgIdChange_AndOfATextChangedInTheLanguagesGrid_IsShown() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				Jalsavik.Project.CommandController commands = pd.ParentProjectManager.CommandController;
+				FileTypesSection section = new FileTypesSection(pd.FileExtensions, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					_Find<ToolStrip>(section, "uxToolbar").Items["uxAddTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					ShapeTextBox progId = _Find<ShapeTextBox>(section, "uxProgId");
+					progId.Text = "MyApp.Doc";
+					progId.DoManualValidate(); Application.RaiseIdle(EventArgs.Empty);
+					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("FileType", progId.Text);
+					section.DeactivateSection();
+				}
+
+				PropertyEntity property = new PropertyEntity(SerializationContext.Empty, pd.Properties, "MYPROP");
+				property.DefaultValue.SetValue("hello");
+				commands.ExecuteCommand(new AddSubEntityCommand<PropertiesEntity, PropertyEntity>(property, pd.Properties, "add", null));
+				LanguageSection languages = new LanguageSection(pd.Language, Context.CreateRootContext());
+				using (MainForm main = new MainForm())
+				using (Form form = _Show(languages)) {
+					_Set(typeof(IdeManager), ((PM)PM.Get).IdeManager, "_mainForm", main); // the section's menu goes to the main window
+					languages.ActivateSection();
+					DataGridView texts = _Find<DataGridView>(languages, "uxLocGridProject");
+					Func<DataGridViewCell> cell = () => texts.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == property.DefaultValue).Cells[1];
+					cell().Value = "hello2"; Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("hello2", property.DefaultValue.Value);
+					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("hello", cell().Value);
+					languages.DeactivateSection();
+				}
+			}
+		}
+
 		// The file type's icon drop-down lists the setup's files; the one chosen is the ProgId's icon.
 		[Fact]
 		public void FileTypes_IconChosenFromTheDropDownList_IsTheProgIdIcon() {

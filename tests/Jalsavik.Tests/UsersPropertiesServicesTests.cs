@@ -88,6 +88,80 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		// Opening and leaving a user's section records no groups step, a typed group one; Escape in the groups grid with no
+		// current cell (as Mono leaves it) does nothing.
+		[Fact]
+		public void Users_GroupsStepOnlyForAGroupTypedIn_EscapeInTheGridWithoutCurrentCell() {
+			ProjectData pd = _NewProject();
+			Jalsavik.Project.CommandController commands = pd.ParentProjectManager.CommandController;
+			UsersSection section = new UsersSection(pd.Users, null);
+			using (Form form = _Show(section)) {
+				_Click(section, "uxAddTS");
+				int steps = commands.GetUndoCommandDescriptions().Count;
+				section.DeactivateSection();
+				section.ActivateSection();
+				section.DeactivateSection();
+				Assert.Equal(steps, commands.GetUndoCommandDescriptions().Count);
+
+				section.ActivateSection();
+				DataGridView groups = _Find<DataGridView>(section, "uxGroups");
+				groups.CurrentCell = null;
+				typeof(Jalsavik.Controls.DataGridMove).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(groups, new object[] { new KeyPressEventArgs((char)27) });
+				groups.CurrentCell = groups[0, 0];
+				groups.BeginEdit(true);
+				groups.EditingControl.Text = "Administrators";
+				groups.EndEdit();
+				section.DeactivateSection();
+				Assert.Equal(steps + 1, commands.GetUndoCommandDescriptions().Count);
+				Assert.Equal("Administrators", Assert.Single(Assert.Single(pd.Users.SubEntities).Groups.Value).Groupname);
+			}
+		}
+
+		// Undo and redo show the value of the step, also where it is kept outside the section's entity (a property under the
+		// list, the INSTALLLEVEL property of the features) and in a section opened again; leaving Max version makes its step.
+		[Fact]
+		public void UndoAndRedo_ShowTheValueOfTheStep_InPropertiesFeaturesAndUpgradePaths() {
+			using (new RegistryResourcesFileTypesTests.AsShapeProgram()) {
+				ProjectData pd = _NewProject();
+				Jalsavik.Project.CommandController commands = pd.ParentProjectManager.CommandController;
+				PropertiesSection properties = new PropertiesSection(pd.Properties, FilesPrerequisitesTests._SectionContext(typeof(PropertiesSection)));
+				using (Form form = _Show(properties)) {
+					_Click(properties, "uxAddTS");
+					ShapeTextBox value = _Find<ShapeTextBox>(properties, "uxValue");
+					_Type(value, "42");
+					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("", value.Text);
+					properties.DeactivateSection();
+				}
+				properties = new PropertiesSection(pd.Properties, FilesPrerequisitesTests._SectionContext(typeof(PropertiesSection)));
+				using (Form form = _Show(properties)) {
+					Context redone = commands.RedoNextCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.True(SectionBase.NavigateChain(redone, t => properties));
+					Assert.Equal("42", _Find<ShapeTextBox>(properties, "uxValue").Text);
+					properties.DeactivateSection();
+				}
+
+				FeaturesSection features = new FeaturesSection(pd.Features, null);
+				using (Form form = _Show(features)) {
+					ShapeTextBox level = _Find<ShapeTextBox>(features, "uxInstallLevel");
+					_Type(level, "3");
+					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("1", level.Text);
+					features.DeactivateSection();
+				}
+
+				UpgradePathEntity upgrade = new UpgradePathEntity(SerializationContext.Empty, pd.VersionInfo);
+				commands.ExecuteCommand(new AddSubEntityCommand<VersionsEntity, UpgradePathEntity>(upgrade, pd.VersionInfo, "add", null));
+				UpgradePathSubSection path = new UpgradePathSubSection(upgrade, null);
+				using (Form form = _Show(path)) {
+					_Type(_Find<ShapeTextBox>(path, "uxMaxVersion"), "2.0.0");
+					Assert.Equal("2.0.0", upgrade.MaxVersion.Value);
+					path.DeactivateSection();
+				}
+			}
+		}
+
 		[Fact]
 		public void Properties_AddEditsNameAndValue_BadNameIsRefused_VariableAdded() {
 			ProjectData pd = _NewProject();

@@ -80,6 +80,8 @@ namespace Jalsavik.Shape.Ide
             uxNoOpenMsg.Validated += this._OnValidated;
             uxAdv.Click += this._OnValidated;
             uxNoOpenChk.Click += this._OnValidated;
+            // The ProgId's values are shown here, and its changes do not pass this extension.
+            _editingEntity.ParentEntity.HasChanged += this._OnProgIdHasChanged;
 
             uxCompSettings.ActivateSection();
         }
@@ -95,8 +97,15 @@ namespace Jalsavik.Shape.Ide
             uxNoOpenMsg.Validated -= this._OnValidated;
             uxAdv.Click -= this._OnValidated;
             uxNoOpenChk.Click -= this._OnValidated;
+            _editingEntity.ParentEntity.HasChanged -= this._OnProgIdHasChanged;
 
             base.DeactivateSection();
+        }
+
+        private void _OnProgIdHasChanged(EntityBase sender)
+        {
+            if (ReferenceEquals(sender, _editingEntity.ParentEntity))
+                Load();
         }
 
         private ExtensionEntity _entity

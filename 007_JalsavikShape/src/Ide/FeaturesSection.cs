@@ -36,6 +36,8 @@ namespace Jalsavik.Shape.Ide
             this.uxFeatures.BeforeLabelEdit += uxFeatures_BeforeLabelEdit;
             this.uxFeatures.RADrop += uxFeatures_RADrop;
             this.uxInstallLevel.Validated += _OnValidated;
+            // The global install level is a property, not under the root feature.
+            this._editingEntity.ProjectData.Properties.HasChanged += _OnPropertiesHasChanged;
 
             // The splitter ratio is stored per section type name, with 0.25 used when none was
             // stored.
@@ -56,6 +58,7 @@ namespace Jalsavik.Shape.Ide
             this.uxFeatures.BeforeLabelEdit -= uxFeatures_BeforeLabelEdit;
             this.uxFeatures.RADrop -= uxFeatures_RADrop;
             this.uxInstallLevel.Validated -= _OnValidated;
+            this._editingEntity.ProjectData.Properties.HasChanged -= _OnPropertiesHasChanged;
 
             base.DeactivateSection();
         }
@@ -224,6 +227,11 @@ namespace Jalsavik.Shape.Ide
         }
 
         #endregion
+
+        void _OnPropertiesHasChanged(EntityBase sender)
+        {
+            Load();
+        }
 
         void uxFeatures_FeatureSelected(FeaturesTreeView sender, FeatureEntity featureToLoad)
         {

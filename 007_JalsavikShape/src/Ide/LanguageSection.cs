@@ -36,11 +36,16 @@ namespace Jalsavik.Shape.Ide
 			// Subscribed only while active and removed again in DeactivateSection, so committing a
 			// combo selection validates only while the section is shown.
 			uxCurrentLng.SelectionChangeCommitted += _OnValidated;
+			// The texts grid shows the localizable values of every other entity.
+			foreach (EntityBase root in _editingEntity.ProjectData.RootEntities)
+				if (root != _editingEntity) root.HasChanged += OnEntityDataHasChanged;
 		}
 
 		public override void DeactivateSection()
 		{
 			uxCurrentLng.SelectionChangeCommitted -= _OnValidated;
+			foreach (EntityBase root in _editingEntity.ProjectData.RootEntities)
+				if (root != _editingEntity) root.HasChanged -= OnEntityDataHasChanged;
 
 			base.DeactivateSection();
 		}

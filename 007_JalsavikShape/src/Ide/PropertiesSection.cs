@@ -25,6 +25,8 @@ namespace Jalsavik.Shape.Ide
         public PropertiesSection(PropertiesEntity properties, Context context)
             : base(properties, "/reference/advanced/properties", context)
         {
+            // the name and default value shown are those of a property under the list entity
+            _autoReloadMode = AutoReloadMode.WhenThisOrSubEntityChanges;
             SuspendLayout();
             uxToolbar = new ToolStripEx { Name = "uxToolbar", Dock = DockStyle.Top };
             uxRemTS = new ToolStripButton("Remove property", Properties.Resources.Remove16, delegate { _RemoveProperty(); }, "uxRemTS");
@@ -100,8 +102,25 @@ namespace Jalsavik.Shape.Ide
         {
             if (_currentProperty == null)
                 return;
-            ChangeBoxedHelper.ChangeBoxed("Commands.Properties.Modify.Name", _currentProperty.MSIPropertyName, uxName.Text, SectionContext.NewSubContext(uxName.Name));
-            ChangeBoxedHelper.ChangeBoxed("Commands.Properties.Modify.Value", _currentProperty.DefaultValue, uxValue.Text, SectionContext.NewSubContext(uxValue.Name));
+            ChangeBoxedHelper.ChangeBoxed("Commands.Properties.Modify.Name", _currentProperty.MSIPropertyName, uxName.Text, _PropertyContext(uxName));
+            ChangeBoxedHelper.ChangeBoxed("Commands.Properties.Modify.Value", _currentProperty.DefaultValue, uxValue.Text, _PropertyContext(uxValue));
+        }
+
+        /// <summary>The context of a change of the shown property, made in the control.</summary>
+        private Context _PropertyContext(Control control)
+        {
+            Context context = SectionContext.NewSubContext("");
+            context.Data[SUBENTITY] = _currentProperty;
+            return context.NewSubContext(control.Name);
+        }
+
+        /// <summary>Undo/redo of a property's name or value open that property.</summary>
+        protected override SectionBase _ShowSubEntity(EntityBase subEntity)
+        {
+            PropertyEntity property = subEntity as PropertyEntity;
+            if (property != null && property != _currentProperty && _properties.Contains(property))
+                _EditProperty(property);
+            return this;
         }
 
         protected override void _SetEntityDependantControlStates()

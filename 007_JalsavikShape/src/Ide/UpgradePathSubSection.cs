@@ -42,6 +42,7 @@ namespace Jalsavik.Shape.Ide
             // in code. Loading therefore does not trigger a save.
             this.uxIncMin.SelectionChangeCommitted += this._OnValidated;
             this.uxMinVersion.Validated += this._OnValidated;
+            this.uxMaxVersion.Validated += this._OnValidated;
             this.uxIncMax.SelectionChangeCommitted += this._OnValidated;
             this.uxLngs.Validated += this._OnValidated;
             // Click is not raised when _Load sets Checked, so the checkboxes save only on user
@@ -61,6 +62,7 @@ namespace Jalsavik.Shape.Ide
             this.uxUpgradeCode.Validated -= this._OnValidated;
             this.uxIncMin.SelectionChangeCommitted -= this._OnValidated;
             this.uxMinVersion.Validated -= this._OnValidated;
+            this.uxMaxVersion.Validated -= this._OnValidated;
             this.uxIncMax.SelectionChangeCommitted -= this._OnValidated;
             this.uxLngs.Validated -= this._OnValidated;
             this.uxExcludeLngs.Click -= this._OnValidated;

@@ -194,6 +194,11 @@ namespace Jalsavik.Shape.Ide
                 }
             }
 
+            // Under Mono the grid raises CellEndEdit without an edit (rows cleared, handle made):
+            // a list equal to the stored one records no step.
+            Converter<UserGroup, string> key = g => g.Domain + "\\" + g.Groupname;
+            if (string.Join("\n", groups.ConvertAll(key)) == string.Join("\n", _entity.Groups.Value.ConvertAll(key)))
+                return;
             ChangeBoxedHelper.ChangeBoxed<List<UserGroup>>("Commands.Users.Modify.Groups", _entity.Groups, groups, (Context)uxGroups.Name);
         }
 
