@@ -134,6 +134,42 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		// An entry added while a key's or a value's name is open for renaming comes after the name typed, and opens for renaming itself.
+		[Fact]
+		public void Registry_EntryAddedWhileANameIsOpenForRenaming_TakesTheNameTypedFirst() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				RegistrySection section = new RegistrySection(pd.Registry.RootRegistry, Context.CreateRootContext().NewSubContext(""));
+				using (Form form = _Show(section)) {
+					section.ActivateSection();
+					RegistryKeyEntity hkcu = pd.Registry.RootRegistry.GetSubKey("HKEY_CURRENT_USER");
+					ExplorerTreeView keys = _Find<ExplorerTreeView>(section);
+					ListView values = _Find<ListView>(section, "uxValues");
+					ToolStrip bar = _Find<ToolStrip>(section, "uxToolbar");
+					ToolStripItem addString = ((ToolStripDropDownButton)bar.Items["uxAddValueTS"]).DropDownItems[0];
+					keys.SelectedTreeElement = hkcu;
+					bar.Items["uxAddKeyTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.True(keys.SelectedNode.IsEditing);
+					keys.Controls.OfType<TextBox>().Single(b => b.Visible).Text = "Alpha";
+					addString.PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					RegistryKeyEntity key = hkcu.GetSubKey("Alpha");
+					Assert.Equal("Alpha", keys.SelectedNode.Text);
+					Assert.False(keys.SelectedNode.IsEditing);
+					Assert.Same(key.GetValue("New Value"), values.SelectedItems.Cast<ListViewItem>().Single().Tag);
+					// Mono keeps the list's rename box in the list's inner item control
+					Control items = (Control)typeof(ListView).GetField("item_control", _any).GetValue(values);
+					items.Controls.OfType<TextBox>().Single(b => b.Visible).Text = "Beta";
+					addString.PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					bar.Items["uxAddKeyTS"].PerformClick(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.NotNull(key.GetValue("Beta"));
+					Assert.NotNull(key.GetValue("New Value"));
+					Assert.True(key.GetSubKey("New Key").Linked);
+					Assert.True(keys.SelectedNode.IsEditing);
+					section.DeactivateSection();
+				}
+			}
+		}
+
 		[Fact]
 		public void Resources_ImageAdded_ImportedFromImageFile_Removed_UndoBringsItBack() {
 			using (new AsShapeProgram()) {
@@ -201,7 +237,7 @@ namespace Jalsavik.Tests
 			}
 		}
 
-		// Undo is shown where a section shows what another entity keeps: the ProgId of a file type, the texts grid of the languages.
+		// Undo is shown where a section shows what another entity keeps: the ProgId of a file type, the texts grid of the languages (which keeps its current cell through its own edit).
 		[Fact]
 		public void Undo_OfAProgIdChange_AndOfATextChangedInTheLanguagesGrid_IsShown() {
 			using (new AsShapeProgram()) {
@@ -229,8 +265,10 @@ namespace Jalsavik.Tests
 					languages.ActivateSection();
 					DataGridView texts = _Find<DataGridView>(languages, "uxLocGridProject");
 					Func<DataGridViewCell> cell = () => texts.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == property.DefaultValue).Cells[1];
+					texts.CurrentCell = cell();
 					cell().Value = "hello2"; Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("hello2", property.DefaultValue.Value);
+					Assert.Same(cell(), texts.CurrentCell); // the grid's own edit leaves it in place
 					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
 					Assert.Equal("hello", cell().Value);
 					languages.DeactivateSection();

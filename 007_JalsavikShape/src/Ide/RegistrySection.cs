@@ -260,8 +260,18 @@ namespace Jalsavik.Shape.Ide
             return name;
         }
 
+        /// <summary>Ends a rename open in the tree or the list, taking the name typed, so that its step comes before the added entry's.</summary>
+        private void _EndRename()
+        {
+            if (_keysView.SelectedNode != null && _keysView.SelectedNode.IsEditing)
+                _keysView.SelectedNode.EndEdit(false);
+            // the list's rename box ends when it loses the focus
+            _valuesView.Focus();
+        }
+
         private void uxAddKeyTS_Click(object sender, EventArgs e)
         {
+            _EndRename();
             RegistryKeyEntity parent = uxExplorer.CurrentKey;
             if (parent == null || parent == _root)
                 return;
@@ -275,6 +285,7 @@ namespace Jalsavik.Shape.Ide
 
         private void uxAddValueItem_Click(object sender, EventArgs e)
         {
+            _EndRename();
             RegistryKeyEntity key = uxExplorer.CurrentKey;
             if (key == null || key == _root)
                 return;

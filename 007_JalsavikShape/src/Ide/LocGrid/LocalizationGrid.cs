@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
+using Jalsavik.Misc;
 using Jalsavik.Shape.Project;
 
 namespace Jalsavik.Shape.Ide.LocGrid
@@ -90,10 +91,43 @@ namespace Jalsavik.Shape.Ide.LocGrid
 
         private void _Fill(List<KeyValuePair<string, LocBoxed<string>>> rows, List<string> languages)
         {
-            _languages = new List<string>(languages);
+            List<object[]> shown = new List<object[]>();
+            List<LocBoxed<string>> texts = new List<LocBoxed<string>>();
+            foreach (KeyValuePair<string, LocBoxed<string>> row in rows)
+            {
+                object[] values = new object[languages.Count + 1];
+                values[0] = row.Key;
+                bool empty = true;
+                for (int i = 0; i < languages.Count; i++)
+                {
+                    object value = row.Value.GetValueAsObject(languages[i]);
+                    values[i + 1] = value == null ? null : value.ToString();
+                    if (value != null && value.ToString().Length > 0)
+                        empty = false;
+                }
+                if (empty && _filterEmptyRows)
+                    continue;
+                shown.Add(values);
+                texts.Add(row.Value);
+            }
+            List<LocBoxed<string>> shownTexts = new List<LocBoxed<string>>();
+            foreach (DataGridViewRow row in Rows)
+                shownTexts.Add((LocBoxed<string>)row.Tag);
             _filling = true;
             try
             {
+                // The same texts in the same languages only take their values, so the current cell and
+                // an open editor stay under the user.
+                if (Columns.Count > 0 && ListHelper.ListsContainSameContentOnSamePosition(languages, _languages)
+                    && ListHelper.ListsContainSameContentOnSamePosition(texts, shownTexts))
+                {
+                    for (int i = 0; i < shown.Count; i++)
+                        for (int j = 0; j < Columns.Count; j++)
+                            if (!object.Equals(Rows[i].Cells[j].Value, shown[i][j]))
+                                Rows[i].Cells[j].Value = shown[i][j];
+                    return;
+                }
+                _languages = new List<string>(languages);
                 Rows.Clear();
                 Columns.Clear();
                 NameColumn nameColumn = new NameColumn();
@@ -114,23 +148,8 @@ namespace Jalsavik.Shape.Ide.LocGrid
                     }
                     Columns.Add(column);
                 }
-                foreach (KeyValuePair<string, LocBoxed<string>> row in rows)
-                {
-                    object[] values = new object[_languages.Count + 1];
-                    values[0] = row.Key;
-                    bool empty = true;
-                    for (int i = 0; i < _languages.Count; i++)
-                    {
-                        object value = row.Value.GetValueAsObject(_languages[i]);
-                        values[i + 1] = value == null ? null : value.ToString();
-                        if (value != null && value.ToString().Length > 0)
-                            empty = false;
-                    }
-                    if (empty && _filterEmptyRows)
-                        continue;
-                    int index = Rows.Add(values);
-                    Rows[index].Tag = row.Value;
-                }
+                for (int i = 0; i < shown.Count; i++)
+                    Rows[Rows.Add(shown[i])].Tag = texts[i];
             }
             finally
             {
