@@ -272,20 +272,26 @@ namespace Jalsavik.Tests
 			Assert.Contains("PUSHBUTTON_CA", _Export(_casesMsi.Value, "ControlEvent"));
 		}
 
+		// A language without its own text takes the default language's, whichever language the IDE shows.
 		[Fact]
-		public void SeveralLanguages_EachPackageNamesItsLanguageInTheSummary()
+		public void SeveralLanguages_EachPackageNamesItsLanguageInTheSummary_AndHoldsItsOwnOrTheDefaultText()
 		{
 			ProjectData pd = _Project();
-			pd.Language.AvailableLanguages.Clear();
 			pd.Language.AvailableLanguages.AddRange(new[] { "de-de", "fr-fr" });
+			LocBoxed<string> value = _Add(pd.Properties, new PropertyEntity(E, pd.Properties, "MYPROP")).DefaultValue;
+			value.SetValue("en-us", "Hello");
+			value.SetValue("de-de", "Hallo");
+			pd.Language.CurrentLanguage.SetValue("de-de");
 			string folder = _NewFolder();
 
 			ShapeCompilerResult result = new ShapeCompiler(pd).Compile(null, false, BuildSettingsEntity.LanguageBuildModeEnum.AllStandalone, BuildSettingsEntity.PlatformBuildModeEnum.AllStandalone,
 				ComponentEntity.PlatformSupport.x86, ShapeCompiler.WhatToCompileEnum.FullProject, folder, new object[0]);
 
-			Assert.Equal(2, result.MsiFiles.Count);
-			Assert.Contains("Template: Intel;1031", _Run("msiinfo", "suminfo \"" + result.MsiFiles[0] + "\""));
-			Assert.Contains("Template: Intel;1036", _Run("msiinfo", "suminfo \"" + result.MsiFiles[1] + "\""));
+			Assert.Equal(3, result.MsiFiles.Count);
+			Assert.Contains("Template: Intel;1031", _Run("msiinfo", "suminfo \"" + result.MsiFiles[1] + "\""));
+			Assert.Contains("Template: Intel;1036", _Run("msiinfo", "suminfo \"" + result.MsiFiles[2] + "\""));
+			Assert.Contains("MYPROP\tHallo", _Export(result.MsiFiles[1], "Property"));
+			Assert.Contains("MYPROP\tHello", _Export(result.MsiFiles[2], "Property"));
 		}
 
 		[Fact]

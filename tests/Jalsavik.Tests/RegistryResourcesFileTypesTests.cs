@@ -276,6 +276,63 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		// "Show empty rows" and "Show languages" reload the languages section as a load, without a step; the languages
+		// hidden stay hidden through edits and undo, a language added is shown, and the UI texts grid follows undo.
+		[Fact]
+		public void Languages_EmptyRowsAndLanguageFilter_ShowInBothGrids_AndTheUITextsGridFollowsUndo() {
+			using (new AsShapeProgram()) {
+				ProjectData pd = ProjectManager.NewBlank().CurrentVersion;
+				Jalsavik.Project.CommandController commands = pd.ParentProjectManager.CommandController;
+				LanguageImporter importer = new LanguageImporter(Context.CreateRootContext());
+				commands.AddCommandsToList(importer.Import(pd.Language, new List<string>(), "de-de"));
+				commands.ExecuteCommandList("add");
+				LocBoxed<string> uiText = new LocBoxed<string>("MyText", SerializationContext.Empty, "", pd.Language);
+				uiText.SetValue("Hello");
+				pd.Language.UiText.Add("MyText", uiText);
+				PropertyEntity empty = new PropertyEntity(SerializationContext.Empty, pd.Properties, "EMPTYPROP");
+				commands.ExecuteCommand(new AddSubEntityCommand<PropertiesEntity, PropertyEntity>(empty, pd.Properties, "add", null));
+				int steps = commands.GetUndoCommandDescriptions().Count;
+				LanguageSection languages = new LanguageSection(pd.Language, Context.CreateRootContext());
+				using (MainForm main = new MainForm())
+				using (Form form = _Show(languages)) {
+					_Set(typeof(IdeManager), ((PM)PM.Get).IdeManager, "_mainForm", main);
+					languages.ActivateSection();
+					DataGridView project = _Find<DataGridView>(languages, "uxLocGridProject"), ui = _Find<DataGridView>(languages, "uxLocGridUIText");
+					Func<DataGridView, string> shown = g => string.Join(",", g.Columns.Cast<DataGridViewColumn>().Skip(1).Select(c => c.Name)) + ";" + g.Rows.Count;
+					int rows = project.Rows.Count;
+					ToolStripButton filterEmpty = (ToolStripButton)languages.GetType().GetField("uxFilterEmpty", _any).GetValue(languages);
+					Func<bool> emptyShown = () => project.Rows.Cast<DataGridViewRow>().Any(r => r.Tag == empty.DefaultValue);
+					Assert.False(emptyShown());
+					filterEmpty.PerformClick();
+					Assert.True(emptyShown());
+					filterEmpty.PerformClick();
+					Assert.False(emptyShown());
+
+					((ToolStripDropDownButton)languages.GetType().GetField("uxLngFilter", _any).GetValue(languages)).PerformClick();
+					Form popup = (Form)languages.GetType().GetField("_selectLanguagePopup", _any).GetValue(languages);
+					_Find<ListView>(popup, "uxList").Items.Cast<ListViewItem>().Single(i => i.Text == "German (Germany)").Checked = false;
+					_Find<Button>(popup, "uxOK").PerformClick();
+					Assert.Equal("en-us;" + rows, shown(project));
+					Assert.Equal("en-us;1", shown(ui));
+					Assert.Equal(steps, commands.GetUndoCommandDescriptions().Count);
+
+					ui.CurrentCell = ui.Rows[0].Cells[1];
+					ui.CurrentCell.Value = "Hi"; Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("Hi", uiText.Value);
+					Assert.Same(ui.Rows[0].Cells[1], ui.CurrentCell);
+					commands.UndoLastCommandList(); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("Hello", ui.Rows[0].Cells[1].Value);
+					Assert.Equal("en-us;1", shown(ui));
+
+					commands.AddCommandsToList(importer.Import(pd.Language, new List<string>(), "fr-fr"));
+					commands.ExecuteCommandList("add"); Application.RaiseIdle(EventArgs.Empty);
+					Assert.Equal("en-us,fr-fr;1", shown(ui));
+					Assert.Equal("en-us,fr-fr;" + rows, shown(project));
+					languages.DeactivateSection();
+				}
+			}
+		}
+
 		// The file type's icon drop-down lists the setup's files; the one chosen is the ProgId's icon.
 		[Fact]
 		public void FileTypes_IconChosenFromTheDropDownList_IsTheProgIdIcon() {

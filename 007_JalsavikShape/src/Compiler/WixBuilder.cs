@@ -921,7 +921,7 @@ namespace Jalsavik.Shape.Compiler
 		private string _Localized(LocBoxed<string> boxed)
 		{
 			string value = boxed.GetValue(_lang);
-			return string.IsNullOrEmpty(value) ? boxed.Value : value;
+			return string.IsNullOrEmpty(value) ? boxed.GetValue(boxed.DefaultLanguage) : value;
 		}
 
 		private string _PropertyValue(string name)

@@ -12,7 +12,7 @@ namespace Jalsavik.Shape.Ide
 {
 	internal partial class LanguageSection : EntitySectionBase
 	{
-		private bool _doNotReloadUIText;
+		private bool _doNotReloadProjectTexts;
 		private List<string> _gridsCurrentLanguages;
 		private AddLanguagePopup _addLanguagePopup;
 		private List<CultureInfo> _lngFilter = new List<CultureInfo>();
@@ -64,24 +64,23 @@ namespace Jalsavik.Shape.Ide
 			if (!base.IsSectionActivated)
 				return;
 
-			// Grids are refilled only when another entity changed or the language list differs in
-			// content or order. Otherwise only the selectors reload, so edits in the grids are not
-			// rebuilt under the user.
+			// The project texts grid is refilled only when another entity changed or the language list
+			// differs in content or order. Otherwise only the selectors and the UI texts reload.
 			if (object.ReferenceEquals(sender, _editingEntity)
                 && ListHelper.ListsContainSameContentOnSamePosition(
                     ((LanguageEntity)sender).AvailableLanguages, _gridsCurrentLanguages))
-					this._doNotReloadUIText = true;
+					this._doNotReloadProjectTexts = true;
 
 			this.Load();
 			// Reset after every load, so the skip applies only to this one change.
-			this._doNotReloadUIText = false;
+			this._doNotReloadProjectTexts = false;
 		}
 
 		protected override void _Load()
 		{
 			_LoadLanguageSelectors();
 
-			if (!_doNotReloadUIText)
+			if (!_doNotReloadProjectTexts)
 			{
                 List<IElement> list = new List<IElement>();
                 list.Add(this._entity);
@@ -90,9 +89,8 @@ namespace Jalsavik.Shape.Ide
 				uxLocGridUIText.FilterEmptyRows = !uxFilterEmpty.Checked;
 				uxLocGridProject.FilterEmptyRows = !uxFilterEmpty.Checked;
 				uxLocGridProject.Fill(_editingEntity.ProjectData, true,  _CultureInfoToString(_lngFilter), list);
-
-				uxLocGridUIText.Fill(_entity.UiText.Values, _CultureInfoToString(_lngFilter));
 			}
+			uxLocGridUIText.Fill(_entity.UiText.Values, _CultureInfoToString(_lngFilter));
 		}
 
 		private List<string> _CultureInfoToString(List<CultureInfo> cis)
@@ -110,6 +108,8 @@ namespace Jalsavik.Shape.Ide
 
 			List<ListViewItem> itemlist = new List<ListViewItem>();
 
+			// The filter keeps the languages hidden by the user; a language not listed before is shown.
+			List<string> listedBefore = _gridsCurrentLanguages ?? new List<string>();
 			_gridsCurrentLanguages = new List<string>();
 			foreach (string ietf in _entity.AvailableLanguages)
 			{
@@ -126,9 +126,11 @@ namespace Jalsavik.Shape.Ide
 				_gridsCurrentLanguages.Add(ietf);
 			}
 
+			List<CultureInfo> shown = _lngFilter;
 			_lngFilter = new List<CultureInfo>();
 			foreach (CultureInfo ci in _entity.AvailableLanguagesAsCultureInfo)
-				_lngFilter.Add(ci);
+				if (shown.Contains(ci) || !listedBefore.Contains(ci.IetfLanguageTag.ToLower()))
+					_lngFilter.Add(ci);
 
 			uxAllLngs.Items.Clear();
 			uxAllLngs.Items.AddRange(itemlist.ToArray());
@@ -290,12 +292,12 @@ namespace Jalsavik.Shape.Ide
 		private void _changeLanguageFilter(List<CultureInfo> selectedCultures)
 		{
 			_lngFilter = selectedCultures;
-			_Load();
+			Load();
 		}
 		
 		private void uxFilterEmpty_CheckedChanged(object sender, EventArgs e)
 		{
-			_Load();
+			Load();
 		}
 
 		private void uxErrP_Resize(object sender, EventArgs e)
