@@ -29,7 +29,10 @@ namespace Jalsavik.Controls.DebugWindows
 			if ( _staticCommandDebugWindow != null && !_staticCommandDebugWindow.IsDisposed )
 			{
 				if ( _staticCommandDebugWindow.InvokeRequired )
-					_staticCommandDebugWindow.BeginInvoke( (VoidHandler)_CloseCommandDebugWindow_Invoked );
+				{
+					CommandDebugWindow oldWindow = _staticCommandDebugWindow;
+					oldWindow.BeginInvoke( new VoidHandler( delegate { oldWindow.Close(); oldWindow.Dispose(); } ) );
+				}
 				else
 					_CloseCommandDebugWindow_Invoked();
 			}
