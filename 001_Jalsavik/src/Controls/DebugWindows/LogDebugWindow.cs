@@ -56,30 +56,37 @@ namespace Jalsavik.Controls.DebugWindows
                 window.Show();
                 return;
             }
-            // Waits for any window creation or teardown holding the lock to finish before the
-            // static fields are read. The lock is released right away, not held for the rest.
+            // Reads the thread field under the lock that window creation and teardown hold.
+            // Join runs outside the lock, since the teardown needs it.
+            System.Threading.Thread thread;
             lock (_staticLockObject)
-            { }
-            if (_staticLogDebugThread != null)
+            { thread = _staticLogDebugThread; }
+            if (thread != null)
             {
                 if (_staticLogDebugAbort)
                 {
                     // A stop is already under way, so wait for the teardown, which sets the thread
                     // field to null and lets a new thread start below.
-                    _staticLogDebugThread.Join();
+                    thread.Join();
                 }
                 else if (!show)
                 {
                     _staticLogDebugAbort = true;
-                    _staticLogDebugThread.Join();
+                    thread.Join();
                 }
             }
-            if (show && _staticLogDebugThread == null)
+            lock (_staticLockObject)
             {
-                _staticLogDebugThread = new System.Threading.Thread(_LogWindowThread);
-                // Background thread, so an open window does not keep the process alive.
-                _staticLogDebugThread.IsBackground = true;
-                _staticLogDebugThread.Start();
+                if (show && _staticLogDebugThread == null)
+                {
+                    // Resets the flag so that an earlier stop request does not end the new loop at
+                    // once.
+                    _staticLogDebugAbort = false;
+                    _staticLogDebugThread = new System.Threading.Thread(_LogWindowThread);
+                    // Background thread, so an open window does not keep the process alive.
+                    _staticLogDebugThread.IsBackground = true;
+                    _staticLogDebugThread.Start();
+                }
             }
         }
 
@@ -87,9 +94,6 @@ namespace Jalsavik.Controls.DebugWindows
         {
             lock (_staticLockObject)
             {
-                // Resets the flag so that an earlier stop request does not end the new loop at
-                // once.
-                _staticLogDebugAbort = false;
                 _staticLogDebugWindow = new LogDebugWindow();
             }
 
@@ -342,7 +346,7 @@ namespace Jalsavik.Controls.DebugWindows
             // Zero-padded, so 7 ms gives ".007".
             string milliSec = logEntry.Date.Millisecond.ToString("000");
 
-            // If the caller info throws, the row is still added with the sub-items set so far.
+            // If the caller info throws, the row is still added, with missing sub-items set to "n/a".
             try
             {
                 Log.CallerInfoHistory chin = logEntry.Category as Log.CallerInfoHistory;
@@ -368,7 +372,10 @@ namespace Jalsavik.Controls.DebugWindows
                 }
             }
             catch (Exception)
-            { }
+            {
+                while (listViewItem.SubItems.Count < 6)
+                { listViewItem.SubItems.Add("n/a"); }
+            }
 
             uxList.Items.Add(listViewItem);
 
