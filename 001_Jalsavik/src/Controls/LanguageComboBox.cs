@@ -217,7 +217,7 @@ namespace Jalsavik.Controls
 			{
 				// Flag must always have the corresponding region not culture,
 				// i.e. en-US or en-UK, not only en.
-				RegionInfo region = new RegionInfo(ci.LCID);
+				RegionInfo region = new RegionInfo(ci.Name);
 				// For example, en-US gives the key "US". It must match a flag resource file name,
 				// and image list key lookup ignores case. Neutral cultures get no image key.
 				item.ImageKey = region.TwoLetterISORegionName;
