@@ -224,9 +224,10 @@ namespace Jalsavik.Controls
 			}
 
 			// Clearing the selection after one existed shows the "none selected" text and raises
-			// the event, but _selectedItem keeps the previous item.
+			// the event, and _selectedItem is cleared as well.
 			if (_listView.SelectedIndices.Count == 0)
 			{
+				_selectedItem = null;
 				_SetComboBoxText(new LocString("ListViewComboBox.NoneSelected"), null);
 				OnSelectionChangeCommitted(e);
 				return;
