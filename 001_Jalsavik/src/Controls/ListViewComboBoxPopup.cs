@@ -38,6 +38,10 @@ namespace Jalsavik.Controls {
 
     protected override void OnClosed(System.EventArgs e) {
       // Detaches the combo box's list view, along with the grip.
+      if(_listViewComboBox != null) {
+        _listView.MouseClick -= ListView_MouseClick;
+        _listView.KeyDown -= _listView_KeyDown;
+      }
       this.Controls.Clear();
       base.OnClosed(e);
     }
