@@ -169,8 +169,7 @@ namespace Jalsavik.FileAnalyzerNS
             if (_bmpFile.InfoHeader.biSize != StructSerializer.GetStructSize(_bmpFile.InfoHeader))
                 return "Invalid info type header (wrong size, perhaps newer version)";
 
-            // Compression values not listed leave the type Unknown, which makes the base class
-            // throw instead of reporting an invalid file.
+            // Compression values not listed are reported as an invalid file.
             switch (_bmpFile.InfoHeader.biCompression)
             {
                 case BITMAPINFOHEADER.COMPRESSION.BI_JPEG:
@@ -191,6 +190,8 @@ namespace Jalsavik.FileAnalyzerNS
                     imageFileInfo.ImageFileType = ImageFileFormat.Bitmap;
                     imageFileInfo.Compression = ImageCompression.LosslessCompression;
                     break;
+                default:
+                    return "Unsupported bmp compression: " + _bmpFile.InfoHeader.biCompression.ToString();
             }
 
             return "";
