@@ -48,7 +48,10 @@ namespace Jalsavik.FileAnalyzerNS
 
             // An empty message means success; any other text makes Load return null.
             if (errorMessage.Length > 0)
+            {
+                result._file = null;
                 return null;
+            }
             else
                 return result;
         }
