@@ -70,6 +70,7 @@ namespace Jalsavik.FileAnalyzerNS {
     public const ushort IMAGE_DOS_SIGNATURE = 0x5A4D; // MZ
     public const uint IMAGE_NT_SIGNATURE = 0x00004550; // PE00
     public const ushort IMAGE_OPT_SIGNATURE = 0x010B; // Win32 (32 Bit)
+    public const ushort IMAGE_OPT_SIGNATURE64 = 0x020B; // Win64 (64 Bit)
 
     private const uint BIT31 = 0x80000000;
 
@@ -382,6 +383,8 @@ namespace Jalsavik.FileAnalyzerNS {
     private tPEFile _peFile;
     public tPEFile PEFile { get { return _peFile; } }
 
+    private HashSet<uint> _resourceDirectoryPath = new HashSet<uint>(); // directory offsets currently being read
+
     protected override string _Load() {
       _peFile = new tPEFile();
 
@@ -453,7 +456,7 @@ namespace Jalsavik.FileAnalyzerNS {
         return ("Corrupted or unknown PE file (wrong optional header size)");
       }
 
-      if ( _peFile.IMAGE_OPTIONAL_HEADER.Magic != IMAGE_OPT_SIGNATURE ) {
+      if ( _peFile.IMAGE_OPTIONAL_HEADER.Magic != (_peFile.IMAGE_OPTIONAL_HEADER_Bits == 64 ? IMAGE_OPT_SIGNATURE64 : IMAGE_OPT_SIGNATURE) ) {
         return ("Corrupted PE file (optional header magic)");
       }
 
@@ -562,15 +565,23 @@ namespace Jalsavik.FileAnalyzerNS {
         // another directory:
         dic.Type = ResourcesDictionary.TypeEnum.Dictionary;
         dic.SubDictionariesList = new List<ResourcesDictionary>();
-        dic.IMAGE_RESOURCE_DIRECTORY = _file.ReadStruct<IMAGE_RESOURCE_DIRECTORY>((entry.DataOffset & (0xffffffff >> 1)) + resourceSectionBaseOffset);
-
-        var entryArray = new IMAGE_RESOURCE_DIRECTORY_ENTRY[dic.IMAGE_RESOURCE_DIRECTORY.NumberOfNamedEntries + dic.IMAGE_RESOURCE_DIRECTORY.NumberOfIdEntries];
-        for ( int i = 0; i < entryArray.Length; i++ ) {
-          entryArray[i] = _file.ReadStruct<IMAGE_RESOURCE_DIRECTORY_ENTRY>();
+        uint dirOffset = (entry.DataOffset & (0xffffffff >> 1)) + resourceSectionBaseOffset;
+        if ( !_resourceDirectoryPath.Add(dirOffset) ) {
+          return dic; // directory is already open on the current path
         }
+        try {
+          dic.IMAGE_RESOURCE_DIRECTORY = _file.ReadStruct<IMAGE_RESOURCE_DIRECTORY>(dirOffset);
 
-        foreach ( var e in entryArray ) {
-          dic.SubDictionariesList.Add(_Resources_GetResourcesDictionary(e, resourceSectionBaseOffset));
+          var entryArray = new IMAGE_RESOURCE_DIRECTORY_ENTRY[dic.IMAGE_RESOURCE_DIRECTORY.NumberOfNamedEntries + dic.IMAGE_RESOURCE_DIRECTORY.NumberOfIdEntries];
+          for ( int i = 0; i < entryArray.Length; i++ ) {
+            entryArray[i] = _file.ReadStruct<IMAGE_RESOURCE_DIRECTORY_ENTRY>();
+          }
+
+          foreach ( var e in entryArray ) {
+            dic.SubDictionariesList.Add(_Resources_GetResourcesDictionary(e, resourceSectionBaseOffset));
+          }
+        } finally {
+          _resourceDirectoryPath.Remove(dirOffset);
         }
       }
 
