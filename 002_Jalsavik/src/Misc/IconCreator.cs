@@ -227,7 +227,7 @@ namespace Jalsavik.Misc
 
                 // One mask bit per pixel padded to 4 bytes, e.g. width 16 gives 2 bytes padded to
                 // 4; a zero mask leaves every pixel opaque.
-                _maskDataStride = _Align4Bytes(_size.Width >> 3);
+                _maskDataStride = _Align4Bytes((_size.Width + 7) >> 3);
                 _maskData = new byte[_maskDataStride * _bitmap.Height];
 
                 if (!transarentColor.IsEmpty)
