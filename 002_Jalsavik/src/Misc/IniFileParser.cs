@@ -438,7 +438,7 @@ namespace Jalsavik.Misc
 			if (binary == null) return;
 
 			string[] strings = _GetUnicodeStringArray(binary);
-			OnREG_MULTI_SZ(key, name, null);
+			OnREG_MULTI_SZ(key, name, strings);
 		}
 
 		/// <summary>
