@@ -25,9 +25,9 @@ namespace Jalsavik.Misc
 		{
 			if (ListsContainSameContent(l1, l2))
 			{
-				// Positions are compared by the first occurrence of each item.
-				foreach (T item in l1)
-					if (l1.IndexOf(item) != l2.IndexOf(item)) return false;
+				// Items are compared at each position.
+				for (int i = 0; i < l1.Count; i++)
+					if (!EqualityComparer<T>.Default.Equals(l1[i], l2[i])) return false;
 
 				return true;
 			}
