@@ -650,6 +650,12 @@ namespace Jalsavik.Controls
 			public void Clear()
 			{
 				_items.Clear();
+
+				// notify the category selector that the layout changed
+				if (_parentCategory != null && _parentCategory.ParentCategorySelector != null)
+				{
+					_parentCategory.ParentCategorySelector.InvalidateAll();
+				}
 			}
 
 			public void InvalidateAll()
