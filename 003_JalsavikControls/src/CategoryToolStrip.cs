@@ -129,10 +129,6 @@ namespace Jalsavik.Controls
                         // not selected => defaults
                         tsb.BackColor = this.BackColor;
                 }
-
-                // Without a window handle only the first item is processed before returning.
-                if (!this.IsHandleCreated)
-                    return;
             }
         }
 
@@ -180,9 +176,6 @@ namespace Jalsavik.Controls
                         // not selected => defaults
                         tsb.BackColor = this.BackColor;
                 }
-
-                if (!this.IsHandleCreated)
-                    return;
             }
         }
         #endregion
