@@ -37,6 +37,7 @@ namespace Jalsavik.Controls
         Image _image;
         bool _shouldStart;
         bool _isVisible;
+        Form _parentForm;
 
         #region Component Designer generated code
 
@@ -97,6 +98,7 @@ namespace Jalsavik.Controls
             this.Opacity = 1;
 
             Form parentForm = ctrl.FindForm();
+            _parentForm = parentForm;
             // If the application is deactivated instead, the overlay is aborted.
             _windowDeactivationSuppressor = new WindowDeactivationSuppressor(parentForm, true);
             _windowDeactivationSuppressor.ApplicationGetsDeactivated += _windowDeactivationSuppressor_ApplicationGetsDeactivated;
@@ -124,6 +126,10 @@ namespace Jalsavik.Controls
             base.OnHandleDestroyed(e);
             // Cleanup happens here rather than in Dispose, because closing destroys the handle.
             _windowDeactivationSuppressor.StopSuppressing();
+            _ctrl.LocationChanged -= _AbortProc;
+            _ctrl.SizeChanged -= _AbortProc;
+            _parentForm.SizeChanged -= _AbortProc;
+            _parentForm.LocationChanged -= _AbortProc;
             _image.Dispose();
             _staticCurrentCrossfadeControl = null;
         }
