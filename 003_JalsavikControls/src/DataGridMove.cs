@@ -390,7 +390,10 @@ namespace Jalsavik.Controls
             // Adding a row at the end turns the former last real row, two above the new
             // placeholder, from Up only into Both, so its icon is refreshed too.
             _CheckRow(e.RowIndex - 2);
-            _CheckRows(e.RowIndex);
+            for (int i = e.RowIndex - 1; i <= e.RowIndex + e.RowCount; i++)
+            {
+                _CheckRow(i);
+            }
         }
 
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
