@@ -46,6 +46,8 @@ namespace Jalsavik.Controls
         {
             // Creating this brush throws for a zero-width or zero-height client area, for example
             // a collapsed panel.
+            if (this.ClientRectangle.Width <= 0 || this.ClientRectangle.Height <= 0)
+                return;
             Brush brush = new LinearGradientBrush(this.ClientRectangle, _color1, _color2, _linearGradientMode);
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
             brush.Dispose();
