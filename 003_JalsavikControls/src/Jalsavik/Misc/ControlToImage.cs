@@ -154,6 +154,7 @@ namespace Jalsavik.Misc
                     Image img = _DrawControl(child);
                     _DrawControlEx_OverlaySubControls(img, child, method);
                     graphics.DrawImage(img, childLocation);
+                    img.Dispose();
                 }
                 else
                     switch (method)
