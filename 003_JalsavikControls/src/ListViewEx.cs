@@ -90,7 +90,7 @@ namespace Jalsavik.Controls
                 // changes to it.
                 foreach (int id in SelectedIndices)
                 {
-                    if (!(_cachedVirtualSelectedItems.Contains(Items[id])))
+                    if (!(_cachedVirtualSelectedItems.Exists(delegate(ListViewItem i) { return i.Index == id; })))
                         _cachedVirtualSelectedItems.Add(Items[id]);
                 }
                 // Removals are collected first because changing the list while enumerating it
@@ -365,6 +365,8 @@ namespace Jalsavik.Controls
             }
 
             // Counts the top item plus each following item that is fully visible.
+            if (TopItem == null)
+                return 0;
             int count = 1;
             for (int k = TopItem.Index + 1; k <= Items.Count - 1; k++)
             {
@@ -770,7 +772,7 @@ namespace Jalsavik.Controls
                 return;
 
             BeginUpdate();
-            if (!ShowGroups)
+            if (!ShowGroups || dragOverItem.Group == null)
             {
                 int newIndex = dragOverItem.Index;
                 // The target index is read before the removal, and the item is inserted at that
@@ -801,9 +803,10 @@ namespace Jalsavik.Controls
         private void _PreviewCancel()
         {
             BeginUpdate();
-            if (!ShowGroups)
+            if (!ShowGroups || _dragItemOriginalGroup == null)
             {
                 int newIndex = _dragItemOriginalIndex;
+                _dragItem.Group = _dragItemOriginalGroup;
                 Items.Remove(_dragItem);
                 Items.Insert(newIndex, _dragItem);
             }
@@ -861,7 +864,7 @@ namespace Jalsavik.Controls
                 
             // Data in other formats is ignored, so outside drags cannot trigger a reorder.
             object b = e.Data.GetData(DragDropDataFormat);
-            if (b == null)
+            if (b == null || _dragItem == null)
                 return;
 
             Point cp = PointToClient(new Point(e.X, e.Y));
