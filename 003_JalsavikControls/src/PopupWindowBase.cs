@@ -160,7 +160,7 @@ namespace Jalsavik.Controls
 					break;
 
 				case PopupAlignment.BottomLeft:
-					popupLocation = parentConrol.PointToScreen( new Point(Width - parentConrol.Width, parentConrol.Height) );
+					popupLocation = parentConrol.PointToScreen( new Point(parentConrol.Width - Width, parentConrol.Height) );
 					break;
 
 				default:
