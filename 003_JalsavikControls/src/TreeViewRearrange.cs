@@ -555,7 +555,7 @@ namespace Jalsavik.Controls
                 // This places it after the whole open subtree rather than between the node and its
                 // first child.
                 TreeNode lastNodeInLastTree = node;
-                while (lastNodeInLastTree.LastNode != null)
+                while (lastNodeInLastTree.IsExpanded && lastNodeInLastTree.LastNode != null)
                     lastNodeInLastTree = lastNodeInLastTree.LastNode;
                 arrowPointHeight = lastNodeInLastTree.Bounds.Bottom;
             }
