@@ -93,7 +93,7 @@ namespace Jalsavik.Help
 		public string FullId {
 			get {
 				// id is null or empty
-				if (_id == null || _id.Length == 0)
+				if (_parentContent != null && (_id == null || _id.Length == 0))
 					return null;
 				//this is a RootContent context
 				if (_parentContent == null)
