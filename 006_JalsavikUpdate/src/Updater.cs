@@ -368,7 +368,7 @@ namespace Jalsavik.Update
                     throw new UpdateException(UpdateExceptionReason.Download, "Download failed: {0}", ex.Message);
                 }
 
-                while (_status == StatusEnum._3_Downloading && _webClient.IsBusy) Thread.Sleep(10);
+                while (_status == StatusEnum._3_Downloading) Thread.Sleep(10);
 
                 // A failed download leaves status at ReadyToInstall; the error is rethrown here
                 // and again by InstallUpdate.
