@@ -382,6 +382,8 @@ namespace Jalsavik.Update
             RunWorkerCompletedEventArgs e)
         {
             // Handle error state
+            if (e.Error != null && _updateException == null)
+                _updateException = new UpdateException(UpdateExceptionReason.UpdateAlgorithm, e.Error.Message);
             if (_SetErrorState() || _aborted)
                 return;
             
@@ -579,6 +581,8 @@ namespace Jalsavik.Update
             RunWorkerCompletedEventArgs e)
         {
             // Handle error state
+            if (e.Error != null && _updateException == null)
+                _updateException = new UpdateException(UpdateExceptionReason.UpdateAlgorithm, e.Error.Message);
             if (_SetErrorState() || _aborted)
                 return;
             
