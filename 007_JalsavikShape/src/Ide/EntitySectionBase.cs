@@ -338,7 +338,7 @@ namespace Jalsavik.Shape.Ide
         {
             // The default language value is never deleted. Only a value of another current
             // language can be removed.
-            if ( ReferenceEquals(_editingEntity.ProjectData.Language.CurrentLanguage, _editingEntity.ProjectData.Language.DefaultLanguage) ) throw new ProgrammingException("Cannot delete default language value.");
+            if ( _editingEntity.ProjectData.Language.CurrentLanguage.Value == _editingEntity.ProjectData.Language.DefaultLanguage.Value ) throw new ProgrammingException("Cannot delete default language value.");
             // Passing null as the new value removes the current language's entry, routed through
             // the command controller.
             CommandController.ExecuteCommand(new ChangeLocBoxedValueCommand<string>(sender.AssociatedLocBoxed,
