@@ -161,15 +161,17 @@ namespace Jalsavik.Shape.Ide
                 dropFeature = e.DropNode != null ? (FeatureEntity)e.DropNode.Tag : _rootFeature;
 
             FeatureEntity featureNewParent; int pos;
+            // The root only accepts Inside. Before or after it, _GetRADropNewParent would cast the
+            // root's parent.
+            if(dropFeature == _rootFeature && e.DropNodeInsertionPosition != NodeHitPosition.Inside) {
+                e.Action = DragDropEffects.None;
+                return;
+            }
             _GetRADropNewParent(e.DropNodeInsertionPosition, dropFeature, out featureNewParent, out pos);
 
-            // && binds tighter than ||, so the root only accepts InsertInside. Before or after it,
-            // _GetRADropNewParent would cast the root's parent. The last two tests stop a feature
-            // becoming its own parent or landing under a feature that SearchInSubFeatures finds
-            // below it.
-            if(dropFeature == _rootFeature &&
-                e.DropNodeInsertionPosition != NodeHitPosition.Inside ||
-               dragFeature.SearchInSubFeatures(featureNewParent) || featureNewParent == dragFeature) {
+            // These tests stop a feature becoming its own parent or landing under a feature that
+            // SearchInSubFeatures finds below it.
+            if(dragFeature.SearchInSubFeatures(featureNewParent) || featureNewParent == dragFeature) {
                 e.Action = DragDropEffects.None; 
                 return;
             }
