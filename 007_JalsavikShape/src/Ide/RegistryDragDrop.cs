@@ -100,7 +100,7 @@ namespace Jalsavik.Shape.Ide
       if ( entitiesToMoveCopy.Count > 0 )
       {
         _section.CommandController.AddCommandToList
-          (new MoveRegistryCommand(destEntity, sourceEntities, copy, _section.SectionContext));
+          (new MoveRegistryCommand(destEntity, entitiesToMoveCopy, copy, _section.SectionContext));
       }
 
       _section.CommandController.ExecuteCommandList(new LocString("Commands.Registry.Move"));
