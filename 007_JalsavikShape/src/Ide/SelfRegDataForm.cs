@@ -121,7 +121,7 @@ namespace Jalsavik.Shape.Ide
 						}
 
 						string s = rv.Key;
-						if (s.StartsWith(testKey.FullPath))
+						if (s.StartsWith(testKey.FullPath + "\\"))
 						{
 							firstMatch = testKey;
 						}
