@@ -190,6 +190,10 @@ namespace Jalsavik.Shape.Ide {
                     // action items carry the enum value, so the Tag's type decides which of the
                     // two targets is changed.
                     object selectedItemTag = uxScheduleValue.SelectedListViewItemTag;
+                    if (selectedItemTag == null) {
+                        _currentMode = Mode.Unspecified;
+                        return;
+                    }
                     
 
                     SequenceEntity.BeforeAfterTypeEnum tipp = (selectedItemTag is CustomActionBaseEntity) ? SequenceEntity.BeforeAfterTypeEnum.Custom : SequenceEntity.BeforeAfterTypeEnum.Standard;
