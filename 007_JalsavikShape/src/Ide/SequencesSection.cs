@@ -127,8 +127,8 @@ namespace Jalsavik.Shape.Ide
         #region Public Methods (1) 
 
         /// <summary>
-        /// Sorts on-exit items first, items of the same sequence execute type by their
-        /// sequence number and all others by their name.
+        /// Sorts on-exit items first, then items of the sequence execute type by their sequence
+        /// number, and all others by their name.
         /// </summary>
         public int Compare(ListViewItem a, ListViewItem b)
         {
@@ -140,13 +140,17 @@ namespace Jalsavik.Shape.Ide
             SequenceEntity aEntity = (SequenceEntity)a.Tag;
             SequenceEntity bEntity = (SequenceEntity)b.Tag;
 
-            // OnExit entries sort before every other execute type. Two different types that are
-            // neither OnExit fall through to the name comparison.
+            // OnExit entries sort before every other execute type, then Sequence entries. Two
+            // different types that are neither OnExit nor Sequence fall through to the name comparison.
             if (aEntity.ExecuteType.Value != bEntity.ExecuteType.Value)
             {
                 if (aEntity.ExecuteType.Value == SequenceEntity.ExecuteTypesEnum.OnExit)
                     return -1;
                 else if (bEntity.ExecuteType.Value == SequenceEntity.ExecuteTypesEnum.OnExit)
+                    return 1;
+                else if (aEntity.ExecuteType.Value == SequenceEntity.ExecuteTypesEnum.Sequence)
+                    return -1;
+                else if (bEntity.ExecuteType.Value == SequenceEntity.ExecuteTypesEnum.Sequence)
                     return 1;
             }
             else if (aEntity.ExecuteType.Value == SequenceEntity.ExecuteTypesEnum.Sequence)
