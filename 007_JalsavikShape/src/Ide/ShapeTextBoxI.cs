@@ -142,6 +142,7 @@ namespace Jalsavik.Shape.Ide
 			if (!_initialized || !this.IsHandleCreated)
 				return;
 
+			_lastTextForUpdateFields = null;
 			_UpdateFields();
 			_UpdatedCursorPosition(false);
 			_FormatText();
