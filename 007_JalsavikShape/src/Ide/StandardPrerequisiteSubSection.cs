@@ -288,7 +288,7 @@ namespace Jalsavik.Shape.Ide
                 // The old condition string has dropped out of the list, so rebuilding the
                 // selection discards it. The edited item is then checked or unchecked according to
                 // its DefaultSelected value.
-                if (condString != cond.Condition.Value)
+                if (condString != cond.Condition.Value && !this._entity.ExclusiveList.Value)
                 {
                     // Condition has changed, so we update all of our selected conditions:
                     this._UpdateSelectedConditions(cond.Condition.Value, cond.DefaultSelected.Value ? CheckState.Checked : CheckState.Unchecked);
