@@ -151,6 +151,8 @@ namespace Jalsavik.Shape.Ide
 
                 default:
                     uxSelectOther.Checked = true;
+                    uxEvent.SelectItemByTag(_existingPub.Event.Value);
+                    uxArgument.Text = _existingPub.Argument.Value as string;
                     break;
             }
 
@@ -208,10 +210,11 @@ namespace Jalsavik.Shape.Ide
 
             else if (uxSelectOther.Checked)
             {
-                // Preselects _Unspecified. The event actually used is read from the list in
-                // uxNext4_Click.
+                // Preselects _Unspecified unless an event is already chosen. The event actually
+                // used is read from the list in uxNext4_Click.
                 _type = UIControlEntity.EventType._Unspecified;
-                uxEvent.SelectItemByTag(_type);
+                if (uxEvent.SelectedListViewItemTag == null)
+                    uxEvent.SelectItemByTag(_type);
                 SelectPage(3);
                 return;
             }
