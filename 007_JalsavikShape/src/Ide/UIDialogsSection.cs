@@ -285,11 +285,12 @@ namespace Jalsavik.Shape.Ide
         
         /// <summary>
         /// Regenerates thumbnails off the UI thread, and the list is rebuilt when the work
-        /// completes. Starting it again while a run is still busy throws InvalidOperationException.
+        /// completes. A call made while a run is still busy is ignored.
         /// </summary>
         public void UpdateThumbnails()
         {
-            uxBgWorkerUpdateThumbnails.RunWorkerAsync();
+            if (!uxBgWorkerUpdateThumbnails.IsBusy)
+                uxBgWorkerUpdateThumbnails.RunWorkerAsync();
         }
 
         /// <summary>
