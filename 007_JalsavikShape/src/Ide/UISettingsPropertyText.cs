@@ -50,7 +50,7 @@ namespace Jalsavik.Shape.Ide
             // The box text is handed over unconditionally. This panel does no comparison before
             // the change.
             ChangeBoxedHelper.ChangeBoxed("Commands.UI.Modify.Attribute", _entity.DefaultValue, uxText.Text,
-                (Context)uxText.Name);
+                uxText.Name);
         }
 
         protected override void Dispose(bool disposing)
