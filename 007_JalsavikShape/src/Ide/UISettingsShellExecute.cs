@@ -358,9 +358,10 @@ namespace Jalsavik.Shape.Ide
             // above so the publish entries below can reference them, even when they are only
             // queued and not yet added.
             var dialog = (UIDialogEntity)_entity.ParentEntity;
-            if (_nextBtn == null)
+            var nextBtn = _nextBtn;
+            if (nextBtn == null)
             {
-                var nextBtn = new UIControlEntity(SerializationContext.Empty, dialog, UIControlTypesEnum.PushButton);
+                nextBtn = new UIControlEntity(SerializationContext.Empty, dialog, UIControlTypesEnum.PushButton);
                 // The Id "Next" is what _nextBtn looks up first, so the created button is found on
                 // later calls.
                 nextBtn.SetAttributeDirectly("Id", "Next");
@@ -370,19 +371,19 @@ namespace Jalsavik.Shape.Ide
 
             if (_nextBtnPublishSetProperty == null)
             {
-                var setProperty = new UIControlPublish(SerializationContext.Empty, this._nextBtn, UIControlEntity.EventType.SetProperty);
+                var setProperty = new UIControlPublish(SerializationContext.Empty, nextBtn, UIControlEntity.EventType.SetProperty);
                 setProperty.Argument.SetValue(appfileProp);
-                CommandController.AddCommandToList(new AddSubEntityCommand<UIControlEntity, UIControlPublish>(setProperty, this._nextBtn, "Add SetProperty to NextBtn", SectionContext));
+                CommandController.AddCommandToList(new AddSubEntityCommand<UIControlEntity, UIControlPublish>(setProperty, nextBtn, "Add SetProperty to NextBtn", SectionContext));
             }
 
             if (_nextBtnPublishDoAction == null)
             {
-                var doAction = new UIControlPublish(SerializationContext.Empty, this._nextBtn, UIControlEntity.EventType.DoAction);
+                var doAction = new UIControlPublish(SerializationContext.Empty, nextBtn, UIControlEntity.EventType.DoAction);
                 doAction.Argument.SetValue(customAction);
                 // This must stay in step with the prefix test in _nextBtnPublishDoAction, or a
                 // freshly reset checkbox fails the check straight away.
                 doAction.Condition.SetValue("NOT Installed AND " + checkedProp.MSIPropertyName.Value + " = \"ExecuteFile\"");
-                CommandController.AddCommandToList(new AddSubEntityCommand<UIControlEntity, UIControlPublish>(doAction, this._nextBtn, "Add DoAction to NextBtn", this.SectionContext));
+                CommandController.AddCommandToList(new AddSubEntityCommand<UIControlEntity, UIControlPublish>(doAction, nextBtn, "Add DoAction to NextBtn", this.SectionContext));
             }
 
             CommandController.ExecuteCommandList(new LocString("Commands.UI.Modify.ShellExecuteReset", this._entity.Id));
