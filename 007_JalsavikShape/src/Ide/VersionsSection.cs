@@ -104,7 +104,7 @@ namespace Jalsavik.Shape.Ide
 		protected override void _Save()
 		{
 			ChangeBoxedHelper.ChangeBoxed("Commands.Versions.Modify.ProductVersion",
-				_entity.ProductVersion, new Version(uxProductVersion.Text), uxProductVersion.Name);
+				_entity.ProductVersion, uxProductVersion.Text.Length == 0 ? _entity.ProductVersion.Value : new Version(uxProductVersion.Text), uxProductVersion.Name);
 			ChangeBoxedHelper.ChangeBoxed("Commands.Versions.Modify.PackageCode",
 				_entity.PackageCode, uxPackageCode.Text, uxPackageCode.Name);
 			ChangeBoxedHelper.ChangeBoxed("Commands.Versions.Modify.ProductCode",
