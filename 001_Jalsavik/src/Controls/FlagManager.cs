@@ -54,7 +54,7 @@ namespace Jalsavik.Controls
 			// Flags should be named by their official internationally
 			// convetional icon that reflects the Two letter language code.
 			// Wich is: ISO-3166 two letter country code in lower case.
-			RegionInfo region = new RegionInfo(ci.LCID);
+			RegionInfo region = new RegionInfo(ci.Name);
 
 			if (_flags.Images.ContainsKey(region.TwoLetterISORegionName))
 			{

@@ -120,7 +120,7 @@ namespace Jalsavik.Shape.Ide
 
 				// ImageKey is the two-letter region code, used as the key into the flag image
 				// list.
-				item.ImageKey = new RegionInfo(ci.LCID).TwoLetterISORegionName;
+				item.ImageKey = new RegionInfo(ci.Name).TwoLetterISORegionName;
 				
 				itemlist.Add(item);
 				_gridsCurrentLanguages.Add(ietf);
