@@ -230,7 +230,7 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
-		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference_AndShownChosenAgain()
+		public void ShellExecuteFileChosen_IsStoredAsTheInstalledFilesReference_AndShownChosenAgain_ResetAddsTheNextButtonItNeeds()
 		{
 			ProjectData pd = _NewProject();
 			FolderEntityBase appDir = pd.FileSystem.RootFolder.SubFolders[0];
@@ -267,6 +267,15 @@ namespace Jalsavik.Tests
 				Assert.Equal("[#" + exe.WixFileId + "]", button.Publish.Single(p => p.Event.Value == UIControlEntity.EventType.SetProperty).PropertyValue.Value);
 				page.DeactivateSection();
 			}
+			// a check box on a dialog without push buttons: the reset adds a Next button that holds both events
+			UIDialogEntity bare = new UIDialogEntity(SerializationContext.Empty, pd.UI);
+			pd.UI.AddSubEntityAsBase(bare);
+			UIControlEntity check = new UIControlEntity(SerializationContext.Empty, bare, UIControlTypesEnum.CheckBox);
+			bare.AddSubEntityAsBase(check);
+			check.Setting.SetValue(UIControlEntity.SettingEnum.ShellExecute);
+			using (UISettingsShellExecute page = new UISettingsShellExecute(check, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
+				typeof(UISettingsShellExecute).GetMethod("uxReset_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+			Assert.Equal(new[] { UIControlEntity.EventType.SetProperty, UIControlEntity.EventType.DoAction }, bare.GetControlById("Next").Publish.Select(p => p.Event.Value).ToArray());
 		}
 
 		// Items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).

@@ -119,7 +119,8 @@ namespace Jalsavik.Tests
 		}
 
 		// Undo and redo show the value of the step, also where it is kept outside the section's entity (a property under the
-		// list, the INSTALLLEVEL property of the features) and in a section opened again; leaving Max version makes its step.
+		// list, the INSTALLLEVEL property of the features) and in a section opened again; leaving Max version makes its step,
+		// and a cleared product version keeps the version.
 		[Fact]
 		public void UndoAndRedo_ShowTheValueOfTheStep_InPropertiesFeaturesAndUpgradePaths() {
 			using (new RegistryResourcesFileTypesTests.AsShapeProgram()) {
@@ -159,6 +160,16 @@ namespace Jalsavik.Tests
 					Assert.Equal("2.0.0", upgrade.MaxVersion.Value);
 					path.DeactivateSection();
 				}
+
+				// a cleared product version keeps the version
+				typeof(Jalsavik.Shape.PM).GetField("_currentProject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(Jalsavik.Shape.PM.Get, pd.ParentProjectManager);
+				VersionsSection versions = new VersionsSection(pd.VersionInfo, null);
+				using (Form form = _Show(versions)) {
+					Version version = pd.VersionInfo.ProductVersion.Value;
+					_Type(_Find<ShapeTextBox>(versions, "uxProductVersion"), "");
+					Assert.Equal(version, pd.VersionInfo.ProductVersion.Value);
+					versions.DeactivateSection();
+				}
 			}
 		}
 
@@ -193,8 +204,9 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		// A feature dragged above or below the root is refused, into it taken.
 		[Fact]
-		public void Features_TitleIsEditedInTheFeatureSubSection() {
+		public void Features_TitleIsEditedInTheFeatureSubSection_AFeatureDraggedBesideTheRootIsRefused() {
 			ProjectData pd = _NewProject();
 			FeatureSubSection section = new FeatureSubSection(pd.Features, null);
 			using (Form form = _Show(section)) {
@@ -204,6 +216,20 @@ namespace Jalsavik.Tests
 				title.DoManualValidate();
 				Assert.Equal("Everything", pd.Features.Title.Value);
 				section.DeactivateSection();
+			}
+			FeatureEntity feature = new FeatureEntity(SerializationContext.Empty, pd, pd.Features);
+			pd.ParentProjectManager.CommandController.ExecuteCommand(new AddFeatureCommand(feature, pd.Features, 0, null));
+			FeaturesSection features = new FeaturesSection(pd.Features, null);
+			using (new RegistryResourcesFileTypesTests.AsShapeProgram())
+			using (Form form = _Show(features)) {
+				FeaturesTreeView tree = _Find<FeaturesTreeView>(features, "uxFeatures");
+				TreeNode root = tree.Nodes[0];
+				foreach (var position in new[] { Jalsavik.Controls.TreeViewRearrange.NodeHitPosition.Above, Jalsavik.Controls.TreeViewRearrange.NodeHitPosition.Inside }) {
+					var over = new Jalsavik.Controls.TreeViewRearrange.RADragOverEventArgs(root.Nodes[0], MouseButtons.Left, root, position, System.Drawing.Point.Empty, 0, DragDropEffects.None, null);
+					tree.OnRADragOver(over);
+					Assert.Equal(position == Jalsavik.Controls.TreeViewRearrange.NodeHitPosition.Inside ? DragDropEffects.Move : DragDropEffects.None, over.Action);
+				}
+				features.DeactivateSection();
 			}
 		}
 
