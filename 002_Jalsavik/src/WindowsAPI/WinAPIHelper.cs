@@ -133,9 +133,9 @@ namespace Jalsavik.WindowsAPI
                 int baseUnitX = (int)(dlgBaseUnit & 0xFFFF);
                 int baseUnitY = (int)((dlgBaseUnit >> 16) & 0xFFFF);
 
-                // One horizontal base unit spans 4 dialog units and one vertical unit spans 8,
-                // which the divisors 6 and 12 do not match; for base units 8x16, 100x50 dialog
-                // units become 133x67 pixels.
+                // Sizes are Windows Installer units, not Win32 dialog units: one horizontal base
+                // unit spans 6 of them and one vertical unit spans 12; for base units 8x16, 100x50
+                // installer units become 133x67 pixels.
                 int px = (int)Math.Round(((double)dialogUnits.X * (double)baseUnitX) / 6.0);
                 int py = (int)Math.Round(((double)dialogUnits.Y * (double)baseUnitY) / 12.0);
 
