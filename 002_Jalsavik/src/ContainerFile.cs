@@ -365,7 +365,11 @@ namespace Jalsavik
       {
         throw new ContainerFileException(ContainerFileException.Type.FileTypeError, "Not an Jalsavik Software Container File.");
       }
-      _CloseStream();
+      finally
+      {
+        // A refused file is closed too, so it can be written again.
+        _CloseStream();
+      }
     }
 
     private void _LoadEntry(string entryName)
@@ -402,7 +406,10 @@ namespace Jalsavik
         {
           throw new ContainerFileException(ContainerFileException.Type.FileTypeError, "Invalid Jalsavik Software Container File ({0}).", ex.Message);
         }
-        _CloseStream();
+        finally
+        {
+          _CloseStream();
+        }
 
         // If entry is compressed, decompress it
         if (entry.IsCompressed)
@@ -673,7 +680,7 @@ namespace Jalsavik
       }
       try
       {
-        return (T)BinarySerialization.BytesToObject(data);
+        return (T)BinarySerialization.BytesToObject(data, typeof(T));
       }
       catch (SerializationException ex)
       {

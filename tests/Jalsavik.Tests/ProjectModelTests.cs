@@ -205,6 +205,15 @@ namespace Jalsavik.Tests
 			}
 		}
 
+		[Serializable]
+		private class MadeWhenRead
+		{
+			public static bool Made;
+
+			[System.Runtime.Serialization.OnDeserialized]
+			private void _Read(System.Runtime.Serialization.StreamingContext context) { Made = true; }
+		}
+
 		[Fact]
 		public void FileOfAnotherTypeIsRefused()
 		{
@@ -214,6 +223,15 @@ namespace Jalsavik.Tests
 				ContainerFile.New("Something.Else").SaveToFile(file);
 				ContainerFileException ex = Assert.Throws<ContainerFileException>(() => ProjectManager.Load(file, false));
 				Assert.Equal(ContainerFileException.Type.FileTypeError, ex.Reason);
+
+				// the start page reads a project's summary: an entry of another type is refused before an object of it is made
+				ContainerFile project = ContainerFile.New("Jalsavik.Shape.Project");
+				project.AddEntryObject(SummaryInformationEntry.CONTAINER_ENTRYNAME, new MadeWhenRead());
+				project.SaveToFile(file);
+				ContainerFile read = ContainerFile.FromFile(file, "Jalsavik.Shape.Project");
+				ex = Assert.Throws<ContainerFileException>(() => read.GetEntryObject<SummaryInformationEntry>(SummaryInformationEntry.CONTAINER_ENTRYNAME));
+				Assert.Equal(ContainerFileException.Type.DataIntegrity, ex.Reason);
+				Assert.False(MadeWhenRead.Made);
 			}
 			finally
 			{
