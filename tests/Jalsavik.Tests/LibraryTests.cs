@@ -91,6 +91,15 @@ namespace Jalsavik.Tests
 			Assert.Equal("Library tests", (string)new LocString("LibraryTests#Title"));
 			// A missing element is logged and comes back marked.
 			Assert.Equal("LibraryTests.Missing*", (string)new LocString("LibraryTests.Missing"));
+
+			// a control inside a group box of the localized control is localized too
+			Label label = new Label { Name = "uxLabel", Text = "Designer text" };
+			GroupBox box = new GroupBox { Name = "uxBox" };
+			box.Controls.Add(label);
+			UserControl panel = new UserControl { Name = "LibraryTestsPanel" };
+			panel.Controls.Add(box);
+			new Localization("en-US").LocalizeControl(panel);
+			Assert.Equal("Localized label", label.Text);
 		}
 
 		[Fact]
@@ -139,6 +148,42 @@ namespace Jalsavik.Tests
 				Control description = dialog.Controls.Find("uxDescription", true).Single();
 				Assert.True(description.Height > 2 * description.Font.Height);
 				Assert.True(description.Width <= description.Parent.ClientSize.Width && description.Height <= description.Parent.ClientSize.Height, description.Bounds + " in " + description.Parent.ClientSize);
+			}
+		}
+
+		[Fact]
+		public void ProgressTask_ReachesTheStatusBarOnItsThread_KeepsItsStepWhenTheTotalChanges_IsCancelledOnlyByCancel()
+		{
+			LibraryTestProgram.Ensure();
+			using (Form form = new Form())
+			{
+				Jalsavik.Controls.StatusBar bar = new Jalsavik.Controls.StatusBar();
+				form.Controls.Add(bar);
+				form.Show();
+				ProgressDialogManager manager = new ProgressDialogManager { AssignedStatusBar = bar };
+				int addedOn = 0;
+				bar.ItemAdded += delegate { addedOn = Thread.CurrentThread.ManagedThreadId; };
+				ProgressTask task = null;
+				Thread starter = new Thread(() => task = manager.StartTask("Copying", 10));
+				starter.Start();
+				starter.Join();
+				for (int i = 0; i < 100 && addedOn == 0; i++) { Application.DoEvents(); Thread.Sleep(10); }
+				Assert.Equal(Thread.CurrentThread.ManagedThreadId, addedOn);
+
+				task.ReportProgress(4);
+				task.AdjustNumberOfSteps(20);
+				Assert.Equal(4, task.CurrentStep);
+
+				// the task's element in the progress dialog: a click on its background is no cancel
+				using (Control element = (Control)Activator.CreateInstance(typeof(ProgressDialogManager).Assembly.GetType("Jalsavik.Controls.ProgressDialogElement")))
+				{
+					element.GetType().GetMethod("SetAssociatedTask").Invoke(element, new object[] { task });
+					typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(element, new object[] { EventArgs.Empty });
+					Assert.False(task.UserWantsToCancel);
+					element.GetType().GetMethod("uxCancel_Click").Invoke(element, new object[] { element, EventArgs.Empty });
+					Assert.True(task.UserWantsToCancel);
+				}
+				task.Finished();
 			}
 		}
 

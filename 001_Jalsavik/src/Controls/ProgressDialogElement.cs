@@ -96,8 +96,7 @@ namespace Jalsavik.Controls
 			return !this._associatedTask.IsActive;
 		}
 		/// <summary>
-		/// The panel's own Click is also wired here, so clicking its background requests
-		/// cancellation too.
+		/// Wired to the Cancel button; the progress dialog also calls it when Escape is pressed.
 		/// </summary>
 		public void uxCancel_Click(object sender, EventArgs e)
 		{
@@ -208,7 +207,6 @@ namespace Jalsavik.Controls
 			this.Name = "ProgressDialogElement";
 			this.Padding = new System.Windows.Forms.Padding(10);
 			this.Size = new System.Drawing.Size(400, 100);
-			this.Click += new System.EventHandler(this.uxCancel_Click);
 			((System.ComponentModel.ISupportInitialize)(this.uxIcon)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -111,17 +111,19 @@ namespace Jalsavik.Controls
             Cursor.Current = Cursors.WaitCursor;
 
             lock (_newTaskList)
+            {
                 _newTaskList.Add(Task);
 
-            // The worker thread ends once its list is empty, so a task started after that needs a
-            // new thread.
-            if (_thread == null || _thread.IsAlive == false)
-            {
-                _thread = new Thread(_ThreadProc);
-                // Background, so an unfinished worker does not keep the process alive on exit.
-                _thread.IsBackground = true;
-                _thread.Priority = ThreadPriority.AboveNormal;
-                _thread.Start();
+                // The worker thread ends, and clears _thread, under this lock once its list is
+                // empty, so a task started after that needs a new thread.
+                if (_thread == null)
+                {
+                    _thread = new Thread(_ThreadProc);
+                    // Background, so an unfinished worker does not keep the process alive on exit.
+                    _thread.IsBackground = true;
+                    _thread.Priority = ThreadPriority.AboveNormal;
+                    _thread.Start();
+                }
             }
 
             // Starting a task always clears an earlier Suspend.
@@ -203,8 +205,13 @@ namespace Jalsavik.Controls
         {
             StatusBarGroup StatBarGrp;
 
-            // The group is built on the thread that reported the activity and is added straight to
-            // the status bar.
+            // The status bar and its groups are changed only on the status bar's own thread.
+            if (_assignedStatusBar.InvokeRequired)
+            {
+                _assignedStatusBar.BeginInvoke(new TaskNotifyHandler(_StatusBarTaskActivity), new Object[] { task });
+                return;
+            }
+
             if (!_statusBarGroupsDict.ContainsKey(task))
             {
                 StatBarGrp = new StatusBarGroup();
@@ -240,8 +247,6 @@ namespace Jalsavik.Controls
                 _RemoveStatusBar(group);
                 _RefreshStatusBar();
 
-                // The entry goes now, while the group removal may still be queued on the status
-                // bar's thread.
                 _statusBarGroupsDict.Remove(task);
             }
 
@@ -388,11 +393,24 @@ namespace Jalsavik.Controls
                             _progressDialog.AddProgressDialogElement(task);
                     }
                     _newTaskList.Clear();
-                }
 
-                // No active tasks left - quit the thread.
-                if (_taskList.Count == 0)
-                    break;
+                    // No active tasks left - quit the thread. This ends under the lock, so a task
+                    // added meanwhile waits here and then starts a new thread.
+                    if (_taskList.Count == 0)
+                    {
+                        Log.Debug("ProgressDialogManager::_ThreadProc(): No more active tasks, quitting thread.");
+                        if (_progressDialog != null)
+                        {
+                            // Closed on this thread because the dialog was created here.
+                            _progressDialog.Close();
+                            _progressDialog = null;
+                        }
+                        _taskList = null; // Not needed, this object will be removed soon. But, hey - is cleaner this way.
+                        Cursor.Current = Cursors.Arrow;
+                        _thread = null;
+                        return;
+                    }
+                }
 
                 // (3) Check if it's time to show the progress dialog.
                 // If we have active tasks, check if enough time elapsed, and if enough estimated time left
@@ -473,16 +491,6 @@ namespace Jalsavik.Controls
 
                 // This loop will be running, one way or another, until we don't have any active tasks.
             }
-
-            Log.Debug("ProgressDialogManager::_ThreadProc(): No more active tasks, quitting thread.");
-            if (_progressDialog != null)
-            {
-                // Closed on this thread because the dialog was created here.
-                _progressDialog.Close();
-                _progressDialog = null;
-            }
-            _taskList = null; // Not needed, this object will be removed soon. But, hey - is cleaner this way.
-            Cursor.Current = Cursors.Arrow;
         }
 
 

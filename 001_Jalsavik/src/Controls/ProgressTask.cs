@@ -169,15 +169,12 @@ namespace Jalsavik.Controls
                 if (estimatedTotalSteps == ProgressDialogManager.UnknownStepCount)
                 {
                     _isUnknownStepCount = true;
-                    // A total of 2 keeps the percentage divisor nonzero; the step is not reset in
-                    // this branch.
+                    // A total of 2 keeps the percentage divisor nonzero.
                     _estimatedTotalSteps = 2;
                 }
                 else
                 {
                     _isUnknownStepCount = false;
-                    // Setting a known total restarts progress from step 0.
-                    _currentStep = 0;
                     _estimatedTotalSteps = estimatedTotalSteps;
 
                     if (_estimatedTotalSteps < 1)
