@@ -320,6 +320,7 @@ namespace Jalsavik
 					foreach (object fsControl in ((Control)control).Controls)
 					{
 						Control childControl = (Control)fsControl;
+						childs.Add(childControl.Name, childControl);
 					}
 				}
 				catch (InvalidCastException)
