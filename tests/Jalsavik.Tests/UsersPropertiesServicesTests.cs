@@ -264,7 +264,7 @@ namespace Jalsavik.Tests
 		}
 
 		[Fact]
-		public void CustomActions_ExeCommandLineSaved_DllEntryChecked() {
+		public void CustomActions_ExeCommandLineSaved_DllEntryChecked_ScriptPropertyKept() {
 			ProjectData pd = _NewProject();
 			CustomActionsSection section = new CustomActionsSection(pd.CustomActions, null);
 			using (Form form = _Show(section)) {
@@ -287,6 +287,25 @@ namespace Jalsavik.Tests
 				Assert.Equal("", dll.Target.Value);
 				_Type(entry, "DoIt");
 				Assert.Equal("DoIt", dll.Target.Value);
+
+				// a script read from a property keeps the property picked, and shows it when opened again
+				PropertyEntity source = new PropertyEntity(SerializationContext.Empty, pd.Properties, "MYSCRIPT");
+				pd.Properties.AddSubEntityAsBase(source);
+				_Click(section, "uxNewScriptCustomActionEntity");
+				ScriptCustomActionEntity script = (ScriptCustomActionEntity)pd.CustomActions.SubEntities[2];
+				foreach (ListViewItem item in list.Items) item.Selected = item.Tag == script;
+				RadioButton fromProperty = _Find<RadioButton>(section, "uxFromPropertyValue");
+				fromProperty.Checked = true;
+				fromProperty.PerformClick();
+				ComboBox property = _Find<ComboBox>(section, "uxProperty");
+				property.SelectedIndex = property.FindStringExact("MYSCRIPT");
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(property, new object[] { EventArgs.Empty });
+				typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(property, new object[] { EventArgs.Empty });
+				Assert.Equal(ExecuteCustomActionEntity.SourceTypes.PropertyValue, script.SourceType.Value);
+				Assert.Same(source, script.SourceFromPropertyValue.Value);
+				foreach (ListViewItem item in list.Items) item.Selected = item.Tag == dll;
+				foreach (ListViewItem item in list.Items) item.Selected = item.Tag == script;
+				Assert.Equal("MYSCRIPT", _Find<ComboBox>(section, "uxProperty").Text);
 				section.DeactivateSection();
 			}
 		}

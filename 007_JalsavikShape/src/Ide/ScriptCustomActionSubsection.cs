@@ -7,7 +7,7 @@ namespace Jalsavik.Shape.Ide
         private ShapeTextBox uxScriptCode;
         private System.Windows.Forms.RadioButton uxFromPropertyValue;
         private System.Windows.Forms.RadioButton uxScriptDirect;
-        private System.Windows.Forms.ComboBox uxProperty;
+        private PropertiesComboBox uxProperty;
         private ShapeTextBox uxScriptFunction;
         private System.Windows.Forms.Label uxFunctionL;
         private System.Windows.Forms.Panel uxScriptLanguageP;
@@ -39,6 +39,7 @@ namespace Jalsavik.Shape.Ide
             // Limits the file picker to the two supported script languages, so a file source is
             // always a .vbs or .js file.
             this.uxResource.TargetFileExtFilter = "vbs;js";
+            this.uxProperty.Init( property.ProjectData.Properties, null, false, null, false );
         }
 
         public override void ActivateSection()
@@ -100,6 +101,7 @@ namespace Jalsavik.Shape.Ide
                 case Project.ExecuteCustomActionEntity.SourceTypes.PropertyValue:
                     uxFromPropertyValue.Checked = true;
                     uxProperty.Enabled = true;
+                    uxProperty.SelectedTag = _entity.SourceFromPropertyValue.Value;
                     uxProperty.Focus();
                     break;
                 case Project.ExecuteCustomActionEntity.SourceTypes.ScriptDirect:
@@ -133,6 +135,8 @@ namespace Jalsavik.Shape.Ide
                 // base._Save wrote it.
                 Project.ChangeBoxedHelper.ChangeBoxed<Project.ExecuteCustomActionEntity.SourceTypes>
                     ( "Commands.CustomActions.Modify.SourceType", _entity.SourceType, Project.ExecuteCustomActionEntity.SourceTypes.PropertyValue, uxProperty.Name );
+                Project.ChangeBoxedHelper.ChangeBoxed<Project.PropertyEntity>
+                    ( "Commands.CustomActions.Modify.Property", _entity.SourceFromPropertyValue, uxProperty.SelectedTag as Project.PropertyEntity, uxProperty.Name );
             }
 
             // The two Target writes are exclusive. Inline code replaces Target only for
@@ -174,7 +178,7 @@ namespace Jalsavik.Shape.Ide
             this.uxScriptCode = new Jalsavik.Shape.Ide.ShapeTextBox();
             this.uxFromPropertyValue = new System.Windows.Forms.RadioButton();
             this.uxScriptDirect = new System.Windows.Forms.RadioButton();
-            this.uxProperty = new System.Windows.Forms.ComboBox();
+            this.uxProperty = new Jalsavik.Shape.Ide.PropertiesComboBox();
             this.uxScriptFunction = new Jalsavik.Shape.Ide.ShapeTextBox();
             this.uxFunctionL = new System.Windows.Forms.Label();
             this.uxScriptLanguageP = new System.Windows.Forms.Panel();
