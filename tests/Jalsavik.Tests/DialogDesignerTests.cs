@@ -278,6 +278,41 @@ namespace Jalsavik.Tests
 			Assert.Equal(new[] { UIControlEntity.EventType.SetProperty, UIControlEntity.EventType.DoAction }, bare.GetControlById("Next").Publish.Select(p => p.Event.Value).ToArray());
 		}
 
+		// A radio button's property page shows and saves the property and the indirect flag of the group behind it.
+		[Fact]
+		public void Designer_RadioButtonsValueSaved_KeepsTheIndirectPropertyOfItsGroup()
+		{
+			ProjectData pd = _NewProject();
+			UIDialogEntity dialog = _FromTemplate(pd, "EmptyDlg");
+			PropertyEntity mode = new PropertyEntity(SerializationContext.Empty, pd.Properties, "MODE");
+			pd.Properties.AddSubEntityAsBase(mode);
+			UIControlEntity group, radio;
+			using (Form form = new Form { Size = new Size(1000, 700) })
+			{
+				UIDialogDesignerSubsection designer = _ShowDesigner(dialog, form);
+				group = designer.AddNewControl(UIControlTypesEnum.RadioButtonGroup, new Point(20, 30));
+				radio = designer.AddNewControl(UIControlTypesEnum.RadioButton, new Point(25, 35));
+				designer.DeactivateSection();
+			}
+			Assert.Same(group, radio.GetRadioButtonGroupBehind());
+			group.Property.SetValue(mode);
+			group.IndirectProperty.SetValue(true);
+			using (Form form = new Form())
+			using (UIPropertyValueSubsection page = new UIPropertyValueSubsection(radio, FilesPrerequisitesTests._SectionContext(typeof(UIDialogsSection))))
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.ActivateSection();
+				page.Load();
+				page.Controls.Find("uxValue", true).Single().Text = "b";
+				page.Save();
+				page.DeactivateSection();
+			}
+			Assert.Equal("b", radio.CheckedPropertyValue.Value);
+			Assert.Same(mode, group.Property.Value);
+			Assert.True(group.IndirectProperty.Value);
+		}
+
 		// Items typed into the list grid of a ComboBox are taken under Mono too (it raises no RowValidated).
 		[Fact]
 		public void Designer_ComboBoxItemsTypedIntoTheGrid_AreTaken_AndUndone()

@@ -72,7 +72,7 @@ namespace Jalsavik.Shape.Ide
         private System.ComponentModel.IContainer components;
         protected System.Windows.Forms.Label uxPropertyL;
         protected PropertiesComboBox uxProperty;
-        private System.Windows.Forms.CheckBox uxIndirect;
+        protected System.Windows.Forms.CheckBox uxIndirect;
 
     }
 }

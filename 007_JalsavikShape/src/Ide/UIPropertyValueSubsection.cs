@@ -48,13 +48,16 @@ namespace Jalsavik.Shape.Ide
 
         protected override void _Load()
         {
-            // A radio button's property belongs to the group behind it. Without a group, the
-            // selection is cleared.
+            // A radio button's property and its indirect flag belong to the group behind it.
+            // Without a group, the selection is cleared.
             if (_entity.Type == Ide.UI.UIControlTypesEnum.RadioButton)
             {
                 Project.UIControlEntity rbGroup = _entity.GetRadioButtonGroupBehind();
                 if (rbGroup != null)
+                {
                     this.uxProperty.SelectedTag = rbGroup.Property.Value;
+                    this.uxIndirect.Checked = rbGroup.IndirectProperty.Value;
+                }
                 else
                     this.uxProperty.SelectedTag = null;
             }
