@@ -341,6 +341,9 @@ namespace Jalsavik.FileAnalyzerNS
                 // The first 4 bytes at the image offset are the header size field, read on its own
                 // so a too-short header is rejected before the full struct is read.
                 int headerSize = _file.ReadStruct<int>(icon.DictionaryEntry.OffsetInFile);
+                // A PNG-compressed image (signature 89 50 4E 47) holds no BITMAPINFOHEADER to check.
+                if (headerSize == 0x474E5089)
+                    continue;
                 if (headerSize < Marshal.SizeOf(icon.BITMAPINFOHEADER))
                     return "Invalid BITMAPINFOHEADER size (too small)";
 
