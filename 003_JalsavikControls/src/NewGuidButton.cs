@@ -34,7 +34,7 @@ namespace Jalsavik.Controls
 		#region Properties...
 		
 		/// <summary>
-		/// Sets and gets the UserControl, to associate the button with.
+		/// Sets and gets the control, such as a text box, to associate the button with.
 		/// </summary>
 		public Control AssociatedTextControl
 		{

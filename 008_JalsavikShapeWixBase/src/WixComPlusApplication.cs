@@ -88,7 +88,7 @@ namespace Jalsavik.Shape.WixBase
 
         #region Elements
         /// <summary>
-        /// Both lists start null, so callers must allow for no roles or assemblies.
+        /// Both lists start null; New and Load create them, as for every element list.
         /// </summary>
         protected WixElementWithIdsList<WixComPlusApplicationRole, WixAString> _wixComPlusApplicationRole = null;
         protected WixElementWithIdsList<WixComPlusAssembly, WixAString> _wixComPlusAssembly = null;
